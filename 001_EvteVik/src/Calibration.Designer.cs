@@ -26,12 +26,12 @@ namespace EvteVik
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Calibration));
-            this.dtgCtrlItemHandler1 = new ABB.DTM500.Library.DTGCtrlItemHandler();
-            this.dtgHeaderBar1 = new ABB.DTM500.Library.DTGHeaderBar();
+            this.dtgCtrlItemHandler1 = new DRAVEVIO.DTM500.Library.DTGCtrlItemHandler();
+            this.dtgHeaderBar1 = new DRAVEVIO.DTM500.Library.DTGHeaderBar();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.panel1 = new System.Windows.Forms.Panel();
             this.radTreeView1 = new Telerik.WinControls.UI.RadTreeView();
-            this.dtgButtonControl1 = new ABB.DTM500.Library.DTGButtonControl();
+            this.dtgButtonControl1 = new DRAVEVIO.DTM500.Library.DTGButtonControl();
             this.pnlMain = new System.Windows.Forms.Panel();
             this.sC_UnstableInput1 = new EvteVik.SC_UnstableInput();
             this.sC_Success1 = new EvteVik.SC_Success();
@@ -67,7 +67,7 @@ namespace EvteVik
             this.autoBuffCal_Seq11 = new EvteVik.AutoBuffCalSeq1();
             this.panel2 = new System.Windows.Forms.Panel();
             this.dtglblWindowName = new System.Windows.Forms.Label();
-            this.dtgStatusBar1 = new ABB.DTM500.Library.DTGStatusBar();
+            this.dtgStatusBar1 = new DRAVEVIO.DTM500.Library.DTGStatusBar();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
@@ -588,13 +588,13 @@ namespace EvteVik
             this.dtgStatusBar1.ChangeDirectOnDevice = false;
             this.dtgStatusBar1.CommunicationActive = false;
             this.dtgStatusBar1.CommunicationInProgress = false;
-            this.dtgStatusBar1.ConnectionState = ((ABB.DTM500.Library.ConnectionState)(5));
+            this.dtgStatusBar1.ConnectionState = ((DRAVEVIO.DTM500.Library.ConnectionState)(5));
             this.dtgStatusBar1.CustomSequenceRegiser = false;
-            this.dtgStatusBar1.DataSetSource = ((ABB.DTM500.Library.DataSource)(0));
-            this.dtgStatusBar1.DeviceDiagnosisStatus = ((ABB.DTM500.Library.DeviceDiagnosisStatus)(0));
+            this.dtgStatusBar1.DataSetSource = ((DRAVEVIO.DTM500.Library.DataSource)(0));
+            this.dtgStatusBar1.DeviceDiagnosisStatus = ((DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus)(0));
             this.dtgStatusBar1.DirectMode = false;
             this.dtgStatusBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.dtgStatusBar1.InstanceDataSet = ((ABB.DTM500.Library.InstanceDataSet)(3));
+            this.dtgStatusBar1.InstanceDataSet = ((DRAVEVIO.DTM500.Library.InstanceDataSet)(3));
             this.dtgStatusBar1.IsCommunicationSet = false;
             this.dtgStatusBar1.Location = new System.Drawing.Point(0, 622);
             this.dtgStatusBar1.Margin = new System.Windows.Forms.Padding(0);
@@ -631,14 +631,14 @@ namespace EvteVik
 
         #endregion
 
-        private ABB.DTM500.Library.DTGCtrlItemHandler dtgCtrlItemHandler1;
-        private ABB.DTM500.Library.DTGHeaderBar dtgHeaderBar1;
-        private ABB.DTM500.Library.DTGStatusBar dtgStatusBar1;
+        private DRAVEVIO.DTM500.Library.DTGCtrlItemHandler dtgCtrlItemHandler1;
+        private DRAVEVIO.DTM500.Library.DTGHeaderBar dtgHeaderBar1;
+        private DRAVEVIO.DTM500.Library.DTGStatusBar dtgStatusBar1;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel pnlMain;
         private System.Windows.Forms.Panel panel2;
-        private ABB.DTM500.Library.DTGButtonControl dtgButtonControl1;
+        private DRAVEVIO.DTM500.Library.DTGButtonControl dtgButtonControl1;
         private Telerik.WinControls.UI.RadTreeView radTreeView1;
         private AutoBuffCalSeq7 autoBuffCal_Seq71;
         private AutoBuffCalSeq6 autoBuffCal_Seq62;

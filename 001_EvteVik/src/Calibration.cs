@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 using Microsoft.Win32;
 using Telerik.WinControls.UI;
@@ -300,7 +300,7 @@ namespace EvteVik
                             break;
                         default:
                             {
-                                ABB.DTM500.Library.DTGSVItemType objSVItemType = objItem.ItemType;
+                                DRAVEVIO.DTM500.Library.DTGSVItemType objSVItemType = objItem.ItemType;
 
                                 // Common items are forwarded to the sequence that owns that
                                 // identifier, so calibration sequences see value changes; if no

@@ -8,7 +8,6 @@ using System.Security;
 using Jigfdt.Fdt100;
 using Telerik.WinControls.UI;
 using System.Drawing;
-using Telerik.WinControls.Layouts;
 
 namespace EvteVik
 {

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using System.Globalization;
 using EvteVik.Properties;
-using DTMUnitconversion;
-using StarLightRecorder;
 namespace EvteVik
 {
     public sealed class StartPVSpanCal : System.Windows.Forms.UserControl, IView

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DTGResourceServer;
-using DTGDlg;
-using DTGMenuStateManager;
 
 namespace EvteVik
 {

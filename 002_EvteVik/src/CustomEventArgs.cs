@@ -86,6 +86,14 @@ namespace EvteVik
         /// <summary>
         /// Custom Event Arguments
         /// </summary>
+        /// <param name="value">State flag, kept as 1 for true and 0 for false</param>
+        public CustomEventArgs(bool value)
+            : this(value ? 1 : 0)
+        {
+        }
+        /// <summary>
+        /// Custom Event Arguments
+        /// </summary>
         public CustomEventArgs()
             : base()
         {

@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 using System.Diagnostics;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using System.Windows.Forms;
 
 namespace EvteVik

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    public class DTGIntermediateComboBox : UserControl
+    {
+        public string CaptionLabel { get; set; }
+        public int ComboWidth { get; set; }
+    }
+}

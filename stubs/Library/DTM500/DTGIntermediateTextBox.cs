@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    public class DTGIntermediateTextBox : UserControl
+    {
+        public string CaptionLabel { get; set; }
+        public string CaptionUnit { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Jigfdt.Fdt100
+{
+    public interface IDtm
+    {
+    }
+
+    public interface IDtmActiveXControl
+    {
+        bool Init(string invokeId, string functionCall, IDtm dtm);
+        bool PrepareToRelease();
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls
+{
+    public class RootRadElement
+    {
+        public Padding BorderThickness { get; set; }
+    }
+}
