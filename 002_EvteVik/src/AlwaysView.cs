@@ -1304,12 +1304,13 @@ namespace EvteVik
                 // managers, and the easy-setup handler, reach this view through it.
                 Helper.AlwaysView = this;
               
+                this.CreateComponents();
+
                 // The response code file path is the installation root joined with the help file
-                // name returned by the item list.
+                // name returned by the item list. The reader picks the file by the device type,
+                // so it is created after CreateComponents has read that type.
                 string strfile = objDlg.GetInstallationRoot + dtgItems.FetchHelpFileName();
                 this.objResCodeReader = new ResponseCodesReader(strfile, this);
-
-                this.CreateComponents();
 
                 // The print file is set once at startup. Later it is refreshed on analyser type
                 // and linearity changes.

@@ -1,13 +1,18 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-
+// Stand-in for the library's debugger helper: trace messages go to DebugTrace.
 namespace DRAVEVIO.DTM500.Library
 {
     public class DTGDebuggerHelper
     {
-        public void DTGTraceMessage(string component, Severity severity, string message) { throw new NotImplementedException(); }
-        public static DTGDebuggerHelper GetInstance { get; set; }
+        private static readonly DTGDebuggerHelper instance = new DTGDebuggerHelper();
+
+        public static DTGDebuggerHelper GetInstance
+        {
+            get { return instance; }
+        }
+
+        public void DTGTraceMessage(string component, Severity severity, string message)
+        {
+            DebugTrace.LogError(component, severity + ": " + message);
+        }
     }
 }

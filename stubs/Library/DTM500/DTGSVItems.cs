@@ -1,34 +1,183 @@
+// Stand-in for the library's per-view item helper: registers the view at items of the applet item manager and
+// reads/writes item values by name.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+using System.Globalization;
+using System.Linq;
 
 namespace DRAVEVIO.DTM500.Library
 {
     public class DTGSVItems
     {
-        public DTGSVItems(IAppletItemManager p0, int p1) { }
-        public IAppletItemManager AppletItemManager { get; set; }
-        public void CloseActivex(string p0) { throw new NotImplementedException(); }
-        public void Dispose() { throw new NotImplementedException(); }
-        public string FetchHelpFileName() { throw new NotImplementedException(); }
-        public string FncEnumFromDdm2String(string p0) { throw new NotImplementedException(); }
-        public GeneralCodes ForceSequence(string p0) { throw new NotImplementedException(); }
-        public void GetItemArrayValue(string p0, ref int[] p1) { throw new NotImplementedException(); }
-        public DTGSVItem GetItemByHandle(int p0) { throw new NotImplementedException(); }
-        public DTGSVItem GetItemByName(string name) { throw new NotImplementedException(); }
-        public object GetItemCurrentValue(DTGSVItem item) { throw new NotImplementedException(); }
-        public object GetItemCurrentValue(string name) { throw new NotImplementedException(); }
-        public object GetItemCurrentValue(string name, bool shadow) { throw new NotImplementedException(); }
-        public object GetItemOldValue(string p0) { throw new NotImplementedException(); }
-        public GeneralCodes LoadFromDatabase(string p0) { throw new NotImplementedException(); }
-        public GeneralCodes LoadFromDevice(string p0) { throw new NotImplementedException(); }
-        public GeneralCodes PutItemValue(string p0, object p1) { throw new NotImplementedException(); }
-        public DTGSVItem Register(DataTypeId type, string name, bool shadow, DTGSVItemType itemType) { throw new NotImplementedException(); }
-        public DTGSVItem Register(DataTypeId type, string name, bool shadow, int group, DTGSVItemType itemType) { throw new NotImplementedException(); }
-        public bool RegisterFDTItems() { throw new NotImplementedException(); }
-        public void StartSequence(string p0) { throw new NotImplementedException(); }
-        public void UnRegister(DTGSVItem item) { throw new NotImplementedException(); }
-        public int ViewHandle { get; set; }
+        private readonly Dictionary<string, DTGSVItem> items = new Dictionary<string, DTGSVItem>();
+
+        public DTGSVItems(IAppletItemManager appletItemManager, int viewHandle)
+        {
+            AppletItemManager = appletItemManager;
+            ViewHandle = viewHandle;
+        }
+
+        public IAppletItemManager AppletItemManager { get; private set; }
+
+        public int ViewHandle { get; private set; }
+
+        private AppletItemManager Manager
+        {
+            get { return (AppletItemManager)AppletItemManager; }
+        }
+
+        /// <summary>Registers the view at an item; null when the item does not exist.</summary>
+        public DTGSVItem Register(DataTypeId type, string name, bool shadow, DTGSVItemType itemType)
+        {
+            return Register(type, name, shadow, 0, itemType);
+        }
+
+        public DTGSVItem Register(DataTypeId type, string name, bool shadow, int group, DTGSVItemType itemType)
+        {
+            int handle = 0;
+            if (AppletItemManager.fncRegisterViewAtAppletItem(name, shadow, ViewHandle, ref handle, group, (int)type) != GeneralCodes.ALL_OK)
+            {
+                return null;
+            }
+            var item = new DTGSVItem(this, name, handle, itemType, shadow, type);
+            items[name] = item;
+            return item;
+        }
+
+        /// <summary>Registers the frame's private items (connection, user level, lock, country code, tag name).</summary>
+        public bool RegisterFDTItems()
+        {
+            return new[] { "&&private&&Connect", "&&private&&UserLevel", "&&private_Fdt&&Locked", "&&private&&CountryCode", "&&private_PM&&TagName" }
+                .Select(n => Register(DataTypeId.index_T, n, false, DTGSVItemType.DeviceData))
+                .ToList().All(i => i != null);
+        }
+
+        public void UnRegister(DTGSVItem item)
+        {
+            if (item == null)
+            {
+                return;
+            }
+            AppletItemManager.fncUnRegisterViewAtAppletItem(ViewHandle, item.ItemHandle, item.Shadow);
+            DTGSVItem kept;
+            if (items.TryGetValue(item.ItemName, out kept) && ReferenceEquals(kept, item))
+            {
+                items.Remove(item.ItemName);
+            }
+        }
+
+        public DTGSVItem GetItemByHandle(int handle)
+        {
+            return items.Values.LastOrDefault(i => i.ItemHandle == handle);
+        }
+
+        public DTGSVItem GetItemByName(string name)
+        {
+            DTGSVItem item;
+            items.TryGetValue(name, out item);
+            return item;
+        }
+
+        public object GetItemCurrentValue(DTGSVItem item)
+        {
+            return item == null ? null : Manager.GetValue(item.ItemName);
+        }
+
+        public object GetItemCurrentValue(string name)
+        {
+            return Manager.GetValue(name);
+        }
+
+        public object GetItemCurrentValue(string name, bool shadow)
+        {
+            return Manager.GetValue(name, shadow);
+        }
+
+        public object GetItemOldValue(string name)
+        {
+            return Manager.GetOldValue(name);
+        }
+
+        /// <summary>Copies an array value (octet string) into the caller's array.</summary>
+        public void GetItemArrayValue(string name, ref int[] value)
+        {
+            int[] octets = Manager.GetValue(name) as int[];
+            if (octets != null)
+            {
+                value = (int[])octets.Clone();
+            }
+        }
+
+        public GeneralCodes PutItemValue(string name, object value)
+        {
+            return Manager.PutValue(name, value);
+        }
+
+        public GeneralCodes StartSequence(string name)
+        {
+            return Manager.RunSequence(name);
+        }
+
+        public GeneralCodes ForceSequence(string name)
+        {
+            return Manager.RunSequence(name);
+        }
+
+        /// <summary>Help file of the DTM, relative to the installation root.</summary>
+        public string FetchHelpFileName()
+        {
+            return "\\EvteVik.chm";
+        }
+
+        /// <summary>A DD enumeration as text "value,name;value,name;..." (device parameter of that name).</summary>
+        public string FncEnumFromDdm2String(string enumName)
+        {
+            return Convert.ToString(Manager.GetValue(enumName), CultureInfo.InvariantCulture);
+        }
+
+        public void CloseActivex(string invokeId)
+        {
+            Manager.CloseActivex(invokeId);
+        }
+
+        /// <summary>Reads every registered device item from the device (shadow) and takes it into the dataset.</summary>
+        public GeneralCodes LoadFromDevice(string name)
+        {
+            if (!Manager.Device.Connected)
+            {
+                return GeneralCodes.EXE_ERR;
+            }
+            foreach (DTGSVItem item in items.Values.ToList())
+            {
+                object value;
+                if (Manager.Device.Values.TryGetValue(item.ItemName, out value))
+                {
+                    Manager.PutValue(item.ItemName, value);
+                }
+            }
+            return GeneralCodes.ALL_OK;
+        }
+
+        /// <summary>Takes the stored dataset back into every registered device item.</summary>
+        public GeneralCodes LoadFromDatabase(string name)
+        {
+            foreach (DTGSVItem item in items.Values.ToList())
+            {
+                object stored;
+                if (Manager.Database.TryGetValue(item.ItemName, out stored))
+                {
+                    Manager.PutValue(item.ItemName, stored);
+                }
+            }
+            return GeneralCodes.ALL_OK;
+        }
+
+        public void Dispose()
+        {
+            foreach (DTGSVItem item in items.Values.ToList())
+            {
+                UnRegister(item);
+            }
+        }
     }
 }

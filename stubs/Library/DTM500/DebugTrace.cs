@@ -1,12 +1,22 @@
+// Stand-in for the library's debug trace: writes each entry to System.Diagnostics.Trace and, when the environment
+// variable DTM_TRACE is set, to stderr.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+using System.Diagnostics;
 
 namespace DRAVEVIO.DTM500.Library
 {
     public static class DebugTrace
     {
-        public static void LogError(string p0, string p1) { throw new NotImplementedException(); }
+        private static readonly bool toStderr = !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DTM_TRACE"));
+
+        public static void LogError(string component, string message)
+        {
+            string line = component + ": " + message;
+            Trace.WriteLine(line);
+            if (toStderr)
+            {
+                Console.Error.WriteLine(line);
+            }
+        }
     }
 }

@@ -1,11 +1,15 @@
+// Stand-in for the library's record state event arguments.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
     public class RecordStateEventArgs : EventArgs
     {
+        public RecordStateEventArgs(RecordState state)
+        {
+            State = state;
+        }
+
+        public RecordState State { get; private set; }
     }
 }

@@ -1,12 +1,15 @@
+// Stand-in for the library's sequence state event arguments.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
     public class SequenceStateEventArgs : EventArgs
     {
-        public Sequence SeqState { get; set; }
+        public SequenceStateEventArgs(Sequence state)
+        {
+            SeqState = state;
+        }
+
+        public Sequence SeqState { get; private set; }
     }
 }
