@@ -46,6 +46,7 @@ namespace Frame
             AddButton("Disconnect", dtm.Disconnect);
             dtm.Items.ItemChanged += name => ShowState();
             ShowState();
+            Shown += (s, e) => Console.WriteLine(status.Text);
         }
 
         private void AddButton(string text, Action action)
@@ -59,7 +60,7 @@ namespace Frame
         {
             var lines = new List<string>
             {
-                "AlwaysView registration:  " + dtm.RegisterResult,
+                "AlwaysView registration:  " + (dtm.RegisterResult == GeneralCodes.ALL_OK ? "ALL_OK" : "EXE_ERR"),
                 "DEVICE_ID_DISPLAY:        " + dtm.Items.GetValue("DEVICE_ID_DISPLAY"),
                 "Device type (DeviceInfo): " + DeviceInfo.DeviceProperty.nDeviceType,
                 "Device data file:         " + dtm.Device.DataFile,

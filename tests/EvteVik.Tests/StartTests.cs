@@ -4,6 +4,9 @@ using EvteVik;
 using Frame;
 using Xunit;
 
+// AlwaysView, Helper and DeviceInfo keep static state, so the tests of this assembly run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace EvteVik.Tests
 {
     public class StartTests
@@ -20,6 +23,32 @@ namespace EvteVik.Tests
             Assert.Equal("DRAVEVIO DTM ACA592-TC HART Print_Cond.xml", dtm.Items.GetValue("&&private&&PRINT_FILE"));
             Assert.True(((IAlwaysView)dtm.AlwaysView).IsConnected);
             Assert.Equal(DTGMenu.Visible | DTGMenu.Active, dtm.Items.GetValue("&&Menu_State&&Calibration"));
+            dtm.Disconnect();
+            Assert.Equal(DTGMenu.Visible, dtm.Items.GetValue("&&Menu_State&&Calibration"));
+        }
+
+        // Each start reads the response codes and names the print file of its own device type, whatever type the
+        // start before it had.
+        [Theory]
+        [InlineData(50, "TE", "117", "Conc")]
+        [InlineData(49, "EC", "113", "Cond")]
+        public void DeviceTypeChoosesItsFiles(int type, string kind, string analyzer, string print)
+        {
+            FrameDtm dtm = FrameDtm.Start(type, new Dictionary<string, string> { { "analyzerType", analyzer } });
+
+            Assert.Equal("ABB DTM ACA592 " + kind + " HART - ResponseCode.xml", dtm.ResponseCodeFile);
+            Assert.Equal("DRAVEVIO DTM ACA592-" + kind + " HART Print_" + print + ".xml", dtm.Items.GetValue("&&private&&PRINT_FILE"));
+        }
+
+        [Fact]
+        public void DeviceWithoutTypeFailsRegistrationAndFallsBackToEC()
+        {
+            FrameDtm dtm = FrameDtm.Start(51, new Dictionary<string, string> { { "mfrDeviceType", "" } });
+
+            Assert.Equal(GeneralCodes.EXE_ERR, dtm.RegisterResult);
+            Assert.Equal(0, DeviceInfo.DeviceProperty.nDeviceType);
+            Assert.Equal("ABB DTM ACA592 EC HART - ResponseCode.xml", dtm.ResponseCodeFile);
+            Assert.Null(dtm.Items.GetValue("&&private&&PRINT_FILE"));
         }
     }
 }
