@@ -4172,6 +4172,8 @@ namespace EvteVik
                 DebugTrace.LogError(COMPONENT_NAME, "Can't Start Sequence : Device State is not connected");
                 return retCode;
             }
+            Helper.CurrentSequenceName = sequenceName;
+            retCode = dtgItems.StartSequence(sequenceName);
             if (retCode != GeneralCodes.ALL_OK)
             {
                 DebugTrace.LogError(COMPONENT_NAME, "Error in Starting Sequence " + sequenceName);
