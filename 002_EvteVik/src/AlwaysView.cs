@@ -647,7 +647,7 @@ namespace EvteVik
                             objCurrentCulture = new System.Globalization.CultureInfo(intCountrycode);                            
                             if (null != OnCultureChanged)
                             {
-                                this.OnCultureChanged += new EventHandler<CultureArgs>(CultureChanged);
+                                this.OnCultureChanged(this, new CultureArgs(intCountrycode));
                             }
                         }                        
                         break;
@@ -1287,6 +1287,13 @@ namespace EvteVik
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register OBJECTLIMIT_TEMPAUTO_TC_OPTION");
                 }
+
+                // NotifyChanged handles these items, so the view registers at them: the frame lock, the
+                // descriptor pair synced with the frame, and the primary value unit shown in its display item.
+                dtgItems.Register(DataTypeId.boolean_T, "&&private_Fdt&&Locked", false, DTGSVItemType.DeviceData);
+                dtgItems.Register(DataTypeId.visiblestring_T, "descriptor", false, DTGSVItemType.DeviceData);
+                dtgItems.Register(DataTypeId.ascii_T, "&&private_PM&&Descriptor", false, DTGSVItemType.DeviceData);
+                dtgItems.Register(DataTypeId.index_T, "primaryValueUnit", false, DTGSVItemType.DeviceData);
 
                 // Only the items that clear bSuccessFlag decide the result. PrintFile, the menu
                 // state, concUnit, pvRange_unit and the two filter items are logged but do not
@@ -3440,8 +3447,8 @@ namespace EvteVik
         {
             if (null != this.OnCultureChanged)
             {
-                // Raises OnCultureChanged with empty arguments, whatever arguments were received.
-                this.OnCultureChanged(this, new CultureArgs());
+                // Raises OnCultureChanged with the current country code.
+                this.OnCultureChanged(this, new CultureArgs(intCountrycode));
             }
         }
 
@@ -4237,13 +4244,12 @@ namespace EvteVik
         {
             add
             {
-                // The public add and remove attach CultureChanged rather than the handler supplied
-                // by the caller.
-                this.OnCultureChanged += new EventHandler<CultureArgs>(CultureChanged);
+                // The public add and remove attach the handler supplied by the caller.
+                this.OnCultureChanged += value;
             }
             remove
             {
-                this.OnCultureChanged -= new EventHandler<CultureArgs>(CultureChanged);
+                this.OnCultureChanged -= value;
             }
         }
 

@@ -364,14 +364,15 @@ namespace EvteVik
                         {
 
                             // Follows the same two-stage Ready handling as the conditional upload,
-                            // and it also shows the collected messages after Adjust.
+                            // and it also shows the collected messages after Adjust. It keeps
+                            // Helper.CurrentSequenceName, which AlwaysView's own handler of this
+                            // sequence still reads after its Adjust to report the upload completed.
                             if (blnReadActive && !blnAdjustActive)
                             {
                                 blnReadActive = false;
                                 blnAdjustComplete = true;
                                 blnAdjustActive = true;
                                 DebugTrace.LogError(strComponentName, "Sequence state ready for:" + Helper.CurrentSequenceName);
-                                Helper.CurrentSequenceName = string.Empty;
                                 objParameterizeUpload.Adjust();
                                 blnAdjustActive = false;
 

@@ -54,6 +54,7 @@ namespace Frame
             dtm.SetFrameItem("&&private&&UserLevel", (int)SV4USER.Maintenance);
             dtm.SetFrameItem("&&private_Fdt&&Locked", false);
             dtm.SetFrameItem("&&private_PM&&TagName", dtm.Items.GetValue("tag"));
+            dtm.SetFrameItem("&&private_PM&&Descriptor", dtm.Items.GetValue("descriptor"));
             foreach (var kv in frameItems)
             {
                 dtm.SetFrameItem(kv.Key, SimulatedDevice.Parse(kv.Value));

@@ -1,6 +1,7 @@
 // Stand-in for the FDT frame (the host program): starts AlwaysView on a simulated device and shows the frame's
 // view of the DTM instance. Usage: Frame.exe [49|50|51] [name=value ...] (device values; "&&..." frame items;
-// "response.<cmd>=<code>" device response codes; an empty value removes a device value).
+// "response.<cmd>=<code>" device response codes; an empty value removes a device value) [+name=value | +SEQUENCE ...]
+// (after the start: set a frame item, or run a sequence, as the frame's buttons do).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -18,9 +19,14 @@ namespace Frame
         {
             Application.EnableVisualStyles();
             int deviceType = args.Length > 0 ? int.Parse(args[0]) : 51;
-            var values = args.Skip(1).Where(a => a.Contains("=")).ToDictionary(a => a.Substring(0, a.IndexOf('=')), a => a.Substring(a.IndexOf('=') + 1));
+            var values = args.Skip(1).Where(a => a.Contains("=") && !a.StartsWith("+")).ToDictionary(a => a.Substring(0, a.IndexOf('=')), a => a.Substring(a.IndexOf('=') + 1));
             FrameDtm dtm = FrameDtm.Start(deviceType, values);
-            Application.Run(new FrameForm(dtm));
+            var form = new FrameForm(dtm);
+            foreach (string action in args.Where(a => a.StartsWith("+")))
+            {
+                form.Do(action.Substring(1));
+            }
+            Application.Run(form);
         }
     }
 
@@ -44,6 +50,11 @@ namespace Frame
             Controls.Add(buttons);
             AddButton("Connect", dtm.Connect);
             AddButton("Disconnect", dtm.Disconnect);
+            AddButton("Upload", () => dtm.Items.RunSequence("UPLOAD"));
+            AddButton("Download", () => dtm.Items.RunSequence("DOWNLOAD"));
+            var item = new TextBox { Width = 260, Text = "&&private&&CountryCode=1031" };
+            buttons.Controls.Add(item);
+            AddButton("Set frame item", () => Do(item.Text));
             dtm.Items.ItemChanged += name => ShowState();
             ShowState();
             Shown += (s, e) => Console.WriteLine(status.Text);
@@ -54,6 +65,21 @@ namespace Frame
             var button = new Button { Text = text, AutoSize = true };
             button.Click += (s, e) => action();
             buttons.Controls.Add(button);
+        }
+
+        /// <summary>"name=value" sets the frame-side item (e.g. &&private&&UserLevel=3, &&private_PM&&TagName=abc);
+        /// a name alone runs that sequence (UPLOAD, DOWNLOAD).</summary>
+        public void Do(string text)
+        {
+            int eq = text.IndexOf('=');
+            if (eq > 0)
+            {
+                dtm.SetFrameItem(text.Substring(0, eq).Trim(), Stubs.Device.SimulatedDevice.Parse(text.Substring(eq + 1).Trim()));
+            }
+            else
+            {
+                Console.WriteLine(text + ": " + (dtm.Items.RunSequence(text.Trim()) == GeneralCodes.ALL_OK ? "ALL_OK" : "EXE_ERR"));
+            }
         }
 
         private void ShowState()
@@ -67,6 +93,9 @@ namespace Frame
                 "Response codes from:      " + dtm.ResponseCodeFile,
                 "&&private&&PRINT_FILE:    " + dtm.Items.GetValue("&&private&&PRINT_FILE"),
                 "Connected:                " + dtm.Device.Connected,
+                "tag / frame tag name:     " + dtm.Items.GetValue("tag") + " / " + dtm.Items.GetValue("&&private_PM&&TagName"),
+                "Culture / user level:     " + (dtm.AlwaysView == null ? "" : ((IAlwaysView)dtm.AlwaysView).CurrentFrameCulture.Name + " / " + ((IAlwaysView)dtm.AlwaysView).UserLevel),
+                "Last message:             " + Dlg.Messages.LastOrDefault(),
                 "",
                 "Menu states (1 visible, 2 active, 4 checked):"
             };

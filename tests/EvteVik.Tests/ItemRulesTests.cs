@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using EvteVik;
 using Frame;
@@ -8,10 +11,17 @@ namespace EvteVik.Tests
 {
     public class ItemRulesTests
     {
+        private static FrameDtm Start(string name = null, string value = null)
+        {
+            Dlg.Messages.Clear();
+            Dlg.Answer = (text, buttons) => buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Abort;
+            return FrameDtm.Start(51, name == null ? null : new Dictionary<string, string> { { name, value } });
+        }
+
         [Fact]
         public void UploadStartedForViewsBringsDeviceValuesIntoItems()
         {
-            FrameDtm dtm = FrameDtm.Start(51);
+            FrameDtm dtm = Start();
             IAlwaysView view = dtm.AlwaysView;
             bool completed = false;
             view.OnUploadCompleted += (s, e) => completed = true;
@@ -22,8 +32,145 @@ namespace EvteVik.Tests
 
             Assert.Equal(7.5, dtm.Items.GetValue("damping"));
             Assert.Equal("NEWTAG", dtm.Items.GetValue("&&private_PM&&TagName"));
+            Assert.Equal("NEWTAG", dtm.Items.GetValue("Paramtag"));
             Assert.True(view.UploadFinished);
             Assert.True(completed);
+        }
+
+        [Fact]
+        public void ParameterizeUploadCompletesOnce()
+        {
+            FrameDtm dtm = Start();
+            int completed = 0;
+            ((IAlwaysView)dtm.AlwaysView).OnUploadCompleted += (s, e) => completed++;
+            dtm.Device.Values["pvRange_hiLim"] = 50.0;
+
+            Assert.Equal(GeneralCodes.ALL_OK, dtm.Items.RunSequence("PARAMETERIZE_UPLOAD"));
+
+            Assert.Equal(50.0, dtm.Items.GetValue("pvRange_hiLim"));
+            Assert.Equal(1, completed);
+        }
+
+        // A finished download is read back: the readback brings the device's values into the items.
+        [Theory]
+        [InlineData("DOWNLOAD")]
+        [InlineData("EasySetUp_Download")]
+        public void DownloadIsReadBack(string sequence)
+        {
+            FrameDtm dtm = Start();
+            dtm.Items.PutValue("damping", 3.0);
+            dtm.Device.Values["alarmSelection"] = 1;
+
+            Assert.Equal(GeneralCodes.ALL_OK, ((IAlwaysView)dtm.AlwaysView).StartSequence(sequence));
+
+            Assert.Equal(3.0, dtm.Device.Values["damping"]);
+            Assert.Equal(1, dtm.Items.GetValue("alarmSelection"));
+        }
+
+        [Fact]
+        public void FrameItemsReachTheViews()
+        {
+            FrameDtm dtm = Start();
+            IAlwaysView view = dtm.AlwaysView;
+            int culture = 0, locks = 0;
+            view.OnCultureChanged += (s, e) => culture = e.CountryCode();
+            view.FDTLockStatus += (s, e) => locks++;
+
+            dtm.SetFrameItem("&&private_PM&&TagName", "abcdefghij");
+            dtm.SetFrameItem("&&private_PM&&Descriptor", "a descriptor longer than 16");
+            dtm.SetFrameItem("&&private&&CountryCode", 1031);
+            dtm.SetFrameItem("&&private&&UserLevel", (int)SV4USER.Engineer);
+            dtm.SetFrameItem("&&private_Fdt&&Locked", true);
+            dtm.SetFrameItem("&&private_Fdt&&Locked", true);
+
+            Assert.Equal("ABCDEFGH", dtm.Items.GetValue("tag"));
+            Assert.Equal("ABCDEFGH", dtm.Items.GetValue("tag1"));
+            Assert.Equal("A DESCRIPTOR LON", dtm.Items.GetValue("descriptor"));
+            Assert.Equal(1031, culture);
+            Assert.Equal(1031, view.CurrentFrameCulture.LCID);
+            Assert.Equal(SV4USER.Engineer, view.UserLevel);
+            Assert.True(view.GetFDTLockStatus);
+            Assert.Equal(1, locks);
+        }
+
+        [Fact]
+        public void ConcentrationAnalyzerSetsUnitsAndPrintFile()
+        {
+            FrameDtm dtm = Start();
+
+            dtm.Items.PutValue("analyzerType", (int)AnalyserType.Concentration);
+
+            Assert.Equal(117, dtm.Items.GetValue("IdenAnalyzerType"));
+            Assert.Equal(new[] { 255, 0, 0, 255, 255, 255, 255, 255 }, dtm.Items.GetValue("&&ObjectLimit&&pvRange_unit"));
+            Assert.Equal(57, dtm.Items.GetValue("pvRange_unit"));
+            Assert.Equal(57, dtm.Items.GetValue("dispPVRange_unit"));
+            Assert.Equal(57, dtm.Items.GetValue("dispPrimaryValueUnit"));
+            Assert.Equal("DRAVEVIO DTM ACA592-TC HART Print_Conc.xml", dtm.Items.GetValue("&&private&&PRINT_FILE"));
+        }
+
+        // The device answers command 18 (write tag, descriptor, date) with a response code.
+        [Theory]
+        [InlineData(0, false, "")]
+        [InlineData(5, true, "Response code: 5\nCommand: 18\nMessage: Too few data bytes received")]
+        [InlineData(16, false, "")]
+        [InlineData(32, false, "")]
+        [InlineData(130, true, "Response code: 130\nCommand: 18\nCommunication error,Message: Communication error: buffer overflow")]
+        public void ResponseCodeOfWriteDecidesMessageAndTransfer(int code, bool shown, string text)
+        {
+            FrameDtm dtm = Start("response.18", code.ToString());
+            dtm.Items.PutValue("descriptor", "NEW DESCRIPTOR");
+
+            ((IAlwaysView)dtm.AlwaysView).StartSequence("Identify_Download");
+
+            Assert.Equal(code == 0 ? "NEW DESCRIPTOR" : "CONDUCTIVITY TX", dtm.Device.Values["descriptor"]);
+            Assert.Equal(shown ? new[] { text } : new string[0], Dlg.Messages.ToArray());
+            // After an aborting message the matching upload brings the device's value back.
+            Assert.Equal(shown ? "CONDUCTIVITY TX" : "NEW DESCRIPTOR", dtm.Items.GetValue("descriptor"));
+        }
+
+        [Fact]
+        public void SuppressedMessagesAreShownOnceWhenWriteEnds()
+        {
+            FrameDtm dtm = Start("response.18", "5");
+            dtm.Items.PutValue("SuppressSingleResponseMessage", true);
+
+            ((IAlwaysView)dtm.AlwaysView).StartSequence("Identify_Download");
+
+            for (int i = 0; i < 100 && Dlg.Messages.Count == 0; i++)
+            {
+                Thread.Sleep(20);
+            }
+            Assert.Equal(new[] { "Response code: 5\nCommand: 18\nMessage: Too few data bytes received ;; " }, Dlg.Messages.ToArray());
+        }
+
+        [Theory]
+        [InlineData("Identify_Download", "deviceMessage", "HELLO")]
+        [InlineData("DownloadUserCurve", "concUsrDefTableY_05", 30.0)]
+        [InlineData("WriteSoftwareWriteProtection_139", "swWriteProtection", 1)]
+        [InlineData("fixed_Output_value_Write", "fixedOutputValue", 12.0)]
+        public void WriteSequenceReachesDevice(string sequence, string item, object value)
+        {
+            FrameDtm dtm = Start();
+            dtm.Items.PutValue(item, value);
+
+            Assert.Equal(GeneralCodes.ALL_OK, ((IAlwaysView)dtm.AlwaysView).StartSequence(sequence));
+
+            Assert.Equal(value, dtm.Device.Values[item]);
+        }
+
+        [Theory]
+        [InlineData(113, new[] { 0, 255, 255, 0, 0, 0, 0, 0 }, 100.0)]
+        [InlineData(117, new[] { 255, 0, 0, 255, 255, 255, 255, 255 }, 20.0)]
+        public void UnitFiltersAndRangeFollowAnalyzer(int analyzer, int[] filter, double hiLim)
+        {
+            FrameDtm dtm = Start();
+            AlwaysView view = dtm.AlwaysView;
+
+            view.ApplyBusinessLogic_IonCon(analyzer);
+            view.UpdateURVOnConcentration(analyzer);
+
+            Assert.Equal(filter, dtm.Items.GetValue("&&ObjectLimit&&primaryValueUnit"));
+            Assert.Equal(hiLim, dtm.Items.GetValue("pvRange_hiLim"));
         }
     }
 }
