@@ -55,6 +55,7 @@ namespace EvteVik.Tests
         [Theory]
         [InlineData("DOWNLOAD")]
         [InlineData("EasySetUp_Download")]
+        [InlineData("PARAMETERIZE_DOWNLOAD")]
         public void DownloadIsReadBack(string sequence)
         {
             FrameDtm dtm = Start();
@@ -65,6 +66,23 @@ namespace EvteVik.Tests
 
             Assert.Equal(3.0, dtm.Device.Values["damping"]);
             Assert.Equal(1, dtm.Items.GetValue("alarmSelection"));
+        }
+
+        // Each upload handler adjusts what its sequence read, so the device's value reaches the item.
+        [Theory]
+        [InlineData("EasySetup_Upload", "linearity")]
+        [InlineData("Identify_Upload", "finalAssyNumber")]
+        [InlineData("Calibration_Upload", "pvSlope")]
+        [InlineData("UploadUserCurve", "concUsrDefTableY_05")]
+        [InlineData("PARAMETERIZE_READBACK", "damping")]
+        public void UploadBringsValueIntoItem(string sequence, string item)
+        {
+            FrameDtm dtm = Start();
+            dtm.Device.Values[item] = 2;
+
+            Assert.Equal(GeneralCodes.ALL_OK, ((IAlwaysView)dtm.AlwaysView).StartSequence(sequence));
+
+            Assert.Equal(2, dtm.Items.GetValue(item));
         }
 
         [Fact]
