@@ -159,6 +159,7 @@ namespace EvteVik
             this.dtgHeaderBar1.VisibleButtonTrend = false;
             this.dtgHeaderBar1.VisibleSepratorFirst = false;
             this.dtgHeaderBar1.VisibleSepratorSecond = false;
+            this.dtgHeaderBar1.PrintButtonClick += new System.EventHandler(this.dtgHeaderBar1_PrintButtonClick);
             // 
             // dtgCtrlItemHandler1
             // 

@@ -75,6 +75,17 @@ namespace EvteVik
         public Communication()
         {
             InitializeComponent();
+
+            dtgHeaderBar1.IdentficationToolStripMenuItem.Click += new EventHandler(IdentficationToolStripMenuItem_Click);
+            dtgHeaderBar1.NavigationToolStripMenuItem.Click += new EventHandler(NavigationToolStripMenuItem_Click);
+            dtgHeaderBar1.ToolBarToolStripMenuItem.Click += new EventHandler(ToolBarToolStripMenuItem_Click);
+            dtgHeaderBar1.HelpDTMToolStripMenuItem.Click += new EventHandler(HelpDTMToolStripMenuItem_Click);
+            dtgHeaderBar1.HelpButtonClick += new EventHandler(HelpDTMToolStripMenuItem_Click);
+            dtgHeaderBar1.CloseToolStripMenuItem.Click += new EventHandler(CloseToolStripMenuItem_Click);
+            dtgHeaderBar1.AboutToolStripMenuItem.Click += new EventHandler(AboutToolStripMenuItem_Click);
+
+            objHelp = new DlgHelp();
+            this.HelpRequested += new HelpEventHandler(onHelpRequested);
             // The navigation item starts unchecked, so the panel starts collapsed until MakeTree
             // finds child nodes.
             this.dtgHeaderBar1.NavigationToolStripMenuItem.CheckState = CheckState.Unchecked;

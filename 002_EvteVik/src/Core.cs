@@ -710,6 +710,7 @@ namespace EvteVik
         HID_Extras                                                                   = 1040,    
         HID_ExtrasGtReset                                                               = 1041,    
         HID_ExtrasGtCommunication                                                       = 1042,    
+        HDM_COMMUNICATION                                                               = HID_ExtrasGtCommunication,
         HID_ExtrasGtWriteProtect                                                        = 1043,    
         HID_Help                                                                     = 1044,    
         HID_MainOperationMoNavigationArea                                            = 1045,    

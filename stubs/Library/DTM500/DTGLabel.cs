@@ -1,17 +1,74 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
+// Stand-in for the library's label control: shows its caption (a resource key, translated once bound to a
+// view), or the value of its item (ObjectNameLabel) with the given precision.
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    public class DTGLabel : UserControl
+    public class DTGLabel : UserControl, IRegUnregister, IItemControl
     {
-        public string Caption { get; set; }
+        private readonly Label label = new Label();
+        private readonly ToolTip toolTip = new ToolTip();
+        private readonly ItemLink link;
+        private IResource resource;
+        private string caption = string.Empty;
+
+        public DTGLabel()
+        {
+            link = new ItemLink(this, delegate { ShowText(); });
+            label.Dock = DockStyle.Fill;
+            label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            Controls.Add(label);
+            ObjectNameLabel = string.Empty;
+        }
+
+        public string Caption { get { return caption; } set { caption = value ?? string.Empty; ShowText(); } }
         public string LabelTextID { get; set; }
         public string ObjectNameLabel { get; set; }
         public int SetPrecision { get; set; }
         public string ToolTipTextID { get; set; }
-        public DTGLabel() { }
+
+        public override string Text { get { return label.Text; } set { label.Text = value; } }
+
+        private string Translate(string key)
+        {
+            if (string.IsNullOrEmpty(key) || resource == null) return key;
+            string text = resource.GetTextFromResource(key);
+            return string.IsNullOrEmpty(text) ? key : text;
+        }
+
+        private void ShowText()
+        {
+            string value = link.Get(ObjectNameLabel);
+            double number;
+            if (value != null && double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+            {
+                value = number.ToString("F" + SetPrecision, CultureInfo.InvariantCulture);
+            }
+            label.Text = value ?? Translate(string.IsNullOrEmpty(LabelTextID) ? caption : LabelTextID);
+        }
+
+        public void Register(IAppletItemManager appletItemManager, IResource resource)
+        {
+            UnRegister();
+            this.resource = resource;
+            if (!string.IsNullOrEmpty(ObjectNameLabel))
+            {
+                link.Register(appletItemManager, new string[] { ObjectNameLabel });
+            }
+            toolTip.SetToolTip(label, Translate(ToolTipTextID));
+            ShowText();
+        }
+
+        public void UnRegister()
+        {
+            link.UnRegister();
+        }
+
+        bool IItemControl.IsBound { get { return link.Manager != null; } }
+        DataState IItemControl.State { get { return DataState.Unchanged; } }
+        void IItemControl.AcceptEdit() { }
+        void IItemControl.Commit() { }
+        void IItemControl.Discard() { }
     }
 }

@@ -1,57 +1,60 @@
-using System;
-using System.Collections.Generic;
+// Stand-in for the library's caption/text box/unit control: the item behaviour is its base's
+// (DTGIntermediateTextBox); this class lays out caption, box and unit and passes the box settings on.
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    public class DTGLabelTextUnit : DTGIntermediateTextBox, IRegUnregister
+    public class DTGLabelTextUnit : DTGIntermediateTextBox
     {
-        public bool AcceptsReturn { get; set; }
-        public ContentAlignment AlignmentLabel { get; set; }
-        public ContentAlignment AlignmentUnit { get; set; }
-        public AutoCompleteMode AutoCompleteMode { get; set; }
-        public AutoCompleteSource AutoCompleteSource { get; set; }
-        public Color BackColorControl { get; set; }
-        public string CaptionLabel { get; set; }
-        public string CaptionUnit { get; set; }
-        public CharacterCasing CharacterCasing { get; set; }
+        private int leftLabel, leftText = 170, leftUnit = 296, widthLabel = 140, textWidth = 120, widthUnit;
+
+        public DTGLabelTextUnit()
+        {
+            Arrange();
+        }
+
+        private void Arrange()
+        {
+            int height = txtValue.PreferredHeight;
+            lblCaption.SetBounds(leftLabel, 0, widthLabel, height);
+            txtValue.SetBounds(leftText, 0, textWidth, height);
+            lblUnit.SetBounds(leftUnit, 0, widthUnit, height);
+        }
+
+        public int LeftLabel { get { return leftLabel; } set { leftLabel = value; Arrange(); } }
+        public int LeftText { get { return leftText; } set { leftText = value; Arrange(); } }
+        public int LeftUnit { get { return leftUnit; } set { leftUnit = value; Arrange(); } }
+        public int WidthLabel { get { return widthLabel; } set { widthLabel = value; Arrange(); } }
+        public int TextWidth { get { return textWidth; } set { textWidth = value; Arrange(); } }
+        public int WidthUnit { get { return widthUnit; } set { widthUnit = value; Arrange(); } }
+        public bool VisibleLabel { get { return lblCaption.Visible; } set { lblCaption.Visible = value; } }
+        public bool VisibleUnit { get { return lblUnit.Visible; } set { lblUnit.Visible = value; } }
+        public ContentAlignment AlignmentLabel { get { return lblCaption.TextAlign; } set { lblCaption.TextAlign = value; } }
+        public ContentAlignment AlignmentUnit { get { return lblUnit.TextAlign; } set { lblUnit.TextAlign = value; } }
+        public string LabelTextId { get { return CaptionLabel; } set { CaptionLabel = value; } }
+        public string UnitTextId { get; set; }
+        public Color BackColorControl { get { return txtValue.BackColor; } set { txtValue.BackColor = value; } }
+        public bool AcceptsReturn { get { return txtValue.AcceptsReturn; } set { txtValue.AcceptsReturn = value; } }
+        public AutoCompleteMode AutoCompleteMode { get { return txtValue.AutoCompleteMode; } set { txtValue.AutoCompleteMode = value; } }
+        public AutoCompleteSource AutoCompleteSource { get { return txtValue.AutoCompleteSource; } set { txtValue.AutoCompleteSource = value; } }
+        public CharacterCasing CharacterCasing { get { return txtValue.CharacterCasing; } set { txtValue.CharacterCasing = value; } }
+        public bool HideSelection { get { return txtValue.HideSelection; } set { txtValue.HideSelection = value; } }
+        public string[] Lines { get { return txtValue.Lines; } set { txtValue.Lines = value; } }
+        public bool Multiline { get { return txtValue.Multiline; } set { txtValue.Multiline = value; } }
+        public char PasswordChar { get { return txtValue.PasswordChar; } set { txtValue.PasswordChar = value; } }
+        public ScrollBars ScrollBars { get { return txtValue.ScrollBars; } set { txtValue.ScrollBars = value; } }
+        public HorizontalAlignment TextAlign { get { return txtValue.TextAlign; } set { txtValue.TextAlign = value; } }
+        public bool UseSystemPasswordChar { get { return txtValue.UseSystemPasswordChar; } set { txtValue.UseSystemPasswordChar = value; } }
+        public bool WordWrap { get { return txtValue.WordWrap; } set { txtValue.WordWrap = value; } }
         public short CycleTimeText { get; set; }
         public short CycleTimeUnit { get; set; }
-        public bool HideSelection { get; set; }
-        public string LabelTextId { get; set; }
-        public int LeftLabel { get; set; }
-        public int LeftText { get; set; }
-        public int LeftUnit { get; set; }
-        public string[] Lines { get; set; }
-        public int MaxLength { get; set; }
-        public string MaxLimt { get; set; }
-        public string MinLimt { get; set; }
-        public bool Multiline { get; set; }
         public string ObjectNameDispVal { get; set; }
-        public string ObjectNameText { get; set; }
-        public string ObjectNameUnit { get; set; }
-        public char PasswordChar { get; set; }
-        public bool ReadOnly { get; set; }
         public bool RegisterStatusText { get; set; }
         public bool RegisterStatusUnit { get; set; }
-        public ScrollBars ScrollBars { get; set; }
         public ParameterIcon SetIcon { get; set; }
-        public int SetPrecision { get; set; }
         public bool ShowIcon { get; set; }
         public bool SuppressResize { get; set; }
-        public HorizontalAlignment TextAlign { get; set; }
-        public int TextWidth { get; set; }
         public object ToolTipIcon { get; set; }
-        public string ToolTipText { get; set; }
-        public string UnitTextId { get; set; }
-        public bool UseSystemPasswordChar { get; set; }
-        public bool VisibleLabel { get; set; }
-        public bool VisibleUnit { get; set; }
-        public int WidthLabel { get; set; }
-        public int WidthUnit { get; set; }
-        public bool WordWrap { get; set; }
-        public DTGLabelTextUnit() { }
-        public void Register(IAppletItemManager appletItemManager, IResource resource) { throw new NotImplementedException(); }
     }
 }

@@ -1,17 +1,53 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
+// Stand-in for the host's print view: a view that, once registered at the item manager, reads the print file
+// the plug-in names in &&private&&PRINT_FILE; Show records it and shows it in a plain window.
 using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
     public class DTMPrintView : IView
     {
-        public DTMPrintView() { }
-        public ViewResult Show() { throw new NotImplementedException(); }
-        public ViewResult Destroy() { throw new NotImplementedException(); }
-        public ViewResult Hide() { throw new NotImplementedException(); }
-        public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong) { throw new NotImplementedException(); }
-        public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager) { throw new NotImplementedException(); }
+        private const string PRINT_FILE = "&&private&&PRINT_FILE";
+        private IAppletItemManager manager;
+        private int viewHandle = -1;
+        private int fileHandle = -1;
+
+        /// <summary>Print file of the last print shown.</summary>
+        public static string LastPrintFile { get; set; }
+
+        public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+        {
+            manager = clsAppletItemManager;
+            viewHandle = lViewHandle;
+            manager.fncRegisterViewAtAppletItem(PRINT_FILE, false, viewHandle, ref fileHandle, (int)DataTypeId.ascii_T, 0);
+            return ViewResult.OK;
+        }
+
+        public ViewResult Show()
+        {
+            string file = null;
+            if (manager != null && fileHandle >= 0)
+            {
+                manager.fncGetAsString(fileHandle, ref file, false);
+            }
+            LastPrintFile = file ?? string.Empty;
+            ShowWindow.Show("Print", "Print file: " + LastPrintFile);
+            return Destroy();
+        }
+
+        /// <summary>The print view leaves the item manager once it has printed.</summary>
+        public ViewResult Destroy()
+        {
+            if (manager != null)
+            {
+                if (fileHandle >= 0) manager.fncUnRegisterViewAtAppletItem(viewHandle, fileHandle, false);
+                manager.fncUnRegisterView(this);
+                manager = null;
+            }
+            return ViewResult.OK;
+        }
+
+        public ViewResult Hide() { return ViewResult.OK; }
+
+        public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong) { return ViewResult.OK; }
     }
 }

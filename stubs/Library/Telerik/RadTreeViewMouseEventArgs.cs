@@ -1,12 +1,12 @@
+// Stand-in for the Telerik tree mouse event data: the node the event is about.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
 {
-    public class RadTreeViewMouseEventArgs
+    public class RadTreeViewMouseEventArgs : EventArgs
     {
-        public RadTreeNode Node { get; set; }
+        public RadTreeViewMouseEventArgs(RadTreeNode node) { Node = node; }
+
+        public RadTreeNode Node { get; private set; }
     }
 }

@@ -1,6 +1,4 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
+// Stand-in for the Telerik root element of a control: only its border thickness is set by the views.
 using System.Windows.Forms;
 
 namespace Telerik.WinControls
