@@ -1109,6 +1109,7 @@ namespace EvteVik
         /// </summary>
         private void FDTLockCondition()
         {
+            ApplyUserAccess();
         }
 
         #region IView Members
@@ -1691,13 +1692,16 @@ namespace EvteVik
         #endregion
 
         /// <summary>
-        /// OK saves and always closes, even when SaveChanges has already closed after invalid data
-        /// was discarded.
+        /// OK saves and closes, unless invalid data was kept (No), which leaves the view open with the
+        /// edits.
         /// </summary>
         private void dtgButtonControl1_Button1Click(object sender, EventArgs e)
         {
             SaveChanges();
-            this.svItems.CloseActivex(this.strInvokeID);
+            if (this.dtgCtrlItemHandler1.ControlDataModifiedStatus() != DataState.Invalid)
+            {
+                this.svItems.CloseActivex(this.strInvokeID);
+            }
         }
 
         private void dtgButtonControl1_Button3Click(object sender, EventArgs e)

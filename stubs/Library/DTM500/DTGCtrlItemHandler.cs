@@ -1,6 +1,7 @@
 // Stand-in for the library's control/item handler of a view: binds each item control of the view (text,
 // combo and label controls) to its device item, and keeps track of the edits made in them: which are
-// modified, which are invalid; commits or discards them for the whole view.
+// modified, which are invalid; commits or discards them for the whole view. The enumeration texts of an item
+// are device data, offered as the item &&Enum&&<item> = "value,text;value,text;...".
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -96,15 +97,6 @@ namespace DRAVEVIO.DTM500.Library
                 control.Discard();
             }
         }
-    }
-
-    /// <summary>
-    /// Offered by an item manager that knows the enumeration texts of its device items: the entries
-    /// (value, text) of the item in device order, or null when the item is no enumeration.
-    /// </summary>
-    public interface IItemEnumeration
-    {
-        IList<KeyValuePair<int, string>> GetEnumeration(string itemName);
     }
 
     /// <summary>An item control as the handler sees it.</summary>
@@ -209,10 +201,25 @@ namespace DRAVEVIO.DTM500.Library
             return Has(name) && manager.fncPutValueAsString(handles[name], value) == GeneralCodes.Ok;
         }
 
+        /// <summary>Prefix of the item that holds an item's enumeration texts, "value,text;value,text;...".</summary>
+        internal const string ENUMERATION = "&&Enum&&";
+
+        /// <summary>The entries (value, text) of an enumeration item in device order, or null when it has none.</summary>
         internal IList<KeyValuePair<int, string>> GetEnumeration(string name)
         {
-            IItemEnumeration enumeration = manager as IItemEnumeration;
-            return (enumeration == null || string.IsNullOrEmpty(name)) ? null : enumeration.GetEnumeration(name);
+            string texts = string.IsNullOrEmpty(name) ? null : Get(ENUMERATION + name);
+            if (texts == null) return null;
+            List<KeyValuePair<int, string>> entries = new List<KeyValuePair<int, string>>();
+            foreach (string entry in texts.Split(';'))
+            {
+                int comma = entry.IndexOf(',');
+                int value;
+                if (comma > 0 && int.TryParse(entry.Substring(0, comma).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out value))
+                {
+                    entries.Add(new KeyValuePair<int, string>(value, entry.Substring(comma + 1)));
+                }
+            }
+            return entries;
         }
 
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)

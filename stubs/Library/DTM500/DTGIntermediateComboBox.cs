@@ -1,5 +1,5 @@
 // Stand-in for the library's base of the caption/combo box/unit control: offers the enumeration texts of its
-// item (ObjectNameCombo) as choices, less the entries its filter item &&ObjectLimit&&<item> marks out (255 =
+// item (ObjectNameCombo; held in &&Enum&&<item>) as choices, less the entries its filter item &&ObjectLimit&&<item> marks out (255 =
 // offered), selects the item's value, and writes a choice to the item, marked modified.
 using System;
 using System.Collections.Generic;
@@ -116,7 +116,10 @@ namespace DRAVEVIO.DTM500.Library
             this.resource = resource;
             CaptionLabel = captionKey;
             ToolTipText = toolTipKey;
-            link.Register(appletItemManager, new string[] { objectNameCombo, OBJECT_LIMIT + objectNameCombo });
+            if (!string.IsNullOrEmpty(objectNameCombo))
+            {
+                link.Register(appletItemManager, new string[] { objectNameCombo, OBJECT_LIMIT + objectNameCombo, ItemLink.ENUMERATION + objectNameCombo });
+            }
             originalValue = link.Get(objectNameCombo);
             ShowChoices();
         }

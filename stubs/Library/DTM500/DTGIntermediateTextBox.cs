@@ -122,7 +122,11 @@ namespace DRAVEVIO.DTM500.Library
             ToolTipText = toolTipKey;
             List<string> names = new List<string>();
             names.Add(objectNameText);
-            names.Add(objectNameUnit);
+            if (!string.IsNullOrEmpty(objectNameUnit))
+            {
+                names.Add(objectNameUnit);
+                names.Add(ItemLink.ENUMERATION + objectNameUnit);
+            }
             if (!string.IsNullOrEmpty(objectNameText))
             {
                 names.Add(LIMIT_MIN + objectNameText);
