@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using System.Globalization;
-using EvteVik.Properties;
 namespace EvteVik
 {
     public sealed class StartPVSpanCal : System.Windows.Forms.UserControl, IView
@@ -294,6 +293,7 @@ namespace EvteVik
             // CommunicationActive and dummy_CalInProgress are set before the read starts, so they
             // are already in place while "ReadCalModeStatus" runs.
             Helper.AlwaysView.CommunicationActive = true;
+            CalPage.StartPage = "DTM_PV_SPAN_CAL";
             DTGItems.PutItemValue("dummy_CalInProgress", true);
             if (this.InvokeRequired == true)
             {

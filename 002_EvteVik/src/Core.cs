@@ -729,7 +729,17 @@ namespace EvteVik
         HID_CaliGtTempCali                                                                  =1057,    
         HID_CalibrationGtEditPVTempCal                                                                 = 1058,
         HID_CalibrationGtResetPVTempCal                                                        = 1059,    
-        HID_CalibrationGtAnalogOutputTrim                                                     =1060
+        HID_CalibrationGtAnalogOutputTrim                                                     =1060,
+        /// <summary>
+        /// The names the Calibration view uses for the calibration topics above.
+        /// </summary>
+        TalreNo_StatusMessageOnePointManualCalibration                               = HID_CaliGtCondConcCal,
+        TalreNo_4mA_Hold_Settings                                                    = HID_CalibrationGtPVZeroCal,
+        TalreNo_StatusMessageCalibrationCancelled                                    = HID_CalibrationGtPVSpanCal,
+        TalreNo_Calibrate_the_Analytical_Reading                                     = HID_CaliGtTempCali,
+        TalreNo_Edit_PV_Temp_Cal                                                     = HID_CalibrationGtEditPVTempCal,
+        TalreNo_Reset_PV_Temp_Cal                                                    = HID_CalibrationGtResetPVTempCal,
+        TalreNo_Current_Output                                                       = HID_CalibrationGtAnalogOutputTrim
     };
     
     public delegate void CultureChanged();

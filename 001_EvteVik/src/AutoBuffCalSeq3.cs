@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+
+namespace EvteVik
+{
+    /// <summary>
+    /// Step 3 of the auto buffer calibration (there is no step 4).
+    /// </summary>
+    public sealed class AutoBuffCalSeq3 : CalPage
+    {
+        internal event EventHandler<CalEventArgs> OnShowGUI;
+        private readonly GroupBox grpStep = new GroupBox();
+        private readonly Label lblStep = new Label();
+        private readonly Button btnNext = new Button();
+
+        public AutoBuffCalSeq3()
+        {
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep("AutoBuffSeq5"); });
+        }
+
+        internal Calibration SetParent
+        {
+            set { objParent = value; }
+        }
+
+        public void ApplyResources(IAlwaysView objAlwaysView)
+        {
+            grpStep.Text = objAlwaysView.LoadResString("DTM_PERFORM_AUTO_BUFF_CAL");
+            lblStep.Text = objAlwaysView.LoadResString("DTM_AUTO_BUFF_SEQ3");
+            btnNext.Text = objAlwaysView.LoadResString("DTM_NEXT");
+        }
+
+        protected override void ShowStep(string strControlName)
+        {
+            if (OnShowGUI != null)
+                OnShowGUI(this, new CalEventArgs(strControlName, false));
+        }
+    }
+}

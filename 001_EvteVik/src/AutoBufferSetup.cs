@@ -1,0 +1,60 @@
+using System;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+
+namespace EvteVik
+{
+    /// <summary>
+    /// Start page of the PV zero calibration (device type 51; the view also shows it for the auto buffer
+    /// calibration). Start runs the calibration start as StartPVSpanCal does, in zero mode.
+    /// </summary>
+    public sealed class AutoBufferSetup : CalPage
+    {
+        internal event EventHandler<CalEventArgs> OnShowGUI;
+        private readonly GroupBox grpStep = new GroupBox();
+        private readonly Label lblStep = new Label();
+        private readonly Button btnStartCal = new Button();
+
+        /// <summary>Calibration mode written for a zero calibration (the span calibration writes 7).</summary>
+        private const int ZERO_CAL_MODE = 6;
+
+        public AutoBufferSetup()
+        {
+            LayoutStep(this, grpStep, lblStep, btnStartCal, "btnStartCal", btnStartCal_Click);
+        }
+
+        internal Calibration SetParent
+        {
+            set { objParent = value; }
+        }
+
+        protected override void RegisterItems()
+        {
+            RegisterCalibrationItems();
+        }
+
+        public void ApplyResources(IAlwaysView objAlwaysView)
+        {
+            grpStep.Text = objAlwaysView.LoadResString("DTM_PV_ZERO_CAL");
+            lblStep.Text = objAlwaysView.LoadResString("DTM_PV_ZERO_CAL_START");
+            btnStartCal.Text = objAlwaysView.LoadResString("DTM_START");
+        }
+
+        public void ApplyUserAccess(bool bVal)
+        {
+            btnStartCal.Enabled = bVal;
+            lblStep.Enabled = bVal;
+        }
+
+        private void btnStartCal_Click(object sender, EventArgs e)
+        {
+            StartCalibration("DTM_PV_ZERO_CAL", ZERO_CAL_MODE, "AutoBuffCal_RAC", "AutoBuffCal_NoSecSeq_ZC");
+        }
+
+        protected override void ShowStep(string strControlName)
+        {
+            if (OnShowGUI != null)
+                OnShowGUI(this, new CalEventArgs(strControlName, false));
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+
+namespace EvteVik
+{
+    /// <summary>
+    /// Asks the user to hold the output current during a calibration ("AutoBuffCal_HAC").
+    /// </summary>
+    public sealed class AutotBuffCalHoldOpCurrent : CalPage
+    {
+        internal event EventHandler<CalEventArgs> OnShowGUI;
+        private readonly GroupBox grpStep = new GroupBox();
+        private readonly Label lblStep = new Label();
+        private readonly Button btnNext = new Button();
+
+        public AutotBuffCalHoldOpCurrent()
+        {
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep(StartPage); });
+        }
+
+        public void ApplyResources(IAlwaysView objAlwaysView)
+        {
+            grpStep.Text = objAlwaysView.LoadResString("DTM_CALIBRATION");
+            lblStep.Text = objAlwaysView.LoadResString("DTM_CAL_HOLD_OUTPUT_CURRENT");
+            btnNext.Text = objAlwaysView.LoadResString("DTM_NEXT");
+        }
+
+        protected override void ShowStep(string strControlName)
+        {
+            if (OnShowGUI != null)
+                OnShowGUI(this, new CalEventArgs(strControlName, false));
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+
+namespace EvteVik
+{
+    /// <summary>
+    /// Result page: The calibration failed because the input was unstable (result code 1). OK ends the calibration on the device and leads back to the start page.
+    /// </summary>
+    public sealed class SC_UnstableInput : CalPage
+    {
+        internal event EventHandler<CalEventArgs> OnShowGUI;
+        private readonly GroupBox grpStep = new GroupBox();
+        private readonly Label lblStep = new Label();
+        private readonly Button btnOK = new Button();
+
+        public SC_UnstableInput()
+        {
+            LayoutStep(this, grpStep, lblStep, btnOK, "btnOK", delegate { EndCalibration(); });
+        }
+
+        internal Calibration SetParent
+        {
+            set { objParent = value; }
+        }
+
+        protected override void RegisterItems()
+        {
+            RegisterCalibrationItems();
+        }
+
+        public void ApplyResources(IAlwaysView objAlwaysView)
+        {
+            grpStep.Text = objAlwaysView.LoadResString(StartPage);
+            lblStep.Text = objAlwaysView.LoadResString("DTM_CAL_UNSTABLE_INPUT");
+            btnOK.Text = objAlwaysView.LoadResString("DTM_OK");
+        }
+
+        protected override void ShowStep(string strControlName)
+        {
+            if (OnShowGUI != null)
+                OnShowGUI(this, new CalEventArgs(strControlName, false));
+        }
+    }
+}

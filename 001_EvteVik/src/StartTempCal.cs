@@ -1,0 +1,52 @@
+using System;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+
+namespace EvteVik
+{
+    /// <summary>
+    /// Start page of the temperature calibration: Start leads to its first step.
+    /// </summary>
+    public sealed class StartTempCal : CalPage
+    {
+        internal event EventHandler<CalEventArgs> OnShowGUI;
+        private readonly GroupBox grpStep = new GroupBox();
+        private readonly Label lblStep = new Label();
+        private readonly Button btnStartCal = new Button();
+
+        public StartTempCal()
+        {
+            LayoutStep(this, grpStep, lblStep, btnStartCal, "btnStartCal", btnStartCal_Click);
+        }
+
+        protected override void RegisterItems()
+        {
+            RegisterCalibrationItems();
+        }
+
+        public void ApplyResources(IAlwaysView objAlwaysView)
+        {
+            grpStep.Text = objAlwaysView.LoadResString("DTM_TEMP_CAL");
+            lblStep.Text = objAlwaysView.LoadResString("DTM_TEMP_CAL_START");
+            btnStartCal.Text = objAlwaysView.LoadResString("DTM_START");
+        }
+
+        public void ApplyUserAccess(bool bVal)
+        {
+            btnStartCal.Enabled = bVal;
+            lblStep.Enabled = bVal;
+        }
+
+        private void btnStartCal_Click(object sender, EventArgs e)
+        {
+            StartPage = "DTM_TEMP_CAL";
+            ShowStep("TempSeq1");
+        }
+
+        protected override void ShowStep(string strControlName)
+        {
+            if (OnShowGUI != null)
+                OnShowGUI(this, new CalEventArgs(strControlName, false));
+        }
+    }
+}

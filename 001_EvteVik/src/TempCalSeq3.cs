@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+
+namespace EvteVik
+{
+    /// <summary>
+    /// Step 3 of the temperature calibration.
+    /// </summary>
+    public sealed class TempCalSeq3 : CalPage
+    {
+        internal event EventHandler<CalEventArgs> OnShowGUI;
+        private readonly GroupBox grpStep = new GroupBox();
+        private readonly Label lblStep = new Label();
+        private readonly Button btnNext = new Button();
+
+        public TempCalSeq3()
+        {
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep("TempSeq4"); });
+        }
+
+        internal Calibration SetParent
+        {
+            set { objParent = value; }
+        }
+
+        public void ApplyResources(IAlwaysView objAlwaysView)
+        {
+            grpStep.Text = objAlwaysView.LoadResString("DTM_TEMP_CAL");
+            lblStep.Text = objAlwaysView.LoadResString("DTM_TEMP_CAL_SEQ3");
+            btnNext.Text = objAlwaysView.LoadResString("DTM_NEXT");
+        }
+
+        protected override void ShowStep(string strControlName)
+        {
+            if (OnShowGUI != null)
+                OnShowGUI(this, new CalEventArgs(strControlName, false));
+        }
+    }
+}
