@@ -238,9 +238,9 @@ namespace EvteVik
             }
             if (!bValid)
             {
-                objDlg.DTGMessageBox(objAlwaysView.LoadResString("DTM_MBOX_INVALIDDATA"), MessageBoxButtons.OK,
+                objDlg.DTGMessageBox(objAlwaysView.LoadResString(MessageId.DTM_MBOX_INVALID_DATA), MessageBoxButtons.OK,
                     MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0,
-                    objAlwaysView.LoadResString("DTM_INVALID_DATA"), string.Empty, 0);
+                    objAlwaysView.LoadResString(ResourceStrings.DTM_INVALID_DATA), string.Empty, 0);
                 ShowValues(strItemNames, txtValues);
             }
             return bValid;
