@@ -159,7 +159,8 @@ namespace EvteVik
 
         /// <summary>
         /// Registers and forces a sequence; when it is back in READY after reading or writing, a read
-        /// is adjusted, the sequence unregistered and next runs on the page's thread.
+        /// is adjusted (its values become the current values), the sequence is unregistered and next
+        /// runs on the page's thread.
         /// </summary>
         protected GeneralCodes RunSequence(string strSequenceName, MethodInvoker next)
         {
@@ -191,8 +192,9 @@ namespace EvteVik
                         }
                         break;
                 }
+                // Every other state is acknowledged so the sequence goes on, as the always-view does.
                 if (e.SeqState != Sequence.SEQ_READY)
-                    seq.DOAction(Sequence.SEQ_ACTION_ABORT);
+                    seq.DOAction(Sequence.RUN);
             };
             GeneralCodes nResult = seq.Force();
             if (nResult != GeneralCodes.ERR_NO_ERROR)
