@@ -201,14 +201,14 @@ namespace EvteVik
 			{
 				switch (DeviceInfo.DeviceProperty.nDeviceType)
 				{
-					case (uint)DeviceType.DeviceType_Series92xx:
+					case (int)DeviceType.DeviceType_Series92xx:
 						objAppManager.fncPutFloatValue(iLRVHandle, flLRVDefaultValue);
 						objAppManager.fncPutFloatValue(iURVHandle, flURVDefaultValue);
 						break;
-					case (uint)DeviceType.DeviceType_Series56xx:
+					case (int)DeviceType.DeviceType_Series56xx:
 						URVUpdateOnCellConstantChange(currentCellConstant);
 						break;
-					case (uint)DeviceType.DeviceType_Series51xx:
+					case (int)DeviceType.DeviceType_Series51xx:
 						int gpCurrentIndex = Convert.ToInt32(dtgItems.GetItemCurrentValue("sensorGroup"));
 						if (gpCurrentIndex == 0)
 						{
@@ -353,13 +353,13 @@ namespace EvteVik
 							// here gets no recalculation.
 							switch (DeviceInfo.DeviceProperty.nDeviceType)
 							{
-								case (uint)DeviceType.DeviceType_Series51xx:
+								case (int)DeviceType.DeviceType_Series51xx:
 									OnSensorGrpChange();
 									break;
-								case (uint)DeviceType.DeviceType_Series56xx:
+								case (int)DeviceType.DeviceType_Series56xx:
 									TriggerOnPvrangeUnitChange();
 									break;
-								case (uint)DeviceType.DeviceType_Series92xx:
+								case (int)DeviceType.DeviceType_Series92xx:
 									ChangeURVLimits();
 									break;
 							}
