@@ -74,7 +74,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             foreach (var kv in SimulatedDevice.ReadLines(localItemsFile))
             {
-                Create(kv.Key, DTGSVItemType.DeviceData).Current = SimulatedDevice.Parse(kv.Value);
+                (Find(kv.Key) ?? Create(kv.Key, DTGSVItemType.DeviceData)).Current = SimulatedDevice.Parse(kv.Value);
             }
             var doc = new XmlDocument();
             doc.Load(sequenceFile);

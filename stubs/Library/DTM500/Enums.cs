@@ -1,3 +1,4 @@
+// Stand-in for the enums and value types of the DTM library (values as the code needs them, aliases share values).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

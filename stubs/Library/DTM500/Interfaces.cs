@@ -1,3 +1,4 @@
+// Stand-in for the interfaces of the DTM library that the plug-in implements or calls.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

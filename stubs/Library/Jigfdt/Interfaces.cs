@@ -1,3 +1,4 @@
+// Stand-in for the FDT interfaces (IDtm given to the views, IDtmActiveXControl the views implement).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
