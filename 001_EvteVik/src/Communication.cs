@@ -75,6 +75,17 @@ namespace EvteVik
         public Communication()
         {
             InitializeComponent();
+
+            dtgHeaderBar1.IdentficationToolStripMenuItem.Click += new EventHandler(IdentficationToolStripMenuItem_Click);
+            dtgHeaderBar1.NavigationToolStripMenuItem.Click += new EventHandler(NavigationToolStripMenuItem_Click);
+            dtgHeaderBar1.ToolBarToolStripMenuItem.Click += new EventHandler(ToolBarToolStripMenuItem_Click);
+            dtgHeaderBar1.HelpDTMToolStripMenuItem.Click += new EventHandler(HelpDTMToolStripMenuItem_Click);
+            dtgHeaderBar1.HelpButtonClick += new EventHandler(HelpDTMToolStripMenuItem_Click);
+            dtgHeaderBar1.CloseToolStripMenuItem.Click += new EventHandler(CloseToolStripMenuItem_Click);
+            dtgHeaderBar1.AboutToolStripMenuItem.Click += new EventHandler(AboutToolStripMenuItem_Click);
+
+            objHelp = new DlgHelp();
+            this.HelpRequested += new HelpEventHandler(onHelpRequested);
             // The navigation item starts unchecked, so the panel starts collapsed until MakeTree
             // finds child nodes.
             this.dtgHeaderBar1.NavigationToolStripMenuItem.CheckState = CheckState.Unchecked;
@@ -1098,6 +1109,7 @@ namespace EvteVik
         /// </summary>
         private void FDTLockCondition()
         {
+            ApplyUserAccess();
         }
 
         #region IView Members
@@ -1680,13 +1692,16 @@ namespace EvteVik
         #endregion
 
         /// <summary>
-        /// OK saves and always closes, even when SaveChanges has already closed after invalid data
-        /// was discarded.
+        /// OK saves and closes, unless invalid data was kept (No), which leaves the view open with the
+        /// edits.
         /// </summary>
         private void dtgButtonControl1_Button1Click(object sender, EventArgs e)
         {
             SaveChanges();
-            this.svItems.CloseActivex(this.strInvokeID);
+            if (this.dtgCtrlItemHandler1.ControlDataModifiedStatus() != DataState.Invalid)
+            {
+                this.svItems.CloseActivex(this.strInvokeID);
+            }
         }
 
         private void dtgButtonControl1_Button3Click(object sender, EventArgs e)

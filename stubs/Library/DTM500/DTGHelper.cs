@@ -1,23 +1,20 @@
-// Stand-in for the outside library's DTGHelper: picks the text of one value out of an enumeration
-// text as DTGSVItems.FncEnumFromDdm2String gives it ("value=text" entries separated by ';').
+// Stand-in for the library's helper for DD enumeration texts "value,name;value,name;...".
+using System;
+using System.Globalization;
+
 namespace DRAVEVIO.DTM500.Library
 {
     public static class DTGHelper
     {
-        // Text of the entry whose value is enmValue; empty when the enumeration has no such entry.
-        public static string FncStringValFromEnmString(ref string enmString, int enmValue)
+        /// <summary>Name of a value in an enumeration text; "" when the value is not listed.</summary>
+        public static string FncStringValFromEnmString(ref string enumString, int value)
         {
-            if (string.IsNullOrEmpty(enmString))
+            foreach (string entry in (enumString ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                return string.Empty;
-            }
-            foreach (string entry in enmString.Split(';'))
-            {
-                int separator = entry.IndexOf('=');
-                int value;
-                if (separator > 0 && int.TryParse(entry.Substring(0, separator).Trim(), out value) && value == enmValue)
+                int comma = entry.IndexOf(',');
+                if (comma > 0 && entry.Substring(0, comma).Trim() == value.ToString(CultureInfo.InvariantCulture))
                 {
-                    return entry.Substring(separator + 1).Trim();
+                    return entry.Substring(comma + 1).Trim();
                 }
             }
             return string.Empty;
