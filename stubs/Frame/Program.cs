@@ -71,6 +71,7 @@ namespace Frame
         /// a name alone runs that sequence (UPLOAD, DOWNLOAD).</summary>
         public void Do(string text)
         {
+            if (FrameCalls.Do(dtm, text)) return;
             int eq = text.IndexOf('=');
             if (eq > 0)
             {

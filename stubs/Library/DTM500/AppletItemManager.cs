@@ -150,7 +150,15 @@ namespace DRAVEVIO.DTM500.Library
         public object GetValue(string name, bool shadow = false)
         {
             Item item = Find(name);
-            return item == null ? null : (shadow ? item.Shadow : item.Current);
+            return item == null ? null : (shadow ? ShadowOf(item) : item.Current);
+        }
+
+        /// <summary>Shadow value: while the device is connected, the device's own value of a device parameter (online);
+        /// otherwise the value last read from it.</summary>
+        private object ShadowOf(Item item)
+        {
+            object value;
+            return Device.Connected && Device.Values.TryGetValue(item.Name, out value) ? value : item.Shadow;
         }
 
         public object GetOldValue(string name)
@@ -237,7 +245,7 @@ namespace DRAVEVIO.DTM500.Library
             Item item = Get(handle);
             if (item != null)
             {
-                value = AsText(shadow ? item.Shadow : item.Current);
+                value = AsText(shadow ? ShadowOf(item) : item.Current);
             }
         }
 
@@ -265,7 +273,7 @@ namespace DRAVEVIO.DTM500.Library
             Item item = Get(handle);
             if (item != null)
             {
-                value = (shadow ? item.Shadow : item.Current) as int[];
+                value = (shadow ? ShadowOf(item) : item.Current) as int[];
             }
         }
 
@@ -286,7 +294,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return GeneralCodes.EXE_ERR;
             }
-            value = Convert.ToDouble(shadow ? item.Shadow : item.Current, CultureInfo.InvariantCulture);
+            value = Convert.ToDouble(shadow ? ShadowOf(item) : item.Current, CultureInfo.InvariantCulture);
             return GeneralCodes.ALL_OK;
         }
 

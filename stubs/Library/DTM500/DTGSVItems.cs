@@ -108,8 +108,16 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
+        /// <summary>Writes the current value; a text that is no number is refused for an item registered with a numeric type.</summary>
         public GeneralCodes PutItemValue(string name, object value)
         {
+            DTGSVItem item = GetItemByName(name);
+            double number;
+            if (item != null && item.DataType >= DataTypeId.index_T && item.DataType <= DataTypeId.bitenum_T && value is string
+                && !double.TryParse((string)value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+            {
+                return GeneralCodes.EXE_ERR;
+            }
             return Manager.PutValue(name, value);
         }
 
