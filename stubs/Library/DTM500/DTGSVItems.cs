@@ -80,17 +80,26 @@ namespace DRAVEVIO.DTM500.Library
 
         public object GetItemCurrentValue(DTGSVItem item)
         {
-            return item == null ? null : Manager.GetValue(item.ItemName);
+            return item == null ? null : AsDate(item.ItemName, Manager.GetValue(item.ItemName));
         }
 
         public object GetItemCurrentValue(string name)
         {
-            return Manager.GetValue(name);
+            return AsDate(name, Manager.GetValue(name));
         }
 
         public object GetItemCurrentValue(string name, bool shadow)
         {
-            return Manager.GetValue(name, shadow);
+            return AsDate(name, Manager.GetValue(name, shadow));
+        }
+
+        /// <summary>The HART date {day, month, year - 1900} of an item registered as hartdate_T is given as a date.</summary>
+        private object AsDate(string name, object value)
+        {
+            DTGSVItem item = GetItemByName(name);
+            int[] date = value as int[];
+            return item != null && item.DataType == DataTypeId.hartdate_T && date != null && date.Length == 3
+                ? (object)new DateTime(date[2] + 1900, date[1], date[0]) : value;
         }
 
         public object GetItemOldValue(string name)
@@ -117,6 +126,10 @@ namespace DRAVEVIO.DTM500.Library
                 && !double.TryParse((string)value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
             {
                 return GeneralCodes.EXE_ERR;
+            }
+            if (value is DateTime)
+            {
+                value = new[] { ((DateTime)value).Day, ((DateTime)value).Month, ((DateTime)value).Year - 1900 };
             }
             return Manager.PutValue(name, value);
         }
