@@ -1,6 +1,7 @@
 // Stand-in for the FDT frame (the host program): starts AlwaysView on a simulated device and shows the frame's
 // view of the DTM instance. Usage: Frame.exe [49|50|51] [name=value ...] (device values; "&&..." frame items;
-// "response.<cmd>=<code>" device response codes; an empty value removes a device value).
+// "response.<cmd>=<code>" device response codes; an empty value removes a device value) [--view <class name>]
+// (opens that view of the plug-in, e.g. --view Communication).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -17,10 +18,18 @@ namespace Frame
         public static void Main(string[] args)
         {
             Application.EnableVisualStyles();
+            int viewAt = Array.IndexOf(args, "--view");
+            string view = viewAt >= 0 && viewAt + 1 < args.Length ? args[viewAt + 1] : null;
+            args = args.Where((a, i) => viewAt < 0 || (i != viewAt && i != viewAt + 1)).ToArray();
             int deviceType = args.Length > 0 ? int.Parse(args[0]) : 51;
             var values = args.Skip(1).Where(a => a.Contains("=")).ToDictionary(a => a.Substring(0, a.IndexOf('=')), a => a.Substring(a.IndexOf('=') + 1));
             FrameDtm dtm = FrameDtm.Start(deviceType, values);
-            Application.Run(new FrameForm(dtm));
+            var frame = new FrameForm(dtm);
+            if (view != null)
+            {
+                frame.Shown += (s, e) => ViewHost.Open(dtm, view);
+            }
+            Application.Run(frame);
         }
     }
 
