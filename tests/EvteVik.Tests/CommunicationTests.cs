@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,47 +9,136 @@ using Xunit;
 
 namespace EvteVik.Tests
 {
-    public class CommunicationTests
+    public class CommunicationTests : IDisposable
     {
-        private static T Find<T>(Control view, string name) where T : Control
+        private FrameDtm dtm;
+        private Form form;
+
+        private T Find<T>(string name) where T : Control
         {
-            return (T)view.Controls.Find(name, true)[0];
+            return (T)form.Controls.Find(name, true)[0];
         }
 
-        /// <summary>Starts device 51 with the given frame items and opens Communication from the frame.</summary>
-        private static Form Open(out FrameDtm dtm, Dictionary<string, string> values = null)
+        /// <summary>Starts device 51 (frame items and device values as given) and opens Communication from the frame.</summary>
+        private void Open(Dictionary<string, string> values = null)
         {
             dtm = FrameDtm.Start(51, values);
-            Form form = ViewHost.Open(dtm, "Communication");
+            form = ViewHost.Open(dtm, "Communication");
             Application.DoEvents();
-            return form;
         }
 
-        private static void Click(Form form, string button)
+        private void Click(string button)
         {
-            ((Button)Find<DTGButtonControl>(form, "dtgButtonControl1").Controls[button]).PerformClick();
+            ((Button)Find<DTGButtonControl>("dtgButtonControl1").Controls[button]).PerformClick();
             Application.DoEvents();
+        }
+
+        private DTGLabelTextUnit Preambles { get { return Find<DTGLabelTextUnit>("dtgLabelTextUnit_ResponsePreamble"); } }
+
+        private int Device(string name) { return Convert.ToInt32(dtm.Device.Values[name]); }
+
+        public void Dispose()
+        {
+            Dlg.Answer = null;
+            if (form != null && !form.IsDisposed) form.Close();
         }
 
         [Fact]
         public void OpensWithDeviceValuesAndApplyDownloadsEdits()
         {
-            FrameDtm dtm;
-            Form form = Open(out dtm, new Dictionary<string, string> { { "pollAddr", "2" }, { "numberRespPream", "8" }, { "burstModeSelectCode", "1" } });
-            RadTreeView tree = Find<RadTreeView>(form, "radTreeView1");
+            Open(new Dictionary<string, string> { { "pollAddr", "2" }, { "numberRespPream", "8" }, { "burstModeSelectCode", "1" } });
+            RadTreeView tree = Find<RadTreeView>("radTreeView1");
 
-            Assert.Equal("2", Find<DTGLabelTextUnit>(form, "dtgLabelTextUnit1").Text);
-            Assert.Equal("8", Find<DTGLabelTextUnit>(form, "dtgLabelTextUnit_ResponsePreamble").Text);
-            Assert.Equal("On", Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_BurstModeStatus").Text);
+            Assert.Equal("2", Find<DTGLabelTextUnit>("dtgLabelTextUnit1").Text);
+            Assert.Equal("8", Preambles.Text);
+            Assert.Equal("On", Find<DTGLblCmbUnit>("dtgLblCmbUnit_BurstModeStatus").Text);
+            Assert.Equal("1 (primary variable)", Find<DTGLblCmbUnit>("dtgLblCmbUnit_BurstModeCmd").Text);
             Assert.True(tree.Nodes[0].Nodes[0].Selected);
 
-            Find<DTGLabelTextUnit>(form, "dtgLabelTextUnit1").Text = "3";
-            Find<DTGLabelTextUnit>(form, "dtgLabelTextUnit_ResponsePreamble").Text = "7";
-            Click(form, "button3");
+            Find<DTGLabelTextUnit>("dtgLabelTextUnit1").Text = "3";
+            Preambles.Text = "7";
+            Click("button3");
 
-            Assert.Equal(3, System.Convert.ToInt32(dtm.Device.Values["pollAddr"]));
-            Assert.Equal(7, System.Convert.ToInt32(dtm.Device.Values["numberRespPream"]));
+            Assert.Equal(3, Device("pollAddr"));
+            Assert.Equal(7, Device("numberRespPream"));
             Assert.False(form.IsDisposed);
+        }
+
+        // OK commits, downloads and closes; Close discards the edit (the item gets its value back) and closes.
+        [Theory]
+        [InlineData("button1", 3)]
+        [InlineData("button2", 0)]
+        public void OkAndCloseEndTheView(string button, int devicePollAddr)
+        {
+            Open();
+            Find<DTGLabelTextUnit>("dtgLabelTextUnit1").Text = "3";
+            Click(button);
+
+            Assert.True(form.IsDisposed);
+            Assert.Equal(devicePollAddr, Device("pollAddr"));
+            Assert.Equal(devicePollAddr, Convert.ToInt32(dtm.Items.GetValue("pollAddr")));
+        }
+
+        // A preamble count outside the limits (5..20) asks; Yes discards and closes, No keeps the view open with the
+        // edit (also for OK), and nothing reaches the device.
+        [Theory]
+        [InlineData("button1", DialogResult.No, "3")]
+        [InlineData("button1", DialogResult.Yes, null)]
+        [InlineData("button3", DialogResult.Yes, null)]
+        public void InvalidPreamblesAskBeforeSaving(string button, DialogResult answer, string kept)
+        {
+            Open();
+            var asked = new List<string>();
+            Dlg.Answer = (text, buttons) => { asked.Add(text); return answer; };
+            Preambles.Text = "3";
+            Click(button);
+
+            Assert.Equal(new[] { "DTM_MBOX_INVALIDDATA" }, asked);
+            Assert.Equal(kept == null, form.IsDisposed);
+            if (kept != null) Assert.Equal(kept, Preambles.Text);
+            Assert.Equal(5, Device("numberRespPream"));
+        }
+
+        // A Monitor user or a locked FDT cannot save to the device or print; Maintenance can.
+        [Theory]
+        [InlineData("&&private&&UserLevel", "0", false)]
+        [InlineData("&&private_Fdt&&Locked", "true", false)]
+        [InlineData("&&private&&UserLevel", "2", true)]
+        public void UserAccessRestrictsSavingAndPrinting(string frameItem, string value, bool allowed)
+        {
+            Open(new Dictionary<string, string> { { frameItem, value } });
+            DTGHeaderBar bar = Find<DTGHeaderBar>("dtgHeaderBar1");
+
+            Assert.Equal(allowed, bar.EnableToDeviceButton);
+            Assert.Equal(allowed, bar.PrintToolStripMenuItem.Enabled);
+            Assert.Equal(allowed, bar.HeaderBarToolStripPrintButton.Enabled);
+        }
+
+        [Fact]
+        public void DisconnectDisablesTheView()
+        {
+            Open();
+            dtm.Disconnect();
+            Assert.False(form.Controls[0].Enabled);
+            dtm.Connect();
+            Assert.True(form.Controls[0].Enabled);
+        }
+
+        [Fact]
+        public void PrintHelpAndAboutReachTheHost()
+        {
+            Open();
+            DTGHeaderBar bar = Find<DTGHeaderBar>("dtgHeaderBar1");
+
+            bar.HeaderBarToolStripPrintButton.PerformClick();
+            bar.HeaderBarToolStripHelpButton.PerformClick();
+            bar.AboutToolStripMenuItem.PerformClick();
+
+            Assert.Equal("DRAVEVIO DTM ACA592-TC HART Print_Cond.xml", DTMPrintView.LastPrintFile);
+            Assert.Equal((int)HelpIdDefine.HDM_COMMUNICATION, DlgHelp.LastTopic);
+            Form about = ViewHost.Forms.Values.Last();
+            Assert.IsType<DTGAbout>(about.Controls[0]);
+            about.Close();
         }
     }
 }

@@ -30,6 +30,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             link = new ItemLink(this, OnItemChanged);
             cmbValue.DropDownStyle = ComboBoxStyle.DropDownList;
+            lblCaption.UseMnemonic = false;
+            lblUnit.UseMnemonic = false;
             cmbValue.SelectedIndexChanged += cmbValue_SelectedIndexChanged;
             Controls.Add(lblCaption);
             Controls.Add(cmbValue);

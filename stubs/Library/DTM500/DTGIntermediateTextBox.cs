@@ -37,6 +37,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             link = new ItemLink(this, OnItemChanged);
             lblCaption.AutoSize = false;
+            lblCaption.UseMnemonic = false;
+            lblUnit.UseMnemonic = false;
             lblUnit.AutoSize = false;
             txtValue.TextChanged += txtValue_TextChanged;
             txtValue.Leave += delegate { AcceptEdit(); };
