@@ -17,6 +17,8 @@ namespace DRAVEVIO.DTM500.Library
                 Button b = new Button();
                 b.Name = "button" + (i + 1);
                 b.Size = new Size(90, 24);
+                b.MinimumSize = b.Size;
+                b.AutoSize = true;
                 b.Anchor = AnchorStyles.Top | AnchorStyles.Right;
                 buttons[i] = b;
                 Controls.Add(b);
@@ -62,16 +64,16 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         public bool Button1Enabled { get { return buttons[0].Enabled; } set { buttons[0].Enabled = value; } }
-        public string Button1Text { get { return buttons[0].Text; } set { buttons[0].Text = value; } }
+        public string Button1Text { get { return buttons[0].Text; } set { buttons[0].Text = value; Arrange(); } }
         public bool ShowButton1 { get { return shown[0]; } set { SetShown(0, value); } }
         public bool Button2Enabled { get { return buttons[1].Enabled; } set { buttons[1].Enabled = value; } }
-        public string Button2Text { get { return buttons[1].Text; } set { buttons[1].Text = value; } }
+        public string Button2Text { get { return buttons[1].Text; } set { buttons[1].Text = value; Arrange(); } }
         public bool ShowButton2 { get { return shown[1]; } set { SetShown(1, value); } }
         public bool Button3Enabled { get { return buttons[2].Enabled; } set { buttons[2].Enabled = value; } }
-        public string Button3Text { get { return buttons[2].Text; } set { buttons[2].Text = value; } }
+        public string Button3Text { get { return buttons[2].Text; } set { buttons[2].Text = value; Arrange(); } }
         public bool ShowButton3 { get { return shown[2]; } set { SetShown(2, value); } }
         public bool Button4Enabled { get { return buttons[3].Enabled; } set { buttons[3].Enabled = value; } }
-        public string Button4Text { get { return buttons[3].Text; } set { buttons[3].Text = value; } }
+        public string Button4Text { get { return buttons[3].Text; } set { buttons[3].Text = value; Arrange(); } }
         public bool ShowButton4 { get { return shown[3]; } set { SetShown(3, value); } }
     }
 }
