@@ -135,6 +135,7 @@ namespace EvteVik.Tests
             bar.AboutToolStripMenuItem.PerformClick();
 
             Assert.Equal("DRAVEVIO DTM ACA592-TC HART Print_Cond.xml", DTMPrintView.LastPrintFile);
+            Assert.Equal("5", DTMPrintView.LastPrintValues["numberRespPream"]);
             Assert.Equal((int)HelpIdDefine.HDM_COMMUNICATION, DlgHelp.LastTopic);
             Form about = ViewHost.Forms.Values.Last();
             Assert.IsType<DTGAbout>(about.Controls[0]);

@@ -1,6 +1,9 @@
 // Stand-in for the host's print view: a view that, once registered at the item manager, reads the print file
-// the plug-in names in &&private&&PRINT_FILE; Show records it and shows it in a plain window.
-using System.Windows.Forms;
+// the plug-in names in &&private&&PRINT_FILE; Show records it with the dataset's parameter values it would print
+// and shows them in a plain window.
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -13,6 +16,9 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>Print file of the last print shown.</summary>
         public static string LastPrintFile { get; set; }
+
+        /// <summary>Parameter values (name, value as text) of the last print shown.</summary>
+        public static IDictionary<string, string> LastPrintValues { get; set; }
 
         public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
@@ -30,7 +36,16 @@ namespace DRAVEVIO.DTM500.Library
                 manager.fncGetAsString(fileHandle, ref file, false);
             }
             LastPrintFile = file ?? string.Empty;
-            ShowWindow.Show("Print", "Print file: " + LastPrintFile);
+            LastPrintValues = new SortedDictionary<string, string>();
+            AppletItemManager items = manager as AppletItemManager;
+            if (items != null)
+            {
+                foreach (string name in items.Device.Values.Keys)
+                {
+                    LastPrintValues[name] = System.Convert.ToString(items.GetValue(name), CultureInfo.InvariantCulture);
+                }
+            }
+            ShowWindow.Show("Print", "Print file: " + LastPrintFile + "\r\n" + string.Join("\r\n", LastPrintValues.Select(v => v.Key + " = " + v.Value).ToArray()));
             return Destroy();
         }
 
