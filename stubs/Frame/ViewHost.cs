@@ -19,6 +19,7 @@ namespace Frame
 
         private static readonly Dictionary<string, Form> forms = new Dictionary<string, Form>();
         private static readonly Dictionary<string, IView> starting = new Dictionary<string, IView>();
+        private static readonly HashSet<string> closing = new HashSet<string>();
         private static readonly HashSet<AppletItemManager> hooked = new HashSet<AppletItemManager>();
         private static int nextInvokeId = 1;
 
@@ -66,6 +67,7 @@ namespace Frame
             form.FormClosed += delegate
             {
                 forms.Remove(invokeId);
+                closing.Remove(invokeId);
                 ((IDtmActiveXControl)view).PrepareToRelease();
             };
             form.Show();
@@ -80,7 +82,8 @@ namespace Frame
         public static void Close(string invokeId)
         {
             Form form;
-            if (invokeId != null && forms.TryGetValue(invokeId, out form) && !form.IsDisposed)
+            // A view may ask more than once (e.g. OK after discarding invalid data); the first request closes it.
+            if (invokeId != null && forms.TryGetValue(invokeId, out form) && !form.IsDisposed && closing.Add(invokeId))
             {
                 form.BeginInvoke(new MethodInvoker(form.Close));
             }
