@@ -20,9 +20,10 @@ namespace EvteVik.Tests
         }
 
         /// <summary>Starts device 51 (frame items and device values as given) and opens Communication from the frame.</summary>
-        private void Open(Dictionary<string, string> values = null)
+        private void Open(Dictionary<string, string> values = null, Dictionary<string, object> deviceNow = null)
         {
             dtm = FrameDtm.Start(51, values);
+            foreach (var kv in deviceNow ?? new Dictionary<string, object>()) dtm.Device.Values[kv.Key] = kv.Value;
             form = ViewHost.Open(dtm, "Communication");
             Application.DoEvents();
         }
@@ -46,7 +47,8 @@ namespace EvteVik.Tests
         [Fact]
         public void OpensWithDeviceValuesAndApplyDownloadsEdits()
         {
-            Open(new Dictionary<string, string> { { "pollAddr", "2" }, { "numberRespPream", "8" }, { "burstModeSelectCode", "1" } });
+            // The device holds other values than the DTM's dataset: the view shows what Communication_Upload reads.
+            Open(deviceNow: new Dictionary<string, object> { { "pollAddr", 2 }, { "numberRespPream", 8 }, { "burstModeSelectCode", 1 } });
             RadTreeView tree = Find<RadTreeView>("radTreeView1");
 
             Assert.Equal("2", Find<DTGLabelTextUnit>("dtgLabelTextUnit1").Text);
