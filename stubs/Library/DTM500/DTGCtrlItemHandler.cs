@@ -60,7 +60,10 @@ namespace DRAVEVIO.DTM500.Library
             RegisterStatus = false;
         }
 
-        /// <summary>Invalid if any control holds invalid data, else Modified if any holds an edit, else Unchanged.</summary>
+        /// <summary>
+        /// Invalid if any control holds invalid data, else Modified if any holds an edit, else Unchanged. An entry
+        /// still being typed is taken first, as leaving its box would.
+        /// </summary>
         public DataState ControlDataModifiedStatus()
         {
             DataState state = DataState.Unchanged;
