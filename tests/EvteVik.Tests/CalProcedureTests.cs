@@ -45,6 +45,33 @@ namespace EvteVik.Tests
             Click(form, "autoBuffCal_RAC1", "btnNext");
             Click(form, "sC_UnstableInput1", "btnOK");
             output.WriteLine(string.Join(" / ", Dlg.Messages));
+            // edit
+            tree.PerformNodeMouseUp(tree.Nodes[0].Nodes.Cast<RadTreeNode>().First(n => n.Name == "DTM_EDIT_PV_TEMP_CAL"));
+            var edit = CalibrationTests.Find<Control>(form, "edit_PV_Temp_cal1");
+            output.WriteLine("edit shows " + edit.Controls.Find("txt_pvSlope", true).Single().Text);
+            edit.Controls.Find("txt_pvSlope", true).Single().Text = "95";
+            edit.Controls.Find("txt_tempOffset_value", true).Single().Text = "1.5";
+            Click(form, "edit_PV_Temp_cal1", "btnWrite");
+            output.WriteLine("dev pvSlope " + dtm.Device.Values["pvSlope"] + " tempOffset " + dtm.Device.Values["tempOffset_value"]);
+            edit.Controls.Find("txt_pvSlope", true).Single().Text = "200";
+            Click(form, "edit_PV_Temp_cal1", "btnWrite");
+            output.WriteLine("dev pvSlope " + dtm.Device.Values["pvSlope"] + " shown " + edit.Controls.Find("txt_pvSlope", true).Single().Text + " msgs " + string.Join(" / ", Dlg.Messages));
+            // reset
+            tree.PerformNodeMouseUp(tree.Nodes[0].Nodes.Cast<RadTreeNode>().First(n => n.Name == "DTM_RST_PV_TEMP_CAL"));
+            dtm.Device.Values["pvSlope"] = 100.0;
+            Click(form, "reset_PV_Temp_cal1", "btnReset");
+            output.WriteLine("reset shows " + CalibrationTests.Find<Control>(form, "reset_PV_Temp_cal1").Controls.Find("txt_pvSlope", true).Single().Text);
+            // output
+            tree.PerformNodeMouseUp(tree.Nodes[0].Nodes.Cast<RadTreeNode>().First(n => n.Name == "DTM_ANALOG_OP_RTIM"));
+            var co = CalibrationTests.Find<Control>(form, "currentOutput1");
+            co.Controls.Find("txt_fixedOutputValue", true).Single().Text = "12";
+            Click(form, "currentOutput1", "btnSetOutput");
+            output.WriteLine("dev fixed " + dtm.Device.Values["fixedOutputValue"] + " actual shown " + co.Controls.Find("txt_actualOutputValue", true).Single().Text);
+            co.Controls.Find("txt_trimDacLowerEndpoint", true).Single().Text = "4.1";
+            Click(form, "currentOutput1", "btnTrim4mA");
+            output.WriteLine("dev lower " + dtm.Device.Values["trimDacLowerEndpoint"]);
+            tree.PerformNodeMouseUp(tree.Nodes[0].Nodes.Cast<RadTreeNode>().First(n => n.Name == "DTM_TEMP_CAL"));
+            output.WriteLine("dev fixed after leaving " + dtm.Device.Values["fixedOutputValue"]);
             form.Close();
         }
     }
