@@ -5,8 +5,9 @@ using DRAVEVIO.DTM500.Library;
 namespace EvteVik
 {
     /// <summary>
-    /// Start page of the PV zero calibration (device type 51; the view also shows it for the auto buffer
-    /// calibration). Start runs the calibration start as StartPVSpanCal does, in zero mode.
+    /// Start page of the PV zero calibration (device type 51): Start runs the calibration start as
+    /// StartPVSpanCal does, in zero mode. The view also shows it for the auto buffer calibration (device
+    /// types 49 and 50), where Start leads to the first auto buffer step.
     /// </summary>
     public sealed class AutoBufferSetup : CalPage
     {
@@ -35,8 +36,8 @@ namespace EvteVik
 
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
-            grpStep.Text = objAlwaysView.LoadResString("DTM_PV_ZERO_CAL");
-            lblStep.Text = objAlwaysView.LoadResString("DTM_PV_ZERO_CAL_START");
+            grpStep.Text = objAlwaysView.LoadResString(IsZeroCal() ? "DTM_PV_ZERO_CAL" : "DTM_PERFORM_AUTO_BUFF_CAL");
+            lblStep.Text = objAlwaysView.LoadResString(IsZeroCal() ? "DTM_PV_ZERO_CAL_START" : "DTM_AUTO_BUFF_START");
             btnStartCal.Text = objAlwaysView.LoadResString("DTM_START");
         }
 
@@ -48,7 +49,20 @@ namespace EvteVik
 
         private void btnStartCal_Click(object sender, EventArgs e)
         {
-            StartCalibration("DTM_PV_ZERO_CAL", ZERO_CAL_MODE, "AutoBuffCal_RAC", "AutoBuffCal_NoSecSeq_ZC");
+            if (IsZeroCal())
+            {
+                StartCalibration("DTM_PV_ZERO_CAL", ZERO_CAL_MODE, "AutoBuffCal_RAC", "AutoBuffCal_NoSecSeq_ZC");
+            }
+            else
+            {
+                StartPage = "DTM_PERFORM_AUTO_BUFF_CAL";
+                ShowStep("AutoBuffSeq1");
+            }
+        }
+
+        private static bool IsZeroCal()
+        {
+            return DeviceInfo.DeviceProperty.nDeviceType == 51;
         }
 
         protected override void ShowStep(string strControlName)

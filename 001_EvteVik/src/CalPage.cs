@@ -158,7 +158,7 @@ namespace EvteVik
         }
 
         /// <summary>
-        /// Registers and forces a sequence; when it is back in READY after reading or writing, a read
+        /// Registers and forces a sequence; when it is back in READY after running, a read
         /// is adjusted (its values become the current values), the sequence is unregistered and next
         /// runs on the page's thread.
         /// </summary>
@@ -173,6 +173,8 @@ namespace EvteVik
             {
                 switch (e.SeqState)
                 {
+                    // A sequence that only sends a command (no data) reports no transfer state.
+                    case Sequence.Running:
                     case Sequence.SEQ_AFTER_WRITE:
                         bStateActive = true;
                         break;
