@@ -78,6 +78,9 @@ namespace EvteVik
             btnSetOutput.Text = objAlwaysView.LoadResString("DTM_SET");
             btnTrim4mA.Text = objAlwaysView.LoadResString("DTM_TRIM");
             btnTrim20mA.Text = objAlwaysView.LoadResString("DTM_TRIM");
+            if (objDtgItems != null)
+                ShowValues(new string[] { "actualOutputValue", "fixedOutputValue", "trimDacLowerEndpoint", "trimDacUpperEndpoint" },
+                    new TextBox[] { txtActual, txtFixed, txtTrim4mA, txtTrim20mA });
         }
 
         public void ApplyUserAccess(bool bVal)
