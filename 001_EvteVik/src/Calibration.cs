@@ -1103,6 +1103,7 @@ namespace EvteVik
                         sC_Error1.OnShowGUI += new EventHandler<CalEventArgs>(showGUI);
                         break;
                     case "DTM_CAL_COND_CONCEN_CAL":                        
+                        intHelpIndex = Convert.ToInt16(HelpIdDefine.TalreNo_StatusMessageOnePointManualCalibration, objCurrentCultureInfo.NumberFormat);
                         UpdateDisplay();
                         calWarning1.Visible = true;
                         calWarning1.ApplyResources(objAlwaysView);

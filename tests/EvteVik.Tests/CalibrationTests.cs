@@ -68,14 +68,15 @@ namespace EvteVik.Tests
 
         // Job: the frame opens the view; the first page shows under the warning and each node shows its page.
         [Theory]
-        [InlineData(51, "113")]
-        [InlineData(49, "111")]
-        public void FrameOpensCalibrationAndTreeNavigatesPages(int deviceType, string analyzer)
+        [InlineData(51, "113", HelpIdDefine.HID_CalibrationGtPVZeroCal)]
+        [InlineData(49, "111", HelpIdDefine.HID_CaliGtCondConcCal)]
+        public void FrameOpensCalibrationAndTreeNavigatesPages(int deviceType, string analyzer, HelpIdDefine help)
         {
             Form form = Open(deviceType, "analyzerType", analyzer);
             RadTreeNode[] nodes = Find<RadTreeView>(form, "radTreeView1").Nodes[0].Nodes.Cast<RadTreeNode>().ToArray();
             Assert.True(Find<Control>(form, Pages[nodes[0].Name]).Visible);
             Assert.True(Find<Control>(form, "calWarning1").Visible);
+            Assert.Equal((int)help, ((IContextHelp)form.Controls[0]).ContextHelpID);
             foreach (RadTreeNode node in nodes.Reverse())
             {
                 Select(form, node.Name);
