@@ -28,7 +28,7 @@ namespace EvteVik
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
             grpStep.Text = objAlwaysView.LoadResString("DTM_CAL_COND_CONCEN_CAL");
-            lblStep.Text = objAlwaysView.LoadResString("DTM_CAL_1_PT_MAN_CAL");
+            lblStep.Text = objAlwaysView.LoadResString("DTM_CAL_COND_CONCEN_START");
             btnStartCal.Text = objAlwaysView.LoadResString("DTM_START");
         }
 
