@@ -198,6 +198,9 @@ namespace EvteVik
                 if (e.SeqState != Sequence.SEQ_READY)
                     seq.DOAction(Sequence.RUN);
             };
+            // The record manager reports a device's error answer for the sequence named here, as
+            // IAlwaysView.StartSequence sets it.
+            Helper.CurrentSequenceName = strSequenceName;
             GeneralCodes nResult = seq.Force();
             if (nResult != GeneralCodes.ERR_NO_ERROR)
             {

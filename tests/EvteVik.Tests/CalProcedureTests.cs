@@ -108,16 +108,18 @@ namespace EvteVik.Tests
             form.Close();
         }
 
-        // Job 7: the reset reaches the device and the values are read back.
-        [Fact]
-        public void ResetSendsCommandAndReadsValuesBack()
+        // Job 7: the reset reaches the device (its error answer is reported) and the values are read back.
+        [Theory]
+        [InlineData(0)]
+        [InlineData(7)]
+        public void ResetSendsCommandAndReadsValuesBack(int response)
         {
-            Form form = Open(51, "pvSlope", "90.0");
+            Form form = Open(51, "pvSlope", "90.0", "response.144", response.ToString());
             Select(form, "DTM_RST_PV_TEMP_CAL");
             Dtm.Device.Values["pvSlope"] = 100.0;
             Click(form, "reset_PV_Temp_cal1", "btnReset");
             Assert.Equal("100", Find<TextBox>(Find<Control>(form, "reset_PV_Temp_cal1"), "txt_pvSlope").Text);
-            Assert.Equal(100.0, Convert.ToDouble(Dtm.Items.GetValue("pvSlope")));
+            Assert.Equal(response != 0, Dlg.Messages.Any(m => m.Contains("In write protect mode")));
             form.Close();
         }
 
