@@ -276,7 +276,8 @@ namespace EvteVik
         /// <summary>
         /// Starts a calibration as StartPVSpanCal does: reads the calibration state; a write-protected
         /// device gets the message and nothing is written; an idle device (status 0, 7, 8 or 11) gets
-        /// status 1 and the mode, then nextStep is shown; a calibration already running shows busyStep.
+        /// status 1 and the mode, then nextStep is shown; a calibration already running shows busyStep
+        /// (or, without one, a message).
         /// </summary>
         protected void StartCalibration(string strStart, int nMode, string strNextStep, string strBusyStep)
         {
@@ -301,7 +302,11 @@ namespace EvteVik
                         RunSequence("WriteCalModeStatus", delegate { ShowStep(strNextStep); });
                         break;
                     default:
-                        ShowStep(strBusyStep);
+                        // A calibration without a busy page tells the user in a message instead.
+                        if (strBusyStep == null)
+                            EndWithMessage("DTM_CAL_BUSY");
+                        else
+                            ShowStep(strBusyStep);
                         break;
                 }
             });

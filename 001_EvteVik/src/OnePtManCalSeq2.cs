@@ -5,7 +5,8 @@ using DRAVEVIO.DTM500.Library;
 namespace EvteVik
 {
     /// <summary>
-    /// Step 2 of the one-point manual calibration.
+    /// Step 2 of the one-point manual calibration: Next reads the value the device measures in the
+    /// calibration solution (ReadNewCalValue) for step 3.
     /// </summary>
     public sealed class OnePtManCalSeq2 : CalPage
     {
@@ -16,7 +17,7 @@ namespace EvteVik
 
         public OnePtManCalSeq2()
         {
-            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep("OnePtCalSeq3"); });
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { RunSequence("ReadNewCalValue", delegate { ShowStep("OnePtCalSeq3"); }); });
         }
 
         internal Calibration SetParent

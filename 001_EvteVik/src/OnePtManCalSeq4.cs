@@ -5,7 +5,7 @@ using DRAVEVIO.DTM500.Library;
 namespace EvteVik
 {
     /// <summary>
-    /// Step 4 of the one-point manual calibration.
+    /// Step 4 of the one-point manual calibration: the device calibrates with the value written in step 3.
     /// </summary>
     public sealed class OnePtManCalSeq4 : CalPage
     {

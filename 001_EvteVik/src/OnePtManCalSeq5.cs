@@ -5,7 +5,8 @@ using DRAVEVIO.DTM500.Library;
 namespace EvteVik
 {
     /// <summary>
-    /// Last step of the one-point manual calibration.
+    /// Last step of the one-point manual calibration: Next reads the calibration result from the device
+    /// and shows its result page.
     /// </summary>
     public sealed class OnePtManCalSeq5 : CalPage
     {
@@ -16,7 +17,12 @@ namespace EvteVik
 
         public OnePtManCalSeq5()
         {
-            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep(StartPage); });
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowResult(); });
+        }
+
+        protected override void RegisterItems()
+        {
+            RegisterCalibrationItems();
         }
 
         public void ApplyResources(IAlwaysView objAlwaysView)

@@ -5,8 +5,9 @@ using DRAVEVIO.DTM500.Library;
 namespace EvteVik
 {
     /// <summary>
-    /// Start page of the conductivity / concentration calibration (device types 49 and 50): Start leads to
-    /// the first step of the one-point manual calibration.
+    /// Start page of the conductivity / concentration calibration (device types 49 and 50): Start puts the
+    /// device into the one-point calibration (as StartPVSpanCal does for the span) and leads to its first
+    /// step; a calibration already running on the device is reported in a message.
     /// </summary>
     public sealed class StartPrimValCal : CalPage
     {
@@ -14,6 +15,9 @@ namespace EvteVik
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnStartCal = new Button();
+
+        /// <summary>Calibration mode written for the one-point PV calibration (the span calibration writes 7).</summary>
+        private const int ONE_PT_CAL_MODE = 1;
 
         public StartPrimValCal()
         {
@@ -40,8 +44,7 @@ namespace EvteVik
 
         private void btnStartCal_Click(object sender, EventArgs e)
         {
-            StartPage = "DTM_CAL_COND_CONCEN_CAL";
-            ShowStep("OnePtCalSeq1");
+            StartCalibration("DTM_CAL_COND_CONCEN_CAL", ONE_PT_CAL_MODE, "OnePtCalSeq1", null);
         }
 
         protected override void ShowStep(string strControlName)
