@@ -5,7 +5,8 @@ using DRAVEVIO.DTM500.Library;
 namespace EvteVik
 {
     /// <summary>
-    /// Step 2 of the auto buffer calibration.
+    /// Step 2 of the auto buffer calibration: Next reads the value the device measures in the first buffer
+    /// (ReadNewABCalValue) for the next step.
     /// </summary>
     public sealed class AutoBuffCalSeq2 : CalPage
     {
@@ -16,7 +17,7 @@ namespace EvteVik
 
         public AutoBuffCalSeq2()
         {
-            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep("AutoBuffSeq3"); });
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { RunSequence("ReadNewABCalValue", delegate { ShowStep("AutoBuffSeq3"); }); });
         }
 
         internal Calibration SetParent

@@ -5,7 +5,8 @@ using DRAVEVIO.DTM500.Library;
 namespace EvteVik
 {
     /// <summary>
-    /// Step 5 of the auto buffer calibration.
+    /// Step 5 of the auto buffer calibration: Next reads the value the device measures in the second buffer
+    /// (ReadNewABCalValue) for the next step.
     /// </summary>
     public sealed class AutoBuffCalSeq5 : CalPage
     {
@@ -16,7 +17,7 @@ namespace EvteVik
 
         public AutoBuffCalSeq5()
         {
-            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep("AutoBuffSeq6"); });
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { RunSequence("ReadNewABCalValue", delegate { ShowStep("AutoBuffSeq6"); }); });
         }
 
         internal Calibration SetParent

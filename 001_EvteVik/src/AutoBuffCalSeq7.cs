@@ -6,7 +6,9 @@ namespace EvteVik
 {
     /// <summary>
     /// Step 7 of the auto buffer calibration; the same page also shows steps 7.5 and 8 and the last
-    /// step of the two-point calibration, each with its own texts and next step.
+    /// step of the two-point calibration, each with its own texts and next step. After step 8 the held
+    /// output current is released (fixed output 0, as the Calibration view does on leaving the output page)
+    /// and the release page shown.
     /// </summary>
     public sealed class AutoBuffCalSeq7 : CalPage
     {
@@ -18,7 +20,24 @@ namespace EvteVik
 
         public AutoBuffCalSeq7()
         {
-            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep(strNextStep); });
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", btnNext_Click);
+        }
+
+        protected override void RegisterItems()
+        {
+            RegisterItem(DataTypeId.dtDouble, "fixedOutputValue");
+        }
+
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            if (strNextStep != "AutoBuffCal_RAC")
+            {
+                ShowStep(strNextStep);
+                return;
+            }
+            objDtgItems.PutItemValue("&&CurrentLimitMin&&fixedOutputValue", 0);
+            objDtgItems.PutItemValue("fixedOutputValue", 0);
+            RunSequence("fixed_Output_value_Write", delegate { ShowStep(strNextStep); });
         }
 
         public void ApplyResources(IAlwaysView objAlwaysView)
@@ -33,7 +52,7 @@ namespace EvteVik
 
         public void ApplyResources8(IAlwaysView objAlwaysView)
         {
-            ApplyTexts(objAlwaysView, "DTM_PERFORM_AUTO_BUFF_CAL", "DTM_AUTO_BUFF_SEQ8", StartPage);
+            ApplyTexts(objAlwaysView, "DTM_PERFORM_AUTO_BUFF_CAL", "DTM_AUTO_BUFF_SEQ8", "AutoBuffCal_RAC");
         }
 
         public void ApplyResources_2Pt(IAlwaysView objAlwaysView)

@@ -6,7 +6,8 @@ namespace EvteVik
 {
     /// <summary>
     /// Start page of the PV zero calibration (device type 51; the view also shows it for the auto buffer
-    /// calibration). Start runs the calibration start as StartPVSpanCal does, in zero mode.
+    /// calibration). Start runs the calibration start as StartPVSpanCal does, in zero mode (auto buffer mode
+    /// for device types 49 and 50).
     /// </summary>
     public sealed class AutoBufferSetup : CalPage
     {
@@ -17,6 +18,9 @@ namespace EvteVik
 
         /// <summary>Calibration mode written for a zero calibration (the span calibration writes 7).</summary>
         private const int ZERO_CAL_MODE = 6;
+
+        /// <summary>Calibration mode written for the auto buffer calibration.</summary>
+        private const int AUTO_BUFF_CAL_MODE = 2;
 
         public AutoBufferSetup()
         {
@@ -48,7 +52,11 @@ namespace EvteVik
 
         private void btnStartCal_Click(object sender, EventArgs e)
         {
-            StartCalibration("DTM_PV_ZERO_CAL", ZERO_CAL_MODE, "AutoBuffCal_RAC", "AutoBuffCal_NoSecSeq_ZC");
+            // Device types 49 and 50 show this page for the auto buffer calibration (DTM_PERFORM_AUTO_BUFF_CAL).
+            if (DeviceInfo.DeviceProperty.nDeviceType != 51)
+                StartCalibration("DTM_PERFORM_AUTO_BUFF_CAL", AUTO_BUFF_CAL_MODE, "AutoBuffSeq1", null);
+            else
+                StartCalibration("DTM_PV_ZERO_CAL", ZERO_CAL_MODE, "AutoBuffCal_RAC", "AutoBuffCal_NoSecSeq_ZC");
         }
 
         protected override void ShowStep(string strControlName)

@@ -5,7 +5,8 @@ using DRAVEVIO.DTM500.Library;
 namespace EvteVik
 {
     /// <summary>
-    /// Asks the user to hold the output current during a calibration ("AutoBuffCal_HAC").
+    /// Asks the user to hold the output current during a calibration ("AutoBuffCal_HAC"); in the auto
+    /// buffer calibration Next goes on to its step 2.
     /// </summary>
     public sealed class AutotBuffCalHoldOpCurrent : CalPage
     {
@@ -16,7 +17,7 @@ namespace EvteVik
 
         public AutotBuffCalHoldOpCurrent()
         {
-            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep(StartPage); });
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep(StartPage == "DTM_PERFORM_AUTO_BUFF_CAL" ? "AutoBuffSeq2" : StartPage); });
         }
 
         public void ApplyResources(IAlwaysView objAlwaysView)

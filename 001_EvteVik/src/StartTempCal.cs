@@ -5,7 +5,9 @@ using DRAVEVIO.DTM500.Library;
 namespace EvteVik
 {
     /// <summary>
-    /// Start page of the temperature calibration: Start leads to its first step.
+    /// Start page of the temperature calibration: Start puts the device into the temperature calibration
+    /// (as StartPVSpanCal does for the span) and leads to its first step, or to TempCal_Seq_NoSecSeq when a
+    /// calibration is already running on the device.
     /// </summary>
     public sealed class StartTempCal : CalPage
     {
@@ -13,6 +15,9 @@ namespace EvteVik
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnStartCal = new Button();
+
+        /// <summary>Calibration mode written for the temperature calibration (the span calibration writes 7).</summary>
+        private const int TEMP_CAL_MODE = 3;
 
         public StartTempCal()
         {
@@ -39,8 +44,7 @@ namespace EvteVik
 
         private void btnStartCal_Click(object sender, EventArgs e)
         {
-            StartPage = "DTM_TEMP_CAL";
-            ShowStep("TempSeq1");
+            StartCalibration("DTM_TEMP_CAL", TEMP_CAL_MODE, "TempSeq1", "TempCal_Seq_NoSecSeq");
         }
 
         protected override void ShowStep(string strControlName)

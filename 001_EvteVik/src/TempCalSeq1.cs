@@ -5,7 +5,8 @@ using DRAVEVIO.DTM500.Library;
 namespace EvteVik
 {
     /// <summary>
-    /// Step 1 of the temperature calibration.
+    /// Step 1 of the temperature calibration: Next reads the temperature the device measures
+    /// (ReadTempSequence) for step 2.
     /// </summary>
     public sealed class TempCalSeq1 : CalPage
     {
@@ -16,7 +17,7 @@ namespace EvteVik
 
         public TempCalSeq1()
         {
-            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep("TempSeq2"); });
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { RunSequence("ReadTempSequence", delegate { ShowStep("TempSeq2"); }); });
         }
 
         internal Calibration SetParent

@@ -5,7 +5,8 @@ using DRAVEVIO.DTM500.Library;
 namespace EvteVik
 {
     /// <summary>
-    /// Step 3 of the temperature calibration.
+    /// Step 3 of the temperature calibration: the device calibrates with the reference temperature; Next
+    /// reads the result, which TempSeq4, the last step, then shows.
     /// </summary>
     public sealed class TempCalSeq3 : CalPage
     {
@@ -16,12 +17,17 @@ namespace EvteVik
 
         public TempCalSeq3()
         {
-            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep("TempSeq4"); });
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowResult(); });
         }
 
         internal Calibration SetParent
         {
             set { objParent = value; }
+        }
+
+        protected override void RegisterItems()
+        {
+            RegisterCalibrationItems();
         }
 
         public void ApplyResources(IAlwaysView objAlwaysView)
@@ -31,10 +37,12 @@ namespace EvteVik
             btnNext.Text = objAlwaysView.LoadResString("DTM_NEXT");
         }
 
+        /// <summary>The result page ShowResult names is kept for TempSeq4, which comes first.</summary>
         protected override void ShowStep(string strControlName)
         {
+            TempCalSeq4.ResultStep = strControlName;
             if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
+                OnShowGUI(this, new CalEventArgs("TempSeq4", false));
         }
     }
 }

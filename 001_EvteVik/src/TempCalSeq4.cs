@@ -5,6 +5,7 @@ namespace EvteVik
 {
     /// <summary>
     /// Last step of the temperature calibration; the Calibration view neither registers it nor gives it the always-view.
+    /// Next shows the result page for the result TempSeq3 read.
     /// </summary>
     public sealed class TempCalSeq4 : UserControl
     {
@@ -13,9 +14,12 @@ namespace EvteVik
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
 
+        /// <summary>Result page of the calibration, set by TempSeq3.</summary>
+        internal static string ResultStep = "sC_Error1";
+
         public TempCalSeq4()
         {
-            CalPage.LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep(CalPage.StartPage); });
+            CalPage.LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep(ResultStep); });
         }
 
         public void ApplyResources(IAlwaysView objAlwaysView)

@@ -79,5 +79,82 @@ namespace EvteVik.Tests
             Assert.Equal(0, dtm.Device.Values["calibrationStatus"]);
             form.Close();
         }
+        // The temperature calibration writes the reference temperature; its result code chooses the result page.
+        [Theory]
+        [InlineData(0, "sC_Success1")]
+        [InlineData(1, "sC_UnstableInput1")]
+        [InlineData(5, "sC_Error1")]
+        public void TemperatureCalibrationShowsTheDevicesResult(int result, string page)
+        {
+            FrameDtm dtm = Start(50, "calibrationErrorValue=" + result, "temperature=24.6");
+            Form form = Open(dtm);
+            Tree(form, "DTM_TEMP_CAL");
+            Click(form, "btnStartCal");
+            Assert.Equal(3, dtm.Device.Values["calibrationMode"]);
+            dtm.Device.Values["temperature"] = 26.2;
+            Click(form, "btnNext");
+            TextBox value = form.Controls.Find("txt_calibrationNewValue", true).Cast<TextBox>().Single(t => t.Visible);
+            Assert.Equal("26.2", value.Text);
+            value.Text = "25.0";
+            Click(form, "btnNext");
+            Assert.Equal(25.0, dtm.Device.Values["calibrationNewValue"]);
+            Click(form, "btnNext");
+            Assert.Equal("tempCal_Seq41", Page(form));
+            Click(form, "btnNext");
+            Assert.Equal(page, Page(form));
+            Click(form, "btnOK");
+            Assert.Equal("startTempCal1", Page(form));
+            form.Close();
+        }
+
+        // The auto buffer calibration holds the output current at its value, reads both buffers and releases the
+        // output before the result.
+        [Fact]
+        public void AutoBufferCalibrationHoldsAndReleasesTheOutput()
+        {
+            FrameDtm dtm = Start(49, "analyzerType=111", "actualOutputValue=7.5", "calibrationErrorValue=2");
+            Form form = Open(dtm);
+            Tree(form, "DTM_PERFORM_AUTO_BUFF_CAL");
+            Click(form, "btnStartCal");
+            Assert.Equal(2, dtm.Device.Values["calibrationMode"]);
+            Assert.Equal("autoBuffCal_Seq11", Page(form));
+            Click(form, "btnNext");
+            Assert.Equal(7.5, dtm.Device.Values["fixedOutputValue"]);
+            var pages = new List<string>();
+            for (int i = 0; i < 8; i++)
+            {
+                pages.Add(Page(form));
+                Click(form, "btnNext");
+            }
+            Assert.Equal(new[] { "autoBuffCal_HAC1", "autoBuffCal_Seq21", "autoBuffCal_Seq31", "autoBuffCal_Seq51",
+                "autoBuffCal_Seq61", "autoBuffCal_Seq71", "autoBuffCal_Seq71", "autoBuffCal_Seq71" }, pages);
+            Assert.Equal("autoBuffCal_RAC1", Page(form));
+            Assert.Equal(0, dtm.Device.Values["fixedOutputValue"]);
+            Click(form, "btnNext");
+            Assert.Equal("sC_Error1", Page(form));
+            Click(form, "btnOK");
+            Assert.Equal("auto_buffer_setup1", Page(form));
+            form.Close();
+        }
+
+        // A calibration already running on the device (status 3) is not disturbed: the temperature calibration shows
+        // its busy page, the others tell the user; nothing is written.
+        [Theory]
+        [InlineData("DTM_TEMP_CAL", "tempCal_Seq_NoSecSeq1", 0)]
+        [InlineData("DTM_CAL_COND_CONCEN_CAL", "startPVCal1", 1)]
+        [InlineData("DTM_PERFORM_AUTO_BUFF_CAL", "auto_buffer_setup1", 1)]
+        public void BusyDeviceKeepsItsCalibration(string start, string page, int messages)
+        {
+            FrameDtm dtm = Start(49, "analyzerType=111", "calibrationStatus=3", "calibrationMode=5");
+            Form form = Open(dtm);
+            Tree(form, start);
+            Dlg.Messages.Clear();
+            Click(form, "btnStartCal");
+            Assert.Equal(page, Page(form));
+            Assert.Equal(messages, Dlg.Messages.Count(m => m.Contains("DTM_CAL_BUSY")));
+            Assert.Equal(5, dtm.Device.Values["calibrationMode"]);
+            Assert.Equal(3, dtm.Device.Values["calibrationStatus"]);
+            form.Close();
+        }
     }
 }
