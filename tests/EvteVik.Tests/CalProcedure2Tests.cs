@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Frame;
-using Jigfdt.Fdt100;
 using Telerik.WinControls.UI;
 using Xunit;
 
@@ -13,17 +12,6 @@ namespace EvteVik.Tests
     // pages as a user does.
     public class CalProcedure2Tests
     {
-        private static Form Open(FrameDtm dtm)
-        {
-            var form = new Form();
-            var cal = new Calibration();
-            form.Controls.Add(cal);
-            form.Show();
-            dtm.Items.FormStarter = n => cal;
-            Assert.True(((IDtmActiveXControl)cal).Init("1", "", dtm));
-            return form;
-        }
-
         private static FrameDtm Start(int type, params string[] values)
         {
             Dlg.Answer = (t, b) => DialogResult.OK;
@@ -53,7 +41,7 @@ namespace EvteVik.Tests
         public void ConductivityCalibrationWritesTheEnteredValueAndEndsOnItsStartPage()
         {
             FrameDtm dtm = Start(49);
-            Form form = Open(dtm);
+            Form form = ViewHost.Open(dtm, "Calibration");
             Assert.Equal("startPVCal1", Page(form));
 
             Click(form, "btnStartCal");
@@ -87,7 +75,7 @@ namespace EvteVik.Tests
         public void TemperatureCalibrationShowsTheDevicesResult(int result, string page)
         {
             FrameDtm dtm = Start(50, "calibrationErrorValue=" + result, "temperature=24.6");
-            Form form = Open(dtm);
+            Form form = ViewHost.Open(dtm, "Calibration");
             Tree(form, "DTM_TEMP_CAL");
             Click(form, "btnStartCal");
             Assert.Equal(3, dtm.Device.Values["calibrationMode"]);
@@ -113,7 +101,7 @@ namespace EvteVik.Tests
         public void AutoBufferCalibrationHoldsAndReleasesTheOutput()
         {
             FrameDtm dtm = Start(49, "analyzerType=111", "actualOutputValue=7.5", "calibrationErrorValue=2");
-            Form form = Open(dtm);
+            Form form = ViewHost.Open(dtm, "Calibration");
             Tree(form, "DTM_PERFORM_AUTO_BUFF_CAL");
             Click(form, "btnStartCal");
             Assert.Equal(2, dtm.Device.Values["calibrationMode"]);
@@ -146,7 +134,7 @@ namespace EvteVik.Tests
         public void BusyDeviceKeepsItsCalibration(string start, string page, int messages)
         {
             FrameDtm dtm = Start(49, "analyzerType=111", "calibrationStatus=3", "calibrationMode=5");
-            Form form = Open(dtm);
+            Form form = ViewHost.Open(dtm, "Calibration");
             Tree(form, start);
             Dlg.Messages.Clear();
             Click(form, "btnStartCal");
