@@ -38,13 +38,15 @@ namespace EvteVik
                 if (false == objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall))
                     return false;
 
+                // The resources (and the range values put into the text boxes) are applied before the controls
+                // are bound, so the boxes take the values as shown values, not as user edits.
+                ApplyResources(objAlwaysView);
                 objAppManager = objFDTManagerRef.FetchAppletItemmanager();
                 dtgCtrlItemHandler1.Register(objAppManager, (DRAVEVIO.DTM500.Library.IResource)this);
                 DRAVEVIO.DTM500.Library.GeneralCodes enInit = objAppManager.fncStartFormbyRef(ref objIView, "EvteVik.InputOutput_ES");
                 if (enInit != DRAVEVIO.DTM500.Library.GeneralCodes.Success_0)
                     return false;
 
-                ApplyResources(objAlwaysView);
                 strInvokeID = invokeId;
                 this.Size = new Size(406, 649);
                 return true;

@@ -70,7 +70,9 @@ namespace DRAVEVIO.DTM500.Library
             Database = new Dictionary<string, object>(device.Values);
             foreach (var kv in device.Values)
             {
-                Create(kv.Key, DTGSVItemType.DeviceData).Current = kv.Value;
+                // Until a value changes, its old value is the value itself (a view comparing old and current sees no change).
+                Item item = Create(kv.Key, DTGSVItemType.DeviceData);
+                item.Current = item.Old = kv.Value;
             }
             foreach (var kv in SimulatedDevice.ReadLines(localItemsFile))
             {
