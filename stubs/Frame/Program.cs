@@ -1,7 +1,8 @@
 // Stand-in for the FDT frame (the host program): starts AlwaysView on a simulated device and shows the frame's
 // view of the DTM instance. Usage: Frame.exe [49|50|51] [name=value ...] (device values; "&&..." frame items;
 // "response.<cmd>=<code>" device response codes; an empty value removes a device value) [+name=value | +SEQUENCE ...]
-// (after the start: set a frame item, or run a sequence, as the frame's buttons do).
+// (after the start: set a frame item, or run a sequence, as the frame's buttons do) [--view <class name>] (opens that
+// view of the plug-in, e.g. --view Communication).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -18,6 +19,9 @@ namespace Frame
         public static void Main(string[] args)
         {
             Application.EnableVisualStyles();
+            int viewAt = Array.IndexOf(args, "--view");
+            string view = viewAt >= 0 && viewAt + 1 < args.Length ? args[viewAt + 1] : null;
+            args = args.Where((a, i) => viewAt < 0 || (i != viewAt && i != viewAt + 1)).ToArray();
             int deviceType = args.Length > 0 ? int.Parse(args[0]) : 51;
             var values = args.Skip(1).Where(a => a.Contains("=") && !a.StartsWith("+")).ToDictionary(a => a.Substring(0, a.IndexOf('=')), a => a.Substring(a.IndexOf('=') + 1));
             FrameDtm dtm = FrameDtm.Start(deviceType, values);
@@ -25,6 +29,10 @@ namespace Frame
             foreach (string action in args.Where(a => a.StartsWith("+")))
             {
                 form.Do(action.Substring(1));
+            }
+            if (view != null)
+            {
+                form.Shown += (s, e) => ViewHost.Open(dtm, view);
             }
             Application.Run(form);
         }
@@ -71,6 +79,7 @@ namespace Frame
         /// a name alone runs that sequence (UPLOAD, DOWNLOAD).</summary>
         public void Do(string text)
         {
+            if (FrameCalls.Do(dtm, text)) return;
             int eq = text.IndexOf('=');
             if (eq > 0)
             {
