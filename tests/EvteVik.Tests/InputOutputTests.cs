@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using Frame;
+using Xunit;
+
+namespace EvteVik.Tests
+{
+    public class InputOutputTests
+    {
+        private const string LIMIT = "&&CurrentLimitMax&&pvRange_hiLim";
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        private FrameDtm dtm;
+
+        private double Value(string name)
+        {
+            return Convert.ToDouble(dtm.Items.GetValue(name), CultureInfo.InvariantCulture);
+        }
+
+        private Form Open(int type, params string[] values)
+        {
+            var data = new Dictionary<string, string>();
+            for (int i = 0; i < values.Length; i += 2)
+            {
+                data[values[i]] = values[i + 1];
+            }
+            dtm = FrameDtm.Start(type, data);
+            return ViewHost.Open(dtm, "InputOutput_ES");
+        }
+
+        // The view opened from the frame shows the device's values. Choosing µS/cm converts the range and sets the
+        // series' limit; a URV above it is refused; the frame's Download writes the values to the device.
+        [Theory]
+        [InlineData(49, 2000000)]
+        [InlineData(50, 20000)]
+        [InlineData(51, 2000000)]
+        public void OpenChangeUnitAndDownload(int type, double limit)
+        {
+            Form form = Open(type, "pvRange_hiLim", "10");
+            var unit = Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_PVRangeUnit");
+            var lrv = Find<DTGLabelTextUnit>(form, "dtgLabelTextUnitPV_LRV");
+            var urv = Find<DTGLabelTextUnit>(form, "dtgLabelTextUnitPV_URV");
+            var damping = Find<DTGLabelTextUnit>(form, "dtgLabelTextUnit_PV_Damping");
+            var alarm = Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_Alarm_Current");
+            Assert.Equal(new[] { "mS/cm", "10.00", "0.00", "1.0", "High" }, new[] { unit.Text, urv.Text, lrv.Text, damping.Text, alarm.Text });
+
+            Assert.Equal(new[] { "mS/cm", "µS/cm" }, unit.Choices);
+            unit.SelectedIndex = 1;
+            Assert.Equal(new[] { "10000.00", "0.00" }, new[] { urv.Text, lrv.Text });
+            Assert.Equal(limit, Value(LIMIT));
+
+            urv.Text = (limit + 1).ToString(CultureInfo.InvariantCulture);
+            Assert.Equal(DataState.Invalid, urv.State);
+            urv.AcceptEdit();
+            Assert.Equal(10000d, Value("pvRange_hiLim"));
+            urv.Text = "15000";
+            urv.AcceptEdit();
+            damping.Text = "2.5";
+            damping.AcceptEdit();
+
+            Assert.Equal(GeneralCodes.ALL_OK, dtm.Items.RunSequence("DOWNLOAD"));
+            Assert.Equal(new[] { 67, 15000, 0, 2.5 },
+                new[] { "pvRange_unit", "pvRange_hiLim", "pvRange_loLim", "damping" }.Select(n => Convert.ToDouble(dtm.Device.Values[n], CultureInfo.InvariantCulture)));
+            form.Close();
+        }
+
+        // A unit change sets the URV limit of the series (92xx fixed, 56xx by cell-constant band with the top of a
+        // band inclusive, 51xx by sensor group) and converts LRV and URV 1000:1.
+        [Theory]
+        [InlineData(49, "cellConstant", "0.01", 67, 66, 10000, 10, 2000)]
+        [InlineData(50, "cellConstant", "0.054", 66, 67, 0.1, 100, 200)]
+        [InlineData(50, "cellConstant", "0.299", 67, 66, 1000, 1, 2)]
+        [InlineData(50, "cellConstant", "0.3", 66, 67, 10, 10000, 20000)]
+        [InlineData(51, "sensorGroup", "1", 66, 67, 1, 1000, 2000)]
+        [InlineData(51, "sensorGroup", "0", 67, 66, 100000, 100, 2000)]
+        public void UnitChangeSetsLimitAndConverts(int type, string name, string value, int from, int to, double urv, double converted, double limit)
+        {
+            Form form = Open(type, name, value, "pvRange_unit", from.ToString(), "pvRange_hiLim", urv.ToString(CultureInfo.InvariantCulture), "pvRange_loLim", (urv / 2).ToString(CultureInfo.InvariantCulture));
+
+            dtm.Items.PutValue("pvRange_unit", to);
+
+            Assert.Equal(new[] { converted, converted / 2, limit }, new[] { Value("pvRange_hiLim"), Value("pvRange_loLim"), Value(LIMIT) });
+            form.Close();
+        }
+
+        // 51xx: a change of sensor group sets the group's limit and resets the range to 0 .. the group's default.
+        [Theory]
+        [InlineData(66, 0, 1, 2, 2)]
+        [InlineData(67, 1, 0, 200000, 2000000)]
+        public void SensorGroupChangeResetsRange(int unit, int from, int to, double urv, double limit)
+        {
+            Form form = Open(51, "pvRange_unit", unit.ToString(), "sensorGroup", from.ToString(), "pvRange_loLim", "1");
+
+            dtm.Items.PutValue("sensorGroup", to);
+
+            Assert.Equal(new[] { 0, urv, limit }, new[] { Value("pvRange_loLim"), Value("pvRange_hiLim"), Value(LIMIT) });
+            form.Close();
+        }
+    }
+}
