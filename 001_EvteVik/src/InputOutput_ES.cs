@@ -1,11 +1,5 @@
 namespace EvteVik
 {
-    #region Namespaces
-    using System;
-    using System.Drawing;
-    #endregion
-
-
     //*********************************************************
     //Class    : InputOutput_ES 
     //Description: User Control- Parameterize: Input Output
@@ -13,7 +7,6 @@ namespace EvteVik
     //*************************************************************************/
     public class InputOutput_ES : InputOutput, Jigfdt.Fdt100.IDtmActiveXControl
     {
-        string strComponentName = "Parameterize - Input Output";
         #region Methods
 
         #region IDtmActiveXControl Implementation
@@ -48,7 +41,6 @@ namespace EvteVik
                     return false;
 
                 strInvokeID = invokeId;
-                this.Size = new Size(406, 649);
                 return true;
             }
             catch (System.NullReferenceException NullRefExc)
