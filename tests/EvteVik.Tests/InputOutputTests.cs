@@ -72,6 +72,19 @@ namespace EvteVik.Tests
             form.Close();
         }
 
+        // Closing the window releases the view: reopened, it converts a unit change once.
+        [Fact]
+        public void ReopenedViewConvertsOnce()
+        {
+            Open(49, "pvRange_hiLim", "10").Close();
+            Form form = ViewHost.Open(dtm, "InputOutput_ES");
+
+            dtm.Items.PutValue("pvRange_unit", 67);
+
+            Assert.Equal(10000d, Value("pvRange_hiLim"));
+            form.Close();
+        }
+
         // A unit change sets the URV limit of the series (92xx fixed, 56xx by cell-constant band with the top of a
         // band inclusive, 51xx by sensor group) and converts LRV and URV 1000:1.
         [Theory]
