@@ -158,7 +158,7 @@ namespace EvteVik
         }
 
         /// <summary>
-        /// Registers and forces a sequence; when it is back in READY after reading or writing, a read
+        /// Registers and forces a sequence; when it is back in READY after running, a read
         /// is adjusted (its values become the current values), the sequence is unregistered and next
         /// runs on the page's thread.
         /// </summary>
@@ -173,6 +173,8 @@ namespace EvteVik
             {
                 switch (e.SeqState)
                 {
+                    // A sequence that only sends a command (no data) reports no transfer state.
+                    case Sequence.Running:
                     case Sequence.SEQ_AFTER_WRITE:
                         bStateActive = true;
                         break;
@@ -196,6 +198,9 @@ namespace EvteVik
                 if (e.SeqState != Sequence.SEQ_READY)
                     seq.DOAction(Sequence.RUN);
             };
+            // The record manager reports a device's error answer for the sequence named here, as
+            // IAlwaysView.StartSequence sets it.
+            Helper.CurrentSequenceName = strSequenceName;
             GeneralCodes nResult = seq.Force();
             if (nResult != GeneralCodes.ERR_NO_ERROR)
             {
