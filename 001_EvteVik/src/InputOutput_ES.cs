@@ -1,11 +1,5 @@
 namespace EvteVik
 {
-    #region Namespaces
-    using System;
-    using System.Drawing;
-    #endregion
-
-
     //*********************************************************
     //Class    : InputOutput_ES 
     //Description: User Control- Parameterize: Input Output
@@ -13,7 +7,6 @@ namespace EvteVik
     //*************************************************************************/
     public class InputOutput_ES : InputOutput, Jigfdt.Fdt100.IDtmActiveXControl
     {
-        string strComponentName = "Parameterize - Input Output";
         #region Methods
 
         #region IDtmActiveXControl Implementation
@@ -38,15 +31,16 @@ namespace EvteVik
                 if (false == objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall))
                     return false;
 
+                // The resources (and the range values put into the text boxes) are applied before the controls
+                // are bound, so the boxes take the values as shown values, not as user edits.
+                ApplyResources(objAlwaysView);
                 objAppManager = objFDTManagerRef.FetchAppletItemmanager();
                 dtgCtrlItemHandler1.Register(objAppManager, (DRAVEVIO.DTM500.Library.IResource)this);
                 DRAVEVIO.DTM500.Library.GeneralCodes enInit = objAppManager.fncStartFormbyRef(ref objIView, "EvteVik.InputOutput_ES");
                 if (enInit != DRAVEVIO.DTM500.Library.GeneralCodes.Success_0)
                     return false;
 
-                ApplyResources(objAlwaysView);
                 strInvokeID = invokeId;
-                this.Size = new Size(406, 649);
                 return true;
             }
             catch (System.NullReferenceException NullRefExc)
