@@ -86,6 +86,25 @@ namespace EvteVik.Tests
             form.Close();
         }
 
+        [Theory]
+        [InlineData(51, "113", HelpIdDefine.HID_CalibrationGtPVZeroCal)]
+        [InlineData(49, "111", HelpIdDefine.HID_CaliGtCondConcCal)]
+        public void FrameOpensCalibrationAndTreeNavigatesPages(int deviceType, string analyzer, HelpIdDefine help)
+        {
+            Form form = Open(deviceType, "analyzerType", analyzer);
+            RadTreeNode[] nodes = Find<RadTreeView>(form, "radTreeView1").Nodes[0].Nodes.Cast<RadTreeNode>().ToArray();
+            Assert.True(Find<Control>(form, Pages[nodes[0].Name]).Visible);
+            Assert.True(Find<Control>(form, "calWarning1").Visible);
+            Assert.Equal((int)help, ((IContextHelp)form.Controls[0]).ContextHelpID);
+            foreach (RadTreeNode node in nodes.Reverse())
+            {
+                Select(form, node.Name);
+                Assert.Equal(Res("DTM_CALIBRATION") + " / " + node.Text, Title(form));
+                Assert.True(Find<Control>(form, Pages[node.Name]).Visible, node.Name);
+            }
+            form.Close();
+        }
+
         // The step pages show in turn and the last one leads back to the start page, which frees the tree again.
         [Theory]
         [InlineData(51, "DTM_TEMP_CAL", "startTempCal1", "tempCal_Seq11 tempCal_Seq21 tempCal_Seq31 tempCal_Seq41")]
