@@ -167,19 +167,15 @@ namespace EvteVik
             DTGSequence seq = sequenceManager.RegisterSequence(strSequenceName, 0);
             if (seq == null)
                 return GeneralCodes.ERR_FALSE;
-            bool bStateActive = false;
+            // A forced sequence runs at once, so its first READY ends it (also when a refused command
+            // transferred nothing); the READY after Adjust is not.
+            bool bStateActive = true;
             bool bRead = false;
             seq.SequenceStateChanged += delegate(object sender, SequenceStateEventArgs e)
             {
                 switch (e.SeqState)
                 {
-                    // A sequence that only sends a command (no data) reports no transfer state.
-                    case Sequence.Running:
-                    case Sequence.SEQ_AFTER_WRITE:
-                        bStateActive = true;
-                        break;
                     case Sequence.SEQ_AFTER_READ:
-                        bStateActive = true;
                         bRead = true;
                         break;
                     case Sequence.SEQ_READY:

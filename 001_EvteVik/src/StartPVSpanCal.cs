@@ -101,7 +101,6 @@ namespace EvteVik
                         switch (objTempDTGSVItem.ItemType)
                         {
                             case DTGSVItemType.idtgsvItem:
-                            case DTGSVItemType.Sequence:
                                 //Rais the event for the Sequnce manager to take care on the changes 
                                 //pass the item name and value to the handler
                                 DTGSequence objSequence = sequenceManager.GetSequenceByIdentifier(objTempDTGSVItem.ItemName);
@@ -412,10 +411,10 @@ namespace EvteVik
                         break;
 
                 }
-                // The after-read and after-write states just handled above trigger an abort
-                // request. This drives the sequence back to READY, where the flags set in those
-                // states are consumed; an earlier abort would stop the sequence before it transfers.
-                if ((e.SeqState == Sequence.SEQ_AFTER_READ || e.SeqState == Sequence.SEQ_AFTER_WRITE) && seqCurrSequence != null)
+                // Every state other than SEQ_READY, including the after-read and after-write
+                // states just handled above, triggers an abort request. This drives the sequence
+                // back to READY, where the flags set in those states are consumed.
+                if (e.SeqState != Sequence.SEQ_READY && seqCurrSequence != null)
                 {
                     //// Action shoud be taken to move the sequence into the "READY" state 
                     DebugTrace.LogError(strComponentName, " Sequence state is not ready *************************jdoe ***************************");
@@ -677,9 +676,9 @@ namespace EvteVik
                         break;
 
                 }
-                // Same rule as in the read handler: the after-read and after-write states are aborted
-                // so the sequence returns to READY, where the after-write flag is consumed.
-                if ((e.SeqState == Sequence.SEQ_AFTER_READ || e.SeqState == Sequence.SEQ_AFTER_WRITE) && seqWriteSequence != null)
+                // Same rule as in the read handler: any state other than READY is aborted so the
+                // sequence returns to READY, where the after-write flag is consumed.
+                if (e.SeqState != Sequence.SEQ_READY && seqWriteSequence != null)
                 {
                     //// Action shoud be taken to move the sequence into the "READY" state 
                     DebugTrace.LogError(strComponentName, " Sequence state is not ready *************************jdoe ***************************");

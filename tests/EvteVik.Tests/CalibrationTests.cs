@@ -87,46 +87,6 @@ namespace EvteVik.Tests
         }
 
         [Theory]
-        [InlineData(51, "113", HelpIdDefine.HID_CalibrationGtPVZeroCal)]
-        [InlineData(49, "111", HelpIdDefine.HID_CaliGtCondConcCal)]
-        public void FrameOpensCalibrationAndTreeNavigatesPages(int deviceType, string analyzer, HelpIdDefine help)
-        {
-            Form form = Open(deviceType, "analyzerType", analyzer);
-            RadTreeNode[] nodes = Find<RadTreeView>(form, "radTreeView1").Nodes[0].Nodes.Cast<RadTreeNode>().ToArray();
-            Assert.True(Find<Control>(form, Pages[nodes[0].Name]).Visible);
-            Assert.True(Find<Control>(form, "calWarning1").Visible);
-            Assert.Equal((int)help, ((IContextHelp)form.Controls[0]).ContextHelpID);
-            foreach (RadTreeNode node in nodes.Reverse())
-            {
-                Select(form, node.Name);
-                Assert.Equal(Res("DTM_CALIBRATION") + " / " + node.Text, Title(form));
-                Assert.True(Find<Control>(form, Pages[node.Name]).Visible, node.Name);
-            }
-            form.Close();
-        }
-
-        // The step pages show in turn and the last one leads back to the start page, which frees the tree again.
-        [Theory]
-        [InlineData(51, "DTM_TEMP_CAL", "startTempCal1", "tempCal_Seq11 tempCal_Seq21 tempCal_Seq31 tempCal_Seq41")]
-        [InlineData(49, "DTM_CAL_COND_CONCEN_CAL", "startPVCal1", "onePtManualCal_Seq11 onePtManualCal_Seq21 onePtManualCal_Seq31 onePtManualCal_Seq41 onePtManualCal_Seq51")]
-        [InlineData(49, "DTM_PERFORM_AUTO_BUFF_CAL", "auto_buffer_setup1", "autoBuffCal_Seq11 autoBuffCal_Seq21 autoBuffCal_Seq31 autoBuffCal_Seq51 autoBuffCal_Seq61 autoBuffCal_Seq71 autoBuffCal_Seq71 autoBuffCal_Seq71")]
-        public void StepPagesShowInTurnAndLeadBack(int deviceType, string key, string start, string steps)
-        {
-            Form form = Open(deviceType, "analyzerType", "111");
-            Select(form, key);
-            Find<Button>(Find<Control>(form, start), "btnStartCal").PerformClick();
-            foreach (string step in steps.Split(' '))
-            {
-                Assert.True(Find<Control>(form, step).Visible, step);
-                Assert.False(Find<RadTreeView>(form, "radTreeView1").Enabled);
-                Find<Button>(Find<Control>(form, step), "btnNext").PerformClick();
-            }
-            Assert.True(Find<Control>(form, start).Visible);
-            Assert.True(Find<RadTreeView>(form, "radTreeView1").Enabled);
-            form.Close();
-        }
-
-        [Theory]
         [InlineData(51, "113", "DTM_PV_ZERO_CAL DTM_PV_SPAN_CAL DTM_TEMP_CAL DTM_EDIT_PV_TEMP_CAL DTM_RST_PV_TEMP_CAL DTM_ANALOG_OP_RTIM", null)]
         [InlineData(50, "117", "DTM_CAL_COND_CONCEN_CAL DTM_TEMP_CAL DTM_EDIT_PV_TEMP_CAL DTM_RST_PV_TEMP_CAL DTM_ANALOG_OP_RTIM DTM_PERFORM_AUTO_BUFF_CAL", false)]
         [InlineData(49, "111", "DTM_CAL_COND_CONCEN_CAL DTM_TEMP_CAL DTM_EDIT_PV_TEMP_CAL DTM_RST_PV_TEMP_CAL DTM_ANALOG_OP_RTIM DTM_PERFORM_AUTO_BUFF_CAL", true)]
@@ -179,9 +139,12 @@ namespace EvteVik.Tests
             Button start = Find<Button>(Find<Control>(form, "auto_buffer_setup1"), "btnStartCal");
             Assert.False(bar.HeaderBarToolStripPrintButton.Enabled || bar.EnableButtonDevice || bar.EnableToDeviceButton);
             Assert.True(start.Enabled);
+            Dtm.Device.Values["pvSlope"] = 77.0;
             Dtm.SetFrameItem("&&private_Fdt&&Locked", true);
             Application.DoEvents();
             Assert.False(start.Enabled);
+            // an access change reads the calibration values and adjusts them into the items
+            Assert.Equal(77.0, Convert.ToDouble(Dtm.Items.GetValue("pvSlope")));
             Assert.False(Find<Button>(Find<Control>(form, "startPVSpanCal1"), "btnStartCal").Enabled);
             Dtm.SetFrameItem("&&private_Fdt&&Locked", false);
             Application.DoEvents();

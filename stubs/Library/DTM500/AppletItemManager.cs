@@ -435,13 +435,14 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// Runs a sequence of Sequence.xml against the device: Activated, Running, then each HART command record in
+        /// Runs a sequence of Sequence.xml against the device: Activated, Running (not when forced: a forced sequence
+        /// runs at once), then each HART command record in
         /// order (a read puts the device's values into the shadow values, a write sends the current values to the
         /// device), then READ_ACTIVE / WRITE_ACTIVE for the kinds of transfer done, then READY. DOAction(ABORT) stops
         /// the remaining records and ends the sequence with READY only. The values read reach the current values
         /// with Adjust.
         /// </summary>
-        public GeneralCodes RunSequence(string name)
+        public GeneralCodes RunSequence(string name, bool forced = false)
         {
             List<Step> steps;
             Item item = Find(name);
@@ -457,8 +458,11 @@ namespace DRAVEVIO.DTM500.Library
             aborted.Remove(name);
             var read = new List<string>();
             bool wrote = false, readAny = false;
-            SetState(item, Sequence.Activated);
-            SetState(item, Sequence.Running);
+            if (!forced)
+            {
+                SetState(item, Sequence.Activated);
+                SetState(item, Sequence.Running);
+            }
             foreach (Step step in steps)
             {
                 if (aborted.Contains(name))

@@ -141,7 +141,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public GeneralCodes ForceSequence(string name)
         {
-            return Manager.RunSequence(name);
+            return Manager.RunSequence(name, true);
         }
 
         /// <summary>Help file of the DTM, relative to the installation root.</summary>

@@ -31,7 +31,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public GeneralCodes Force()
         {
-            return Manager.RunSequence(Identifier);
+            return Manager.RunSequence(Identifier, true);
         }
 
         public GeneralCodes Adjust()

@@ -98,9 +98,9 @@ namespace DRAVEVIO.DTM500.Library
     public enum DTGSVItemType
     {
         DeviceData = 0,
-        DTGSVItemType_Common = DeviceData,
-        idtgsvItem = DeviceData,
         Sequence = 1,
+        DTGSVItemType_Common = Sequence,
+        idtgsvItem = Sequence,
         Record = 2,
         Private = 3,
         DTGSVItemType_Internal = 4,
@@ -172,7 +172,7 @@ namespace DRAVEVIO.DTM500.Library
         Ready = READY,
         SEQ_READY = READY,
         Activated = 1,
-        StateInit = Activated,
+        StateInit = READY,
         Running = 2,
         READ_ACTIVE = 3,
         Reading = READ_ACTIVE,
