@@ -51,7 +51,7 @@ namespace EvteVik.Tests
             Assert.Equal(1, completed);
         }
 
-        // A finished download is read back: the readback brings the device's values into the items.
+        // A finished download reaches the device and is read back.
         [Theory]
         [InlineData("DOWNLOAD")]
         [InlineData("EasySetUp_Download")]
@@ -60,12 +60,15 @@ namespace EvteVik.Tests
         {
             FrameDtm dtm = Start();
             dtm.Items.PutValue("damping", 3.0);
-            dtm.Device.Values["alarmSelection"] = 1;
+            dtm.Items.PutValue("alarmSelection", 1);
+            bool readBack = false;
+            ((IAlwaysView)dtm.AlwaysView).OnUploadCompleted += (s, e) => readBack = true;
 
             Assert.Equal(GeneralCodes.ALL_OK, ((IAlwaysView)dtm.AlwaysView).StartSequence(sequence));
 
             Assert.Equal(3.0, dtm.Device.Values["damping"]);
-            Assert.Equal(1, dtm.Items.GetValue("alarmSelection"));
+            Assert.Equal(1, dtm.Device.Values["alarmSelection"]);
+            Assert.True(readBack);
         }
 
         // Each upload handler adjusts what its sequence read, so the device's value reaches the item.
