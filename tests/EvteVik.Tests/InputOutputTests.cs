@@ -65,10 +65,11 @@ namespace EvteVik.Tests
             urv.AcceptEdit();
             damping.Text = "2.5";
             damping.AcceptEdit();
+            alarm.SelectedIndex = 1;
 
             Assert.Equal(GeneralCodes.ALL_OK, dtm.Items.RunSequence("DOWNLOAD"));
-            Assert.Equal(new[] { 67, 15000, 0, 2.5 },
-                new[] { "pvRange_unit", "pvRange_hiLim", "pvRange_loLim", "damping" }.Select(n => Convert.ToDouble(dtm.Device.Values[n], CultureInfo.InvariantCulture)));
+            Assert.Equal(new[] { 67, 15000, 0, 2.5, 1 },
+                new[] { "pvRange_unit", "pvRange_hiLim", "pvRange_loLim", "damping", "alarmSelection" }.Select(n => Convert.ToDouble(dtm.Device.Values[n], CultureInfo.InvariantCulture)));
             form.Close();
         }
 
