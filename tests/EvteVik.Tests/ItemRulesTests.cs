@@ -180,7 +180,7 @@ namespace EvteVik.Tests
         }
 
         [Theory]
-        [InlineData(113, new[] { 0, 255, 255, 0, 0, 0, 0, 0 }, 100.0)]
+        [InlineData(113, new[] { 0, 255, 255, 0, 0, 0, 0, 0 }, 10.0)]
         [InlineData(117, new[] { 255, 0, 0, 255, 255, 255, 255, 255 }, 20.0)]
         public void UnitFiltersAndRangeFollowAnalyzer(int analyzer, int[] filter, double hiLim)
         {

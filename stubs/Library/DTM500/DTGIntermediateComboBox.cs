@@ -85,7 +85,12 @@ namespace DRAVEVIO.DTM500.Library
             {
                 foreach (object entry in cmbValue.Items)
                 {
-                    if (entry.ToString() == value) cmbValue.SelectedItem = entry;
+                    if (entry.ToString() == value)
+                    {
+                        // choosing may refresh the entries, so the loop ends here
+                        cmbValue.SelectedItem = entry;
+                        break;
+                    }
                 }
             }
         }
