@@ -139,7 +139,7 @@ namespace EvteVik.Tests
             Dlg.Messages.Clear();
             Click(form, "btnStartCal");
             Assert.Equal(page, Page(form));
-            Assert.Equal(messages, Dlg.Messages.Count(m => m.Contains("DTM_CAL_BUSY")));
+            Assert.Equal(messages, Dlg.Messages.Count(m => m.Contains(((IAlwaysView)dtm.AlwaysView).LoadResString("DTM_CAL_BUSY"))));
             Assert.Equal(5, dtm.Device.Values["calibrationMode"]);
             Assert.Equal(3, dtm.Device.Values["calibrationStatus"]);
             form.Close();

@@ -95,7 +95,7 @@ namespace EvteVik.Tests
             Preambles.Text = "3";
             Click(button);
 
-            Assert.Equal(new[] { "DTM_MBOX_INVALIDDATA" }, asked);
+            Assert.Equal(new[] { ((IAlwaysView)dtm.AlwaysView).LoadResString("DTM_MBOX_INVALIDDATA") }, asked);
             Assert.Equal(kept == null, form.IsDisposed);
             if (kept != null) Assert.Equal(kept, Preambles.Text);
             Assert.Equal(5, Device("numberRespPream"));
