@@ -54,6 +54,9 @@ namespace DRAVEVIO.DTM500.Library
 
         private readonly bool[] shown = { true, true, true, true };
 
+        // the library's own button texts (such as DTGBUTTONCONTROL_CLOSE) come from its resource file
+        private static readonly IResourceServer resources = new ResourceServer();
+
         private bool ShownFlag(int i) { return shown[i]; }
 
         private void SetShown(int i, bool value)
@@ -64,16 +67,16 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         public bool Button1Enabled { get { return buttons[0].Enabled; } set { buttons[0].Enabled = value; } }
-        public string Button1Text { get { return buttons[0].Text; } set { buttons[0].Text = value; Arrange(); } }
+        public string Button1Text { get { return buttons[0].Text; } set { buttons[0].Text = resources.GetString(value); Arrange(); } }
         public bool ShowButton1 { get { return shown[0]; } set { SetShown(0, value); } }
         public bool Button2Enabled { get { return buttons[1].Enabled; } set { buttons[1].Enabled = value; } }
-        public string Button2Text { get { return buttons[1].Text; } set { buttons[1].Text = value; Arrange(); } }
+        public string Button2Text { get { return buttons[1].Text; } set { buttons[1].Text = resources.GetString(value); Arrange(); } }
         public bool ShowButton2 { get { return shown[1]; } set { SetShown(1, value); } }
         public bool Button3Enabled { get { return buttons[2].Enabled; } set { buttons[2].Enabled = value; } }
-        public string Button3Text { get { return buttons[2].Text; } set { buttons[2].Text = value; Arrange(); } }
+        public string Button3Text { get { return buttons[2].Text; } set { buttons[2].Text = resources.GetString(value); Arrange(); } }
         public bool ShowButton3 { get { return shown[2]; } set { SetShown(2, value); } }
         public bool Button4Enabled { get { return buttons[3].Enabled; } set { buttons[3].Enabled = value; } }
-        public string Button4Text { get { return buttons[3].Text; } set { buttons[3].Text = value; Arrange(); } }
+        public string Button4Text { get { return buttons[3].Text; } set { buttons[3].Text = resources.GetString(value); Arrange(); } }
         public bool ShowButton4 { get { return shown[3]; } set { SetShown(3, value); } }
     }
 }
