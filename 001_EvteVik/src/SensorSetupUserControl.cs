@@ -101,13 +101,13 @@ namespace EvteVik
 		}
 
 		/// <summary>
-		/// The sensor group belongs to the TC device and the cell constant to the TE device; every
-		/// other control is shown for all.
+		/// The sensor group belongs to the 51xx series and the cell constant to the 56xx series
+		/// (the items InputOutput registers per series); every other control is shown for all.
 		/// </summary>
 		public void ShowSpecificControl(int nDeviceType)
 		{
-			dtgLblCmbUnit_SensorGroup.Visible = (nDeviceType == Constants.TC_DEVICE);
-			dtgLabelTextUnit_CellConstant.Visible = (nDeviceType == Constants.TE_DEVICE);
+			dtgLblCmbUnit_SensorGroup.Visible = (nDeviceType == (int)DeviceType.DeviceType_Series51xx);
+			dtgLabelTextUnit_CellConstant.Visible = (nDeviceType == (int)DeviceType.DeviceType_Series56xx);
 		}
 
 		/// <summary>
