@@ -60,12 +60,31 @@ namespace Frame
             AddButton("Disconnect", dtm.Disconnect);
             AddButton("Upload", () => dtm.Items.RunSequence("UPLOAD"));
             AddButton("Download", () => dtm.Items.RunSequence("DOWNLOAD"));
+            AddButton("Easy Setup", () => OpenEasySetupStep(dtm, "SensorSetupUserControl_ES_Layout"));
+            AddButton("End Easy Setup", () => EndEasySetup(dtm));
             var item = new TextBox { Width = 260, Text = "&&private&&CountryCode=1031" };
             buttons.Controls.Add(item);
             AddButton("Set frame item", () => Do(item.Text));
             dtm.Items.ItemChanged += name => ShowState();
             ShowState();
             Shown += (s, e) => Console.WriteLine(status.Text);
+        }
+
+        /// <summary>Opens a step of the Easy Setup: the view, told that it is launched from Easy Setup.</summary>
+        public static Form OpenEasySetupStep(FrameDtm dtm, string className)
+        {
+            Form form = ViewHost.Open(dtm, className);
+            if (form != null)
+            {
+                ((IResource)form.Controls[0]).IsLaunchedFromEasySetUp();
+            }
+            return form;
+        }
+
+        /// <summary>Ends the Easy Setup: the values set in its steps are downloaded to the device.</summary>
+        public static GeneralCodes EndEasySetup(FrameDtm dtm)
+        {
+            return dtm.Items.RunSequence("EasySetUp_Download");
         }
 
         private void AddButton(string text, Action action)

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
@@ -10,57 +12,135 @@ namespace EvteVik.Tests
 {
     public class SensorSetupTests
     {
+        public SensorSetupTests()
+        {
+            Dlg.Answer = (text, buttons) => DialogResult.OK;
+        }
+
         private static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true).Single();
         }
 
-        // TEMP until ViewHost lands
-        private static Control Open(FrameDtm dtm, string className)
+        private static FrameDtm Start(int type, string group)
         {
-            Control view = (Control)System.Activator.CreateInstance(typeof(AlwaysView).Assembly.GetType("EvteVik." + className));
-            dtm.Items.FormStarter = n => (IView)view;
-            var form = new Form();
-            form.Controls.Add(view);
-            form.Show();
-            Assert.True(((IDtmActiveXControl)view).Init("id1", "fc", dtm));
-            return view;
+            return FrameDtm.Start(type, new Dictionary<string, string> { { "sensorGroup", group }, { "concSolution", "4" } });
         }
 
+        private static string[] ConcSolutionFilter(FrameDtm dtm)
+        {
+            return ((int[])dtm.Items.GetValue("&&ObjectLimit&&concSolution")).Select(v => v.ToString()).ToArray();
+        }
+
+        // The Easy Setup step as the frame runs it: opened from Easy Setup, the sensor group edited before, Next,
+        // then the frame ends the Easy Setup (download, then AlwaysView's upload) and closes the step.
         [Fact]
         public void EasySetupStepShowsSensorSettingsAndDownloadsEdits()
         {
-            FrameDtm dtm = FrameDtm.Start(51, new System.Collections.Generic.Dictionary<string, string> { { "sensorGroup", "0" }, { "concSolution", "4" } });
-            Control view = Open(dtm, "SensorSetupUserControl_ES_Layout");
+            FrameDtm dtm = Start(51, "0");
+            Form form = ViewHost.Open(dtm, "SensorSetupUserControl_ES_Layout");
+            string invokeId = ViewHost.Forms.Single(f => f.Value == form).Key;
 
-            Assert.Equal("Easy Setup - Device Setup", Find<Label>(view, "lblWindowName").Text);
-            var group = Find<DTGLblCmbUnit>(view, "dtgLblCmbUnit_SensorGroup");
-            var conc = Find<DTGLblCmbUnit>(view, "dtgLblCmbUnit_ConcSolution");
-            var autoTc = Find<DTGLblCmbUnit>(view, "dtgLblCmbUnit_TempAutoTCOption");
+            Assert.Equal("Easy Setup - Device Setup", Find<Label>(form, "lblWindowName").Text);
+            var group = Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_SensorGroup");
+            var conc = Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_ConcSolution");
+            var autoTc = Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_TempAutoTCOption");
             Assert.True(group.Visible);
             Assert.Equal("Group A", group.Text);
-            Assert.Equal(5, conc.Choices.Length);
             Assert.Equal("User defined", conc.Text);
+            Assert.Equal(5, conc.Choices.Length);
 
             group.SelectedIndex = 1;
             Assert.Equal(new[] { "User defined" }, conc.Choices);
             Assert.Equal(new[] { "TC option 0", "TC coefficient", "User defined" }, autoTc.Choices);
 
-            IResource resource = (IResource)view;
-            resource.IsLaunchedFromEasySetUp();
+            IResource step = (IResource)form.Controls[0];
+            step.IsLaunchedFromEasySetUp();
             Assert.False(group.Enabled);
-            int next = 0; bool last = true, error = false;
-            resource.NextClickedinEasySetup(ref next, ref last, ref error);
+            int next = 0;
+            bool last = true, error = false;
+            step.NextClickedinEasySetup(ref next, ref last, ref error);
             Assert.Equal(3, next);
             Assert.False(last);
 
-            dtm.Items.RunSequence("EasySetUp_Download");
-            Assert.Equal(1, System.Convert.ToInt32(dtm.Device.Values["sensorGroup"]));
+            bool uploaded = false;
+            ((IAlwaysView)dtm.AlwaysView).OnUploadCompleted += (s, e) => uploaded = true;
+            Assert.Equal(GeneralCodes.ALL_OK, FrameForm.EndEasySetup(dtm));
+            Assert.Equal(1, Convert.ToInt32(dtm.Device.Values["sensorGroup"]));
+            Assert.True(uploaded);
 
             string closed = null;
             dtm.Items.CloseActivexRequested += id => closed = id;
-            ((IDtmActiveXControl)view).PrepareToRelease();
-            Assert.Equal("id1", closed);
+            form.Close();
+            Assert.Equal(invokeId, closed);
+            dtm.Items.PutValue("sensorGroup", 0);
+            Assert.Equal(new[] { "0", "0", "0", "0", "255" }, ConcSolutionFilter(dtm));
+        }
+
+        // Only the 51xx series (device 51) has a sensor group and only the 56xx series (50) a cell constant.
+        [Theory]
+        [InlineData(49, false, false)]
+        [InlineData(50, false, true)]
+        [InlineData(51, true, false)]
+        public void StandAloneStartShowsTheControlsOfTheDeviceSeries(int type, bool group, bool cellConstant)
+        {
+            FrameDtm dtm = Start(type, "0");
+            Form form = ViewHost.Open(dtm, "SensorSetup_ES");
+
+            Assert.Equal(group, Find<Control>(form, "dtgLblCmbUnit_SensorGroup").Visible);
+            Assert.Equal(cellConstant, Find<Control>(form, "dtgLabelTextUnit_CellConstant").Visible);
+            Assert.Equal("Conductivity", Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_AnalyzerType").Text);
+            form.Close();
+        }
+
+        // The choices follow the group the device has when the step opens, not only a change of it.
+        [Fact]
+        public void OpeningWithGroupBOffersOnlyItsChoices()
+        {
+            Form form = ViewHost.Open(Start(51, "1"), "SensorSetupUserControl_ES_Layout");
+
+            Assert.Equal(new[] { "User defined" }, Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_ConcSolution").Choices);
+            Assert.Equal(3, Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_TempAutoTCOption").Choices.Length);
+            form.Close();
+        }
+
+        // Release closes the ActiveX only when launched from Easy Setup, and leaves no registration behind: a later
+        // group change no longer reaches the page.
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void StandAloneReleaseClosesActiveXOnlyFromEasySetup(bool easySetup)
+        {
+            FrameDtm dtm = Start(51, "0");
+            Form form = ViewHost.Open(dtm, "SensorSetup_ES");
+            string invokeId = ViewHost.Forms.Single(f => f.Value == form).Key;
+            if (easySetup)
+            {
+                ((IResource)form.Controls[0]).IsLaunchedFromEasySetUp();
+                Assert.False(Find<Control>(form, "dtgLblCmbUnit_ConcSolution").Enabled);
+            }
+            string closed = null;
+            dtm.Items.CloseActivexRequested += id => closed = id;
+            int messages = Dlg.Messages.Count;
+
+            form.Close();
+            dtm.Items.PutValue("sensorGroup", 1);
+
+            Assert.Equal(easySetup ? invokeId : null, closed);
+            Assert.Equal(messages, Dlg.Messages.Count);
+            Assert.Equal(new[] { "255", "255", "255", "255", "255" }, ConcSolutionFilter(dtm));
+        }
+
+        // A start the frame refuses (fncStartFormbyRef) fails Init for both starts.
+        [Theory]
+        [InlineData(typeof(SensorSetup_ES))]
+        [InlineData(typeof(SensorSetupUserControl_ES_Layout))]
+        public void RefusedStartFailsInit(Type type)
+        {
+            FrameDtm dtm = Start(51, "0");
+            var view = (IDtmActiveXControl)Activator.CreateInstance(type);
+
+            Assert.False(view.Init("View0", string.Empty, dtm));
         }
     }
 }
