@@ -112,13 +112,9 @@ namespace EvteVik.Tests
         public void StandAloneReleaseClosesActiveXOnlyFromEasySetup(bool easySetup)
         {
             FrameDtm dtm = Start(51, "0");
-            Form form = ViewHost.Open(dtm, "SensorSetup_ES");
+            Form form = easySetup ? FrameForm.OpenEasySetupStep(dtm, "SensorSetup_ES") : ViewHost.Open(dtm, "SensorSetup_ES");
             string invokeId = ViewHost.Forms.Single(f => f.Value == form).Key;
-            if (easySetup)
-            {
-                ((IResource)form.Controls[0]).IsLaunchedFromEasySetUp();
-                Assert.False(Find<Control>(form, "dtgLblCmbUnit_ConcSolution").Enabled);
-            }
+            Assert.Equal(!easySetup, Find<Control>(form, "dtgLblCmbUnit_ConcSolution").Enabled);
             string closed = null;
             dtm.Items.CloseActivexRequested += id => closed = id;
             int messages = Dlg.Messages.Count;
