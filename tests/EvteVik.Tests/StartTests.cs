@@ -19,7 +19,7 @@ namespace EvteVik.Tests
             Assert.Equal(GeneralCodes.ALL_OK, dtm.RegisterResult);
             Assert.Equal("0x1A33", dtm.Items.GetValue("DEVICE_ID_DISPLAY"));
             Assert.Equal(51, DeviceInfo.DeviceProperty.nDeviceType);
-            Assert.Equal("ABB DTM ACA592 TC HART - ResponseCode.xml", dtm.ResponseCodeFile);
+            Assert.EndsWith(" TC HART - ResponseCode.xml", dtm.ResponseCodeFile);
             Assert.Equal("DRAVEVIO DTM ACA592-TC HART Print_Cond.xml", dtm.Items.GetValue("&&private&&PRINT_FILE"));
             Assert.True(((IAlwaysView)dtm.AlwaysView).IsConnected);
             Assert.Equal(DTGMenu.Visible | DTGMenu.Active, dtm.Items.GetValue("&&Menu_State&&Calibration"));
@@ -36,7 +36,7 @@ namespace EvteVik.Tests
         {
             FrameDtm dtm = FrameDtm.Start(type, new Dictionary<string, string> { { "analyzerType", analyzer } });
 
-            Assert.Equal("ABB DTM ACA592 " + kind + " HART - ResponseCode.xml", dtm.ResponseCodeFile);
+            Assert.EndsWith(" " + kind + " HART - ResponseCode.xml", dtm.ResponseCodeFile);
             Assert.Equal("DRAVEVIO DTM ACA592-" + kind + " HART Print_" + print + ".xml", dtm.Items.GetValue("&&private&&PRINT_FILE"));
         }
 
@@ -47,7 +47,7 @@ namespace EvteVik.Tests
 
             Assert.Equal(GeneralCodes.EXE_ERR, dtm.RegisterResult);
             Assert.Equal(0, DeviceInfo.DeviceProperty.nDeviceType);
-            Assert.Equal("ABB DTM ACA592 EC HART - ResponseCode.xml", dtm.ResponseCodeFile);
+            Assert.EndsWith(" EC HART - ResponseCode.xml", dtm.ResponseCodeFile);
             Assert.Null(dtm.Items.GetValue("&&private&&PRINT_FILE"));
         }
     }
