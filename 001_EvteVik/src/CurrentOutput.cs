@@ -33,16 +33,25 @@ namespace EvteVik
             txtFixed = LayoutRow(grpStep, lblFixed, "fixedOutputValue", 1);
             txtTrim4mA = LayoutRow(grpStep, lblTrim4mA, "trimDacLowerEndpoint", 2);
             txtTrim20mA = LayoutRow(grpStep, lblTrim20mA, "trimDacUpperEndpoint", 3);
-            btnSetOutput.Location = new System.Drawing.Point(345, 48);
+            btnSetOutput.Location = new System.Drawing.Point(290, 48);
             AddButton(btnTrim4mA, "btnTrim4mA", 2, btnTrim4mA_Click);
             AddButton(btnTrim20mA, "btnTrim20mA", 3, btnTrim20mA_Click);
-            grpStep.Size = new System.Drawing.Size(440, 160);
+            // the view gives this page a width of 402, so the rows are narrower than on the other pages
+            foreach (Control control in grpStep.Controls)
+            {
+                if (control is Label)
+                    control.Width = 170;
+                else if (control is TextBox)
+                    control.Left = 180;
+            }
+            grpStep.Location = new System.Drawing.Point(8, 12);
+            grpStep.Size = new System.Drawing.Size(385, 160);
         }
 
         private void AddButton(Button btn, string strName, int nRow, EventHandler click)
         {
             btn.Name = strName;
-            btn.Location = new System.Drawing.Point(345, 18 + nRow * 30);
+            btn.Location = new System.Drawing.Point(290, 18 + nRow * 30);
             btn.Size = new System.Drawing.Size(75, 24);
             btn.UseVisualStyleBackColor = true;
             btn.Click += click;

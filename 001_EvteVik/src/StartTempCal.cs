@@ -22,6 +22,11 @@ namespace EvteVik
         public StartTempCal()
         {
             LayoutStep(this, grpStep, lblStep, btnStartCal, "btnStartCal", btnStartCal_Click);
+            // the view gives this page a height of 79 only, so Start stands beside the text
+            grpStep.Location = new System.Drawing.Point(17, 0);
+            grpStep.Size = new System.Drawing.Size(533, 76);
+            lblStep.Size = new System.Drawing.Size(420, 50);
+            btnStartCal.Location = new System.Drawing.Point(445, 30);
         }
 
         protected override void RegisterItems()
