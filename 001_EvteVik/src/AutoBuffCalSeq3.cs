@@ -6,18 +6,26 @@ namespace EvteVik
 {
     /// <summary>
     /// Step 3 of the auto buffer calibration (there is no step 4): shows the value read in the first buffer.
+    /// AutoBuffCalSeq6 is the same step for the second buffer.
     /// </summary>
-    public sealed class AutoBuffCalSeq3 : CalPage
+    public class AutoBuffCalSeq3 : CalPage
     {
         internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
+        private readonly string strStepKey;
         private readonly TextBox txtNewValue;
 
         public AutoBuffCalSeq3()
+            : this("AutoBuffSeq5", "DTM_AUTO_BUFF_SEQ3")
         {
-            LayoutStep(this, grpStep, null, btnNext, "btnNext", delegate { ShowStep("AutoBuffSeq5"); });
+        }
+
+        protected AutoBuffCalSeq3(string strNextStep, string strStepKey)
+        {
+            this.strStepKey = strStepKey;
+            LayoutStep(this, grpStep, null, btnNext, "btnNext", delegate { ShowStep(strNextStep); });
             txtNewValue = LayoutRow(grpStep, lblStep, "calibrationNewValue", 0);
             txtNewValue.ReadOnly = true;
         }
@@ -35,7 +43,7 @@ namespace EvteVik
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
             grpStep.Text = objAlwaysView.LoadResString("DTM_PERFORM_AUTO_BUFF_CAL");
-            lblStep.Text = objAlwaysView.LoadResString("DTM_AUTO_BUFF_SEQ3");
+            lblStep.Text = objAlwaysView.LoadResString(strStepKey);
             btnNext.Text = objAlwaysView.LoadResString("DTM_NEXT");
             ShowValues(new string[] { "calibrationNewValue" }, new TextBox[] { txtNewValue });
         }
