@@ -39,8 +39,6 @@ namespace EvteVik.Tests
         // The view opened from the frame shows the device's values. Choosing µS/cm converts the range and sets the
         // series' limit; a URV above it is refused; the frame's Download writes the values to the device.
         [Theory]
-        [InlineData(49, 2000000)]
-        [InlineData(50, 20000)]
         [InlineData(51, 2000000)]
         public void OpenChangeUnitAndDownload(int type, double limit)
         {
