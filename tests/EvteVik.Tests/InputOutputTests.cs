@@ -36,8 +36,9 @@ namespace EvteVik.Tests
             return ViewHost.Open(dtm, "InputOutput_ES");
         }
 
-        // The view opened from the frame shows the device's values. Choosing µS/cm converts the range and sets the
-        // series' limit; a URV above it is refused; the frame's Download writes the values to the device.
+        // The view opened from the frame shows the device's values. Choosing µS/cm converts the range (an edited URV
+        // too, in its box) and sets the series' limit; a URV above it is refused; the frame's Download writes the
+        // values to the device.
         [Theory]
         [InlineData(51, 2000000)]
         public void OpenChangeUnitAndDownload(int type, double limit)
@@ -50,17 +51,17 @@ namespace EvteVik.Tests
             var alarm = Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_Alarm_Current");
             Assert.Equal(new[] { "mS/cm", "10.00", "0.00", "1.0", "High" }, new[] { unit.Text, urv.Text, lrv.Text, damping.Text, alarm.Text });
 
+            urv.Text = "15";
+            urv.AcceptEdit();
             Assert.Equal(new[] { "mS/cm", "µS/cm" }, unit.Choices);
             unit.SelectedIndex = 1;
-            Assert.Equal(new[] { "10000.00", "0.00" }, new[] { urv.Text, lrv.Text });
+            Assert.Equal(new[] { "15000.00", "0.00" }, new[] { urv.Text, lrv.Text });
             Assert.Equal(limit, Value(LIMIT));
 
             urv.Text = (limit + 1).ToString(CultureInfo.InvariantCulture);
             Assert.Equal(DataState.Invalid, urv.State);
             urv.AcceptEdit();
-            Assert.Equal(10000d, Value("pvRange_hiLim"));
-            urv.Text = "15000";
-            urv.AcceptEdit();
+            Assert.Equal(15000d, Value("pvRange_hiLim"));
             damping.Text = "2.5";
             damping.AcceptEdit();
             alarm.SelectedIndex = 1;

@@ -154,16 +154,17 @@ namespace DRAVEVIO.DTM500.Library
             {
                 ShowUnit();
             }
-            else if (name == objectNameText && State == DataState.Unchanged)
+            else if (name == objectNameText)
             {
-                originalValue = link.Get(objectNameText);
+                // The box shows the item's new value also over an edit; an edit already written stays modified.
+                if (State == DataState.Unchanged) originalValue = link.Get(objectNameText);
+                pendingText = null;
                 ShowValue();
             }
         }
 
         private void ShowValue()
         {
-            if (State != DataState.Unchanged) return;
             string value = link.Get(objectNameText);
             double number;
             if (value != null && double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
