@@ -36,9 +36,9 @@ namespace EvteVik.Tests
             return ViewHost.Open(dtm, "InputOutput_ES");
         }
 
-        // The view opened from the frame shows the device's values. Choosing µS/cm converts the range (an edited URV
-        // too, in its box) and sets the series' limit; a URV above it is refused; the frame's Download writes the
-        // values to the device.
+        // The view opened from the frame shows the device's values and refuses a URV above the start limit. Choosing
+        // µS/cm converts the range (an edited URV too, in its box) and sets the series' limit; a URV above it is
+        // refused; the frame's Download writes the values to the device.
         [Theory]
         [InlineData(51, 2000000)]
         public void OpenChangeUnitAndDownload(int type, double limit)
@@ -51,6 +51,8 @@ namespace EvteVik.Tests
             var alarm = Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_Alarm_Current");
             Assert.Equal(new[] { "mS/cm", "10.00", "0.00", "1.0", "High" }, new[] { unit.Text, urv.Text, lrv.Text, damping.Text, alarm.Text });
 
+            urv.Text = "5000";
+            Assert.Equal(DataState.Invalid, urv.State);
             urv.Text = "15";
             urv.AcceptEdit();
             Assert.Equal(new[] { "mS/cm", "µS/cm" }, unit.Choices);
