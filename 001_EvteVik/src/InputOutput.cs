@@ -579,8 +579,6 @@ namespace EvteVik
 						
 				}
 
-				// The conversion runs even when the unit matches no case, so the values are still
-				// scaled by 1000.
 				spanValue = ReCalculateURVValues(pvRangeVal, spanValue);
 				zeroValue = ReCalculateURVValues(pvRangeVal, zeroValue);
 
@@ -849,19 +847,18 @@ namespace EvteVik
 			}
 		}
 		/// <summary>
-		/// Converts a range value into the unit just selected: ppm divides by 1000, any other unit
-		/// multiplies by 1000. For example, 2000 ppb becomes 2 ppm and 2 ppm becomes 2000 ppb. The
-		/// value passed in must still be in the previous unit, or it gets scaled twice.
+		/// Converts a range value into the unit just selected: ppm divides by 1000, ppb multiplies by
+		/// 1000, any other unit keeps the value. For example, 2000 ppb becomes 2 ppm and 2 ppm becomes
+		/// 2000 ppb. The value passed in must still be in the previous unit, or it gets scaled twice.
 		/// </summary>
 		private double ReCalculateURVValues(int pvRangeUnitValue, double val)
 		{
-			double recalculatedVal = 0;
-			// Only ppm is tested, so every unit other than ppm is treated as ppb.
+			double recalculatedVal = val;
 			if (pvRangeUnitValue == (int)(UnitType.PVRangeUnits_ppm))
 			{
 				recalculatedVal = val / 1000;
 			}
-			else
+			else if (pvRangeUnitValue == (int)(UnitType.PVRangeUnits_ppb))
 			{
 				recalculatedVal = val * 1000;
 			}

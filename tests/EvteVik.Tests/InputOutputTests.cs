@@ -88,7 +88,7 @@ namespace EvteVik.Tests
         }
 
         // A unit change sets the URV limit of the series (92xx fixed, 56xx by cell-constant band with the top of a
-        // band inclusive, 51xx by sensor group) and converts LRV and URV 1000:1.
+        // band inclusive, 51xx by sensor group) and converts LRV and URV 1000:1; % converts nothing.
         [Theory]
         [InlineData(49, "cellConstant", "0.01", 67, 66, 10000, 10, 2000)]
         [InlineData(50, "cellConstant", "0.054", 66, 67, 0.1, 100, 200)]
@@ -96,6 +96,7 @@ namespace EvteVik.Tests
         [InlineData(50, "cellConstant", "0.3", 66, 67, 10, 10000, 20000)]
         [InlineData(51, "sensorGroup", "1", 66, 67, 1, 1000, 2000)]
         [InlineData(51, "sensorGroup", "0", 67, 66, 100000, 100, 2000)]
+        [InlineData(51, "sensorGroup", "0", 66, 57, 10, 10, 2000)]
         public void UnitChangeSetsLimitAndConverts(int type, string name, string value, int from, int to, double urv, double converted, double limit)
         {
             Form form = Open(type, name, value, "pvRange_unit", from.ToString(), "pvRange_hiLim", urv.ToString(CultureInfo.InvariantCulture), "pvRange_loLim", (urv / 2).ToString(CultureInfo.InvariantCulture));
