@@ -204,6 +204,14 @@ namespace DRAVEVIO.DTM500.Library
             return Has(name) && manager.fncPutValueAsString(handles[name], value) == GeneralCodes.Ok;
         }
 
+        /// <summary>The text of a resource key from the view's resources; the key itself when they give none.</summary>
+        internal static string Translate(IResource resource, string key)
+        {
+            if (string.IsNullOrEmpty(key) || resource == null) return key;
+            string text = resource.GetTextFromResource(key);
+            return string.IsNullOrEmpty(text) ? key : text;
+        }
+
         /// <summary>Prefix of the item that holds an item's enumeration texts, "value,text;value,text;...".</summary>
         internal const string ENUMERATION = "&&Enum&&";
 

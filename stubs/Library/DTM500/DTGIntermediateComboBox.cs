@@ -18,7 +18,7 @@ namespace DRAVEVIO.DTM500.Library
         protected readonly Label lblUnit = new Label();
         protected readonly ToolTip toolTip = new ToolTip();
         private readonly ItemLink link;
-        private IResource resource;
+        private protected IResource resource;
         private string captionKey = string.Empty;
         private string toolTipKey = string.Empty;
         private string objectNameCombo = string.Empty;
@@ -50,7 +50,7 @@ namespace DRAVEVIO.DTM500.Library
         public string CaptionLabel
         {
             get { return captionKey; }
-            set { captionKey = value ?? string.Empty; lblCaption.Text = Translate(captionKey); }
+            set { captionKey = value ?? string.Empty; lblCaption.Text = ItemLink.Translate(resource, captionKey); }
         }
 
         public int ComboWidth
@@ -68,7 +68,7 @@ namespace DRAVEVIO.DTM500.Library
         public string ToolTipText
         {
             get { return toolTipKey; }
-            set { toolTipKey = value ?? string.Empty; toolTip.SetToolTip(cmbValue, Translate(toolTipKey)); }
+            set { toolTipKey = value ?? string.Empty; toolTip.SetToolTip(cmbValue, ItemLink.Translate(resource, toolTipKey)); }
         }
 
         public int SelectedIndex
@@ -109,13 +109,6 @@ namespace DRAVEVIO.DTM500.Library
         public DataState State { get; private set; }
 
         bool IItemControl.IsBound { get { return link.Manager != null; } }
-
-        protected string Translate(string key)
-        {
-            if (string.IsNullOrEmpty(key) || resource == null) return key;
-            string text = resource.GetTextFromResource(key);
-            return string.IsNullOrEmpty(text) ? key : text;
-        }
 
         public void Register(IAppletItemManager appletItemManager, IResource resource)
         {

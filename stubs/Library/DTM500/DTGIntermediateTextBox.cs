@@ -52,7 +52,7 @@ namespace DRAVEVIO.DTM500.Library
         public string CaptionLabel
         {
             get { return captionKey; }
-            set { captionKey = value ?? string.Empty; lblCaption.Text = Translate(captionKey); }
+            set { captionKey = value ?? string.Empty; lblCaption.Text = ItemLink.Translate(resource, captionKey); }
         }
 
         /// <summary>The unit caption as set (a resource key); shown when the unit item gives no text.</summary>
@@ -77,7 +77,7 @@ namespace DRAVEVIO.DTM500.Library
         public string ToolTipText
         {
             get { return toolTipKey; }
-            set { toolTipKey = value ?? string.Empty; toolTip.SetToolTip(txtValue, Translate(toolTipKey)); }
+            set { toolTipKey = value ?? string.Empty; toolTip.SetToolTip(txtValue, ItemLink.Translate(resource, toolTipKey)); }
         }
 
         public string MinLimt { get; set; }
@@ -108,13 +108,6 @@ namespace DRAVEVIO.DTM500.Library
         public DataState State { get; private set; }
 
         bool IItemControl.IsBound { get { return link.Manager != null; } }
-
-        protected string Translate(string key)
-        {
-            if (string.IsNullOrEmpty(key) || resource == null) return key;
-            string text = resource.GetTextFromResource(key);
-            return string.IsNullOrEmpty(text) ? key : text;
-        }
 
         public void Register(IAppletItemManager appletItemManager, IResource resource)
         {
@@ -188,7 +181,7 @@ namespace DRAVEVIO.DTM500.Library
                     if (entry.Key == (int)unit.Value) text = entry.Value;
                 }
             }
-            lblUnit.Text = text ?? Translate(unitKey);
+            lblUnit.Text = text ?? ItemLink.Translate(resource, unitKey);
         }
 
         private void txtValue_TextChanged(object sender, EventArgs e)

@@ -30,13 +30,6 @@ namespace DRAVEVIO.DTM500.Library
 
         public override string Text { get { return label.Text; } set { label.Text = value; } }
 
-        private string Translate(string key)
-        {
-            if (string.IsNullOrEmpty(key) || resource == null) return key;
-            string text = resource.GetTextFromResource(key);
-            return string.IsNullOrEmpty(text) ? key : text;
-        }
-
         private void ShowText()
         {
             string value = link.Get(ObjectNameLabel);
@@ -45,7 +38,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 value = number.ToString("F" + SetPrecision, CultureInfo.InvariantCulture);
             }
-            label.Text = value ?? Translate(string.IsNullOrEmpty(LabelTextID) ? caption : LabelTextID);
+            label.Text = value ?? ItemLink.Translate(resource, string.IsNullOrEmpty(LabelTextID) ? caption : LabelTextID);
         }
 
         public void Register(IAppletItemManager appletItemManager, IResource resource)
@@ -56,7 +49,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 link.Register(appletItemManager, new string[] { ObjectNameLabel });
             }
-            toolTip.SetToolTip(label, Translate(ToolTipTextID));
+            toolTip.SetToolTip(label, ItemLink.Translate(resource, ToolTipTextID));
             ShowText();
         }
 

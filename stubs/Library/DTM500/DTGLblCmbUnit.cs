@@ -34,7 +34,7 @@ namespace DRAVEVIO.DTM500.Library
         public string LabelTextId { get { return CaptionLabel; } set { CaptionLabel = value; } }
         public string UnitTextId { get; set; }
         /// <summary>Unit caption: its text is shown after the combo box.</summary>
-        public object CaptionUnit { get { return lblUnit.Text; } set { lblUnit.Text = Translate(value as string); } }
+        public object CaptionUnit { get { return lblUnit.Text; } set { lblUnit.Text = ItemLink.Translate(resource, value as string); } }
         public Color BackColorControl { get { return cmbValue.BackColor; } set { cmbValue.BackColor = value; } }
         public AutoCompleteMode AutoCompleteMode { get { return cmbValue.AutoCompleteMode; } set { cmbValue.AutoCompleteMode = value; } }
         public AutoCompleteSource AutoCompleteSource { get { return cmbValue.AutoCompleteSource; } set { cmbValue.AutoCompleteSource = value; } }
