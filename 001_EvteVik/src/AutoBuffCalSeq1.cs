@@ -38,8 +38,8 @@ namespace EvteVik
             RunSequence("loop_Currect_Read", delegate
             {
                 objDtgItems.PutItemValue("fixedOutputValue", GetValue("actualOutputValue"));
-                RunSequence("fixed_Output_value_Write", delegate { ShowStep("AutoBuffCal_HAC"); });
-            });
+                RunSequence("fixed_Output_value_Write", delegate { ShowStep("AutoBuffCal_HAC"); }, "sC_Error1");
+            }, "sC_Error1");
         }
 
         protected override void ShowStep(string strControlName)

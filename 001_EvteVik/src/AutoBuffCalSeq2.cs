@@ -25,7 +25,7 @@ namespace EvteVik
         protected AutoBuffCalSeq2(string strNextStep, string strStepKey)
         {
             this.strStepKey = strStepKey;
-            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { RunSequence("ReadNewABCalValue", delegate { ShowStep(strNextStep); }); });
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { RunSequence("ReadNewABCalValue", delegate { ShowStep(strNextStep); }, "sC_Error1"); });
         }
 
         internal Calibration SetParent

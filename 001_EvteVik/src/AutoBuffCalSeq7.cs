@@ -37,7 +37,7 @@ namespace EvteVik
             }
             objDtgItems.PutItemValue("&&CurrentLimitMin&&fixedOutputValue", 0);
             objDtgItems.PutItemValue("fixedOutputValue", 0);
-            RunSequence("fixed_Output_value_Write", delegate { ShowStep(strNextStep); });
+            RunSequence("fixed_Output_value_Write", delegate { ShowStep(strNextStep); }, "sC_Error1");
         }
 
         public void ApplyResources(IAlwaysView objAlwaysView)

@@ -160,9 +160,12 @@ namespace EvteVik
         /// <summary>
         /// Registers and forces a sequence; when it is back in READY after running, a read
         /// is adjusted (its values become the current values), the sequence is unregistered and next
-        /// runs on the page's thread.
+        /// runs on the page's thread. A command the device refused aborts the sequence once the record
+        /// manager has reported it; then a calibration step shows strStopStep instead of going on (its
+        /// start page before the calibration runs on the device, its error page while it runs), and a
+        /// page outside a calibration (no strStopStep) goes on with next.
         /// </summary>
-        protected GeneralCodes RunSequence(string strSequenceName, MethodInvoker next)
+        protected GeneralCodes RunSequence(string strSequenceName, MethodInvoker next, string strStopStep = null)
         {
             DTGSequence seq = sequenceManager.RegisterSequence(strSequenceName, 0);
             if (seq == null)
@@ -171,6 +174,17 @@ namespace EvteVik
             // transferred nothing); the READY after Adjust is not.
             bool bStateActive = true;
             bool bRead = false;
+            bool bRefused = false;
+            // The record manager reports the refusal, but aborts only the always-view's own sequences.
+            EventHandler<AbortSeqEventArgs> aborted = delegate(object sender, AbortSeqEventArgs e)
+            {
+                if (e.SequenceName == strSequenceName)
+                {
+                    bRefused = true;
+                    seq.DOAction(Sequence.ABORT);
+                }
+            };
+            objAlwaysView.OnAbortSequence += aborted;
             seq.SequenceStateChanged += delegate(object sender, SequenceStateEventArgs e)
             {
                 switch (e.SeqState)
@@ -185,7 +199,10 @@ namespace EvteVik
                             if (bRead)
                                 seq.Adjust();
                             sequenceManager.UnRegisterSequence(seq.Identifier);
-                            if (next != null)
+                            objAlwaysView.OnAbortSequence -= aborted;
+                            if (bRefused && strStopStep != null)
+                                Post(delegate { ShowStep(strStopStep); });
+                            else if (next != null)
                                 Post(next);
                         }
                         break;
@@ -201,6 +218,7 @@ namespace EvteVik
             if (nResult != GeneralCodes.ERR_NO_ERROR)
             {
                 sequenceManager.UnRegisterSequence(seq.Identifier);
+                objAlwaysView.OnAbortSequence -= aborted;
                 objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Warning, "Error in Starting Sequence " + strSequenceName);
             }
             return nResult;
@@ -300,7 +318,7 @@ namespace EvteVik
                     case 11:
                         objDtgItems.PutItemValue("calibrationStatus", 1);
                         objDtgItems.PutItemValue("calibrationMode", nMode);
-                        RunSequence("WriteCalModeStatus", delegate { ShowStep(strNextStep); });
+                        RunSequence("WriteCalModeStatus", delegate { ShowStep(strNextStep); }, strStart);
                         break;
                     default:
                         // A calibration without a busy page tells the user in a message instead.
@@ -310,7 +328,7 @@ namespace EvteVik
                             ShowStep(strBusyStep);
                         break;
                 }
-            });
+            }, strStart);
         }
 
         /// <summary>
@@ -333,7 +351,7 @@ namespace EvteVik
                         ShowStep("sC_Error1");
                         break;
                 }
-            });
+            }, "sC_Error1");
         }
 
         /// <summary>

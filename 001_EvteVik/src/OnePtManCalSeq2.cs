@@ -17,7 +17,7 @@ namespace EvteVik
 
         public OnePtManCalSeq2()
         {
-            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { RunSequence("ReadNewCalValue", delegate { ShowStep("OnePtCalSeq3"); }); });
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { RunSequence("ReadNewCalValue", delegate { ShowStep("OnePtCalSeq3"); }, "sC_Error1"); });
         }
 
         internal Calibration SetParent

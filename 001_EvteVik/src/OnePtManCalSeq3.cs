@@ -43,7 +43,7 @@ namespace EvteVik
         private void btnNext_Click(object sender, EventArgs e)
         {
             if (PutEnteredValues(new string[] { "calibrationNewValue" }, new TextBox[] { txtNewValue }))
-                RunSequence("WriteNewCalValue", delegate { ShowStep("OnePtCalSeq4"); });
+                RunSequence("WriteNewCalValue", delegate { ShowStep("OnePtCalSeq4"); }, "sC_Error1");
         }
 
         protected override void ShowStep(string strControlName)

@@ -323,6 +323,8 @@ namespace EvteVik
                     return nResult;
                 }
                 seqCurrSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqCurrSequence_SequenceStateChanged);
+                // The record manager reports a device's error answer for the sequence named here.
+                Helper.CurrentSequenceName = strSequenceName;
                 // Any result other than ERR_NO_ERROR is reported to the user. ERR_NO_CHANGES and
                 // ERR_SEQ_ALREADY_RUNNING are shown as information, and everything else is shown
                 // as a warning.
@@ -596,6 +598,7 @@ namespace EvteVik
                     return nResult;
                 }
                 seqWriteSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqWriteSequence_SequenceStateChanged);
+                Helper.CurrentSequenceName = strSequenceName;
                 nResult = seqWriteSequence.Force();
                 if (nResult != GeneralCodes.ERR_NO_ERROR)
                 {

@@ -17,7 +17,7 @@ namespace EvteVik
 
         public TempCalSeq1()
         {
-            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { RunSequence("ReadTempSequence", delegate { ShowStep("TempSeq2"); }); });
+            LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { RunSequence("ReadTempSequence", delegate { ShowStep("TempSeq2"); }, "sC_Error1"); });
         }
 
         internal Calibration SetParent

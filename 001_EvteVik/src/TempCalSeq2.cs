@@ -44,7 +44,7 @@ namespace EvteVik
         private void btnNext_Click(object sender, EventArgs e)
         {
             if (PutEnteredValues(new string[] { "calibrationNewValue" }, new TextBox[] { txtNewValue }))
-                RunSequence("WriteNewCalValue", delegate { ShowStep("TempSeq3"); });
+                RunSequence("WriteNewCalValue", delegate { ShowStep("TempSeq3"); }, "sC_Error1");
         }
 
         protected override void ShowStep(string strControlName)

@@ -91,6 +91,25 @@ namespace EvteVik.Tests
             form.Close();
         }
 
+        // A refused command stops the calibration: the device's message, then the start page if the calibration had
+        // not started on the device, else the error page, with nothing written after it. The span page starts on its own.
+        [Theory]
+        [InlineData(51, "DTM_PV_ZERO_CAL", "auto_buffer_setup1", 141, "", "auto_buffer_setup1", 0)]
+        [InlineData(51, "DTM_PV_SPAN_CAL", "startPVSpanCal1", 141, "", "startPVSpanCal1", 0)]
+        [InlineData(49, "DTM_CAL_COND_CONCEN_CAL", "startPVCal1", 146, "onePtManualCal_Seq11 onePtManualCal_Seq21", "sC_Error1", 1)]
+        public void RefusedCommandStopsTheCalibration(int type, string key, string start, int command, string steps, string page, int mode)
+        {
+            Form form = Open(type, "response." + command, "7");
+            Select(form, key);
+            Click(form, start, "btnStartCal");
+            foreach (string step in steps.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                Click(form, step, "btnNext");
+            Assert.Contains(Dlg.Messages, m => m.Contains("Command: " + command + "\nMessage: In write protect mode"));
+            Assert.True(Find<Control>(form, page).Visible);
+            Assert.Equal(mode, Device("calibrationMode"));
+            form.Close();
+        }
+
         // Job 6: edited values are written with EditPVTempCal; a value VerifyDataset refuses is not.
         [Theory]
         [InlineData("95", 95.0, false)]
