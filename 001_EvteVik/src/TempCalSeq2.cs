@@ -45,6 +45,9 @@ namespace EvteVik
         {
             if (PutEnteredValues(new string[] { "calibrationNewValue" }, new TextBox[] { txtNewValue }))
                 RunSequence("WriteNewCalValue", delegate { ShowStep("TempSeq3"); }, "sC_Error1");
+            else
+                // A refused entry puts back the temperature the box showed.
+                ShowValues(new string[] { "temperature" }, new TextBox[] { txtNewValue });
         }
 
         protected override void ShowStep(string strControlName)

@@ -83,6 +83,9 @@ namespace EvteVik.Tests
             Click(form, "btnNext");
             TextBox value = form.Controls.Find("txt_calibrationNewValue", true).Cast<TextBox>().Single(t => t.Visible);
             Assert.Equal("26.2", value.Text);
+            value.Text = "";
+            Click(form, "btnNext");
+            Assert.Equal("26.2", value.Text);
             value.Text = "25.0";
             Click(form, "btnNext");
             Assert.Equal(25.0, dtm.Device.Values["calibrationNewValue"]);
