@@ -39,8 +39,10 @@ namespace EvteVik
 
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
-            grpStep.Text = objAlwaysView.LoadResString("DTM_PV_ZERO_CAL");
-            lblStep.Text = objAlwaysView.LoadResString("DTM_PV_ZERO_CAL_START");
+            // Device types 49 and 50 show this page for the auto buffer calibration (see btnStartCal_Click).
+            bool bAutoBuffer = DeviceInfo.DeviceProperty.nDeviceType != 51;
+            grpStep.Text = objAlwaysView.LoadResString(bAutoBuffer ? "DTM_PERFORM_AUTO_BUFF_CAL" : "DTM_PV_ZERO_CAL");
+            lblStep.Text = objAlwaysView.LoadResString(bAutoBuffer ? "DTM_AUTO_BUFF_START" : "DTM_PV_ZERO_CAL_START");
             btnStartCal.Text = objAlwaysView.LoadResString("DTM_START");
         }
 

@@ -106,6 +106,8 @@ namespace EvteVik.Tests
             FrameDtm dtm = Start(49, "analyzerType=111", "actualOutputValue=7.5", "calibrationErrorValue=2");
             Form form = ViewHost.Open(dtm, "Calibration");
             Tree(form, "DTM_PERFORM_AUTO_BUFF_CAL");
+            Assert.Equal(((IAlwaysView)dtm.AlwaysView).LoadResString("DTM_AUTO_BUFF_START"),
+                form.Controls.Find("auto_buffer_setup1", true).Single().Controls.Find("lblStep", true).Single().Text);
             Click(form, "btnStartCal");
             Assert.Equal(2, dtm.Device.Values["calibrationMode"]);
             Assert.Equal("autoBuffCal_Seq11", Page(form));
