@@ -28,8 +28,9 @@ namespace EvteVik
                 txtValues[i] = LayoutRow(grpStep, lblValues[i], strItems[i], i + 1);
                 txtValues[i].ReadOnly = true;
             }
-            grpStep.Size = new System.Drawing.Size(400, 230);
-            btnReset.Location = new System.Drawing.Point(9, 190);
+            // the view gives this page a height of 182, so Reset stands beside the last row
+            grpStep.Size = new System.Drawing.Size(430, 170);
+            btnReset.Location = new System.Drawing.Point(345, 137);
         }
 
         protected override void RegisterItems()
