@@ -110,19 +110,22 @@ namespace EvteVik.Tests
             form.Close();
         }
 
-        // Job 6: edited values are written with EditPVTempCal; a value VerifyDataset refuses is not.
+        // Job 6: edited values are written with EditPVTempCal and read back; a value VerifyDataset refuses is not,
+        // nor are values the device refuses (response 9): the page shows what the device kept.
         [Theory]
-        [InlineData("95", 95.0, false)]
-        [InlineData("200", 100.0, true)]
-        public void EditedCalibrationValuesAreWrittenUnlessOutOfRange(string slope, double written, bool refused)
+        [InlineData("95", 0, 95.0, false)]
+        [InlineData("200", 0, 100.0, true)]
+        [InlineData("95", 9, 100.0, false)]
+        public void EditedCalibrationValuesAreWrittenUnlessOutOfRange(string slope, int response, double written, bool refused)
         {
-            Form form = Open(51);
+            Form form = Open(51, "response.137", response.ToString());
             Select(form, "DTM_EDIT_PV_TEMP_CAL");
             Enter(form, "edit_PV_Temp_cal1", "pvSlope", slope);
             Enter(form, "edit_PV_Temp_cal1", "tempOffset_value", "1.5");
             Click(form, "edit_PV_Temp_cal1", "btnWrite");
             Assert.Equal(written, Device("pvSlope"));
-            Assert.Equal(refused ? 0.0 : 1.5, Device("tempOffset_value"));
+            Assert.Equal(written.ToString(), Find<TextBox>(Find<Control>(form, "edit_PV_Temp_cal1"), "txt_pvSlope").Text);
+            Assert.Equal(written == 95.0 ? 1.5 : 0.0, Device("tempOffset_value"));
             Assert.Equal(refused, Dlg.Messages.Contains(Res(MessageId.DTM_MBOX_INVALID_DATA)));
             form.Close();
         }
