@@ -44,7 +44,10 @@ namespace EvteVik
         private void btnNext_Click(object sender, EventArgs e)
         {
             if (PutEnteredValues(new string[] { "calibrationNewValue" }, new TextBox[] { txtNewValue }))
-                RunSequence("WriteNewCalValue", delegate { ShowStep("TempSeq3"); });
+                RunSequence("WriteNewCalValue", delegate { ShowStep("TempSeq3"); }, "sC_Error1");
+            else
+                // A refused entry puts back the temperature the box showed.
+                ShowValues(new string[] { "temperature" }, new TextBox[] { txtNewValue });
         }
 
         protected override void ShowStep(string strControlName)

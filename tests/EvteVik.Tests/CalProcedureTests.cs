@@ -91,19 +91,41 @@ namespace EvteVik.Tests
             form.Close();
         }
 
-        // Job 6: edited values are written with EditPVTempCal; a value VerifyDataset refuses is not.
+        // A refused command stops the calibration: the device's message, then the start page if the calibration had
+        // not started on the device, else the error page, with nothing written after it. The span page starts on its own.
         [Theory]
-        [InlineData("95", 95.0, false)]
-        [InlineData("200", 100.0, true)]
-        public void EditedCalibrationValuesAreWrittenUnlessOutOfRange(string slope, double written, bool refused)
+        [InlineData(51, "DTM_PV_ZERO_CAL", "auto_buffer_setup1", 141, "", "auto_buffer_setup1", 0)]
+        [InlineData(51, "DTM_PV_SPAN_CAL", "startPVSpanCal1", 141, "", "startPVSpanCal1", 0)]
+        [InlineData(49, "DTM_CAL_COND_CONCEN_CAL", "startPVCal1", 146, "onePtManualCal_Seq11 onePtManualCal_Seq21", "sC_Error1", 1)]
+        public void RefusedCommandStopsTheCalibration(int type, string key, string start, int command, string steps, string page, int mode)
         {
-            Form form = Open(51);
+            Form form = Open(type, "response." + command, "7");
+            Select(form, key);
+            Click(form, start, "btnStartCal");
+            foreach (string step in steps.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                Click(form, step, "btnNext");
+            Assert.Contains(Dlg.Messages, m => m.Contains("Command: " + command + "\nMessage: In write protect mode"));
+            Assert.True(Find<Control>(form, page).Visible);
+            Assert.Equal(mode, Device("calibrationMode"));
+            form.Close();
+        }
+
+        // Job 6: edited values are written with EditPVTempCal and read back; a value VerifyDataset refuses is not,
+        // nor are values the device refuses (response 9): the page shows what the device kept.
+        [Theory]
+        [InlineData("95", 0, 95.0, false)]
+        [InlineData("200", 0, 100.0, true)]
+        [InlineData("95", 9, 100.0, false)]
+        public void EditedCalibrationValuesAreWrittenUnlessOutOfRange(string slope, int response, double written, bool refused)
+        {
+            Form form = Open(51, "response.137", response.ToString());
             Select(form, "DTM_EDIT_PV_TEMP_CAL");
             Enter(form, "edit_PV_Temp_cal1", "pvSlope", slope);
             Enter(form, "edit_PV_Temp_cal1", "tempOffset_value", "1.5");
             Click(form, "edit_PV_Temp_cal1", "btnWrite");
             Assert.Equal(written, Device("pvSlope"));
-            Assert.Equal(refused ? 0.0 : 1.5, Device("tempOffset_value"));
+            Assert.Equal(written.ToString(), Find<TextBox>(Find<Control>(form, "edit_PV_Temp_cal1"), "txt_pvSlope").Text);
+            Assert.Equal(written == 95.0 ? 1.5 : 0.0, Device("tempOffset_value"));
             Assert.Equal(refused, Dlg.Messages.Contains(Res(MessageId.DTM_MBOX_INVALID_DATA)));
             form.Close();
         }
