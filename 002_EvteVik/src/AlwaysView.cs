@@ -3897,11 +3897,12 @@ namespace EvteVik
         #endregion
 
         /// <summary>
-        /// This method has an empty body, so the collected messages are cleared without being
-        /// shown.
+        /// Shows the collected messages (strMessage) on a thread of its own.
         /// </summary>
         private void MessageBoxThread()
         {
+            messageBoxThread = new Thread(new ThreadStart(ShowMessageBox));
+            messageBoxThread.Start();
         }
         /// <summary>
         /// This Method is to show the Response Messages 

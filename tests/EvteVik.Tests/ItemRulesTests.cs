@@ -149,19 +149,22 @@ namespace EvteVik.Tests
             Assert.Equal(shown ? "CONDUCTIVITY TX" : "NEW DESCRIPTOR", dtm.Items.GetValue("descriptor"));
         }
 
-        [Fact]
-        public void SuppressedMessagesAreShownOnceWhenWriteEnds()
+        // Identify_Download ends in SequenceMgr, UPLOAD in AlwaysView.
+        [Theory]
+        [InlineData("Identify_Download", "18", 5, "Response code: 5\nCommand: 18\nMessage: Too few data bytes received ;; ")]
+        [InlineData("UPLOAD", "15", 5, "Response code: 5\nCommand: 15\nMessage: Too few data bytes received ;; ")]
+        public void SuppressedMessagesAreShownOnceWhenWriteEnds(string sequence, string command, int code, string text)
         {
-            FrameDtm dtm = Start("response.18", "5");
+            FrameDtm dtm = Start("response." + command, code.ToString());
             dtm.Items.PutValue("SuppressSingleResponseMessage", true);
 
-            ((IAlwaysView)dtm.AlwaysView).StartSequence("Identify_Download");
+            ((IAlwaysView)dtm.AlwaysView).StartSequence(sequence);
 
             for (int i = 0; i < 100 && Dlg.Messages.Count == 0; i++)
             {
                 Thread.Sleep(20);
             }
-            Assert.Equal(new[] { "Response code: 5\nCommand: 18\nMessage: Too few data bytes received ;; " }, Dlg.Messages.ToArray());
+            Assert.Equal(new[] { text }, Dlg.Messages.ToArray());
         }
 
         [Theory]
