@@ -1040,7 +1040,7 @@ namespace EvteVik
                                 {
                                     intRetryCount = 0;
                                     rState = RecordState.ERROR_RESPONSE;
-                                    // Unlike codes 32 and the default case, the sequence is not
+                                    // Unlike code 32, the sequence is not
                                     // aborted here; the dialog shown by the caller decides that.
                                     currentRecord.DoAction(rState);
                                 }
@@ -1087,8 +1087,7 @@ namespace EvteVik
 
                         default:
                             // Any code not listed is retried up to three times. On the fourth
-                            // failure the sequence is aborted here and the text is shown as well,
-                            // so abort runs before the user makes a choice.
+                            // failure the text is shown and the user's choice decides the abort.
                             str = strResponseCode + j + "\n" + strCommand + i + "\n" + strResponseMessage + resCodeReader.GetDescription(i, j);
                             DebugTrace.LogError("Record Manager", "Command:" + i.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + j.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
                             intRetryCount++;
@@ -1100,8 +1099,6 @@ namespace EvteVik
                             {
                                 intRetryCount = 0;
                                 rState = RecordState.ERROR_RESPONSE;
-                                AbortSequenceForRecord(j, currentRecord.Identifier);
-                                currentRecord.DoAction(rState);
                             }
                             break;
                     }

@@ -149,6 +149,21 @@ namespace EvteVik.Tests
             Assert.Equal(shown ? "CONDUCTIVITY TX" : "NEW DESCRIPTOR", dtm.Items.GetValue("descriptor"));
         }
 
+        // A code the device keeps giving (35: 6, not listed) is asked about after the retries; Ignore goes on with
+        // the download, so the damping after it reaches the device.
+        [Fact]
+        public void IgnoredResponseLeavesDownloadRunning()
+        {
+            FrameDtm dtm = Start("response.35", "6");
+            Dlg.Answer = (text, buttons) => buttons == MessageBoxButtons.AbortRetryIgnore ? DialogResult.Ignore : DialogResult.OK;
+            dtm.Items.PutValue("damping", 3.0);
+
+            ((IAlwaysView)dtm.AlwaysView).StartSequence("DOWNLOAD");
+
+            Assert.Single(Dlg.Messages);
+            Assert.Equal(3.0, dtm.Device.Values["damping"]);
+        }
+
         // Identify_Download ends in SequenceMgr, UPLOAD in AlwaysView.
         [Theory]
         [InlineData("Identify_Download", "18", 5, "Response code: 5\nCommand: 18\nMessage: Too few data bytes received ;; ")]
