@@ -2106,6 +2106,9 @@ namespace EvteVik
                         fullORParamDownloadActive = true;
                         break;
                     case Sequence.READY:
+                        // The write protection chain (SequenceMgr) ends here, so the next write
+                        // starts it again.
+                        blnParameterizeDownloadFinish = false;
                         if (bParamDownload)
                         {
                             bParamDownload = false;

@@ -197,6 +197,21 @@ namespace EvteVik.Tests
             Assert.Equal(value, dtm.Device.Values[item]);
         }
 
+        // A write protection write chains PARAMETERIZE_DOWNLOAD, every time.
+        [Fact]
+        public void WriteProtectionChainsDownloadEachTime()
+        {
+            FrameDtm dtm = Start();
+            foreach (double damping in new[] { 3.0, 4.0 })
+            {
+                dtm.Items.PutValue("damping", damping);
+
+                ((IAlwaysView)dtm.AlwaysView).StartSequence("WriteSoftwareWriteProtection_139");
+
+                Assert.Equal(damping, dtm.Device.Values["damping"]);
+            }
+        }
+
         [Theory]
         [InlineData(113, new[] { 0, 255, 255, 0, 0, 0, 0, 0 }, 10.0)]
         [InlineData(117, new[] { 255, 0, 0, 255, 255, 255, 255, 255 }, 20.0)]
