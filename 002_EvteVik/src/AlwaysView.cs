@@ -533,6 +533,12 @@ namespace EvteVik
                         // enum.
                         objUserLevel = (SV4USER)dblTmpValue;
                         DebugTrace.LogError(COMPONENT_NAME, "Userlevel " + objUserLevel.ToString());
+                        // The open views apply their access on the lock event, so it is raised
+                        // with the current lock state.
+                        if (null != FDTLockStatus)
+                        {
+                            FDTLockStatus(this, new CustomEventArgs(blnFDTLock));
+                        }
                         break;
 
                     case "mfrId":

@@ -116,6 +116,19 @@ namespace EvteVik.Tests
             Assert.Equal(allowed, bar.HeaderBarToolStripPrintButton.Enabled);
         }
 
+        // A change while the view is open applies at once: level 0 restricts.
+        [Theory]
+        [InlineData(false, "&&private&&UserLevel", 0)]
+        public void AccessChangeReachesOpenView(bool allowed, string frameItem, params object[] values)
+        {
+            Open();
+            DTGHeaderBar bar = Find<DTGHeaderBar>("dtgHeaderBar1");
+            foreach (object value in values) dtm.SetFrameItem(frameItem, value);
+
+            Assert.Equal(allowed, bar.EnableToDeviceButton);
+            Assert.Equal(allowed, bar.PrintToolStripMenuItem.Enabled);
+        }
+
         [Fact]
         public void DisconnectDisablesTheView()
         {

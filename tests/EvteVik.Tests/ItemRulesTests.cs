@@ -111,7 +111,8 @@ namespace EvteVik.Tests
             Assert.Equal(1031, view.CurrentFrameCulture.LCID);
             Assert.Equal(SV4USER.Engineer, view.UserLevel);
             Assert.True(view.GetFDTLockStatus);
-            Assert.Equal(1, locks);
+            // One for the user level, one for the lock (set twice).
+            Assert.Equal(2, locks);
         }
 
         [Fact]
