@@ -104,10 +104,15 @@ namespace EvteVik
                 return;
             }
 
-            // When the FDT is not locked, Edit and Maintenance users keep full access and return
-            // early. Monitor and Local users fall through to the restrictions below.
+            // When the FDT is not locked, the items a lock or a lower level disabled come back;
+            // Edit and Maintenance users keep full access and return early. Monitor and Local
+            // users fall through to the restrictions below.
             if (objAlwaysView.GetFDTLockStatus == false)
             {
+                dtgHeaderBar1.SaveToDatabaseToolStripMenuItem.Enabled = true;
+                dtgHeaderBar1.EnableToDeviceButton = true;
+                dtgHeaderBar1.PrintToolStripMenuItem.Enabled = true;
+                dtgHeaderBar1.HeaderBarToolStripPrintButton.Enabled = true;
                 if (objAlwaysView.UserLevel == SV4USER.Edit)
                     return;
                 else if (objAlwaysView.UserLevel == SV4USER.Maintenance)

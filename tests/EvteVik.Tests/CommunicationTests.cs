@@ -116,9 +116,10 @@ namespace EvteVik.Tests
             Assert.Equal(allowed, bar.HeaderBarToolStripPrintButton.Enabled);
         }
 
-        // A change while the view is open applies at once: level 0 restricts.
+        // A change while the view is open applies at once: level 0 restricts, and a lifted lock gives the items back.
         [Theory]
         [InlineData(false, "&&private&&UserLevel", 0)]
+        [InlineData(true, "&&private_Fdt&&Locked", true, false)]
         public void AccessChangeReachesOpenView(bool allowed, string frameItem, params object[] values)
         {
             Open();
