@@ -515,13 +515,23 @@ namespace EvteVik
         public void Register()
         {
             // Resource strings are loaded before any record event is hooked up, so messages built
-            // in ResponseHART already have their captions.
+            // in ResponseHART already have their captions; they are loaded again in the frame's
+            // language once it is known.
             LoadResourceStrings();
+            objAlwaysView.OnCultureChanged += new EventHandler<CultureArgs>(objAlwaysView_OnCultureChanged);
             RegisterRecords();
             // Handlers can only be attached after RegisterRecords, because
             // FetchAllRegisteredRecords returns only what is registered at this point.
             RegisterRecordEvents();
         }// end of public void Register()
+
+        /// <summary>
+        /// Language Switch Notification
+        /// </summary>
+        private void objAlwaysView_OnCultureChanged(object sender, CultureArgs ca)
+        {
+            LoadResourceStrings();
+        }
 
         /// <summary>
         /// This method un registers all the records of the DTM

@@ -150,6 +150,18 @@ namespace EvteVik.Tests
             Assert.Equal(shown ? "CONDUCTIVITY TX" : "NEW DESCRIPTOR", dtm.Items.GetValue("descriptor"));
         }
 
+        // Started in German, a response message has the German captions.
+        [Fact]
+        public void ResponseCaptionsFollowFrameLanguage()
+        {
+            FrameDtm dtm = Start("&&private&&CountryCode", "1031");
+            dtm.Device.ResponseCodes[18] = 5;
+
+            ((IAlwaysView)dtm.AlwaysView).StartSequence("Identify_Download");
+
+            Assert.Equal(new[] { "Antwortcode: 5\nKommando: 18\nMeldung: Too few data bytes received" }, Dlg.Messages.ToArray());
+        }
+
         // A code the device keeps giving (35: 6, not listed) is asked about after the retries; Ignore goes on with
         // the download, so the damping after it reaches the device.
         [Fact]
