@@ -1455,9 +1455,9 @@ namespace EvteVik
         /// </summary>
         private void UpdateDisplay()
         {
-            // The label text is used as its own resource key, so after one lookup the translated
-            // text is looked up again; this relies on LoadResString handling unknown keys.
-            dtglblWindowName.Text = objAlwaysView.LoadResString(dtglblWindowName.Text);            
+            // The title is looked up by the keys of the view and of the page shown (the node's
+            // name), so it follows a language switch.
+            dtglblWindowName.Text = objAlwaysView.LoadResString("DTM_CALIBRATION") + (lastSelectedNode == null ? "" : " / " + objAlwaysView.LoadResString(lastSelectedNode.Name));
         }
 
         /*!

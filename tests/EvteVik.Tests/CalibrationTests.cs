@@ -152,6 +152,17 @@ namespace EvteVik.Tests
             form.Close();
         }
 
+        // A language switch gives the title of the page shown in the new language.
+        [Fact]
+        public void TitleFollowsLanguageSwitch()
+        {
+            Form form = Open(51);
+            Dtm.SetFrameItem("&&private&&CountryCode", 1031);
+            Application.DoEvents();
+            Assert.Equal("Kalibrierung / PV-Nullpunkt", Title(form));
+            form.Close();
+        }
+
         [Fact]
         public void ClosingOnOutputTrimPageSetsOutputBackToZero()
         {
