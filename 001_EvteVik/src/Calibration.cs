@@ -469,20 +469,6 @@ namespace EvteVik
                     RegisterControls();
 
 
-                // RegisterEvent also runs from Init; if both run, each handler is attached twice
-                // and lock or culture changes fire it twice.
-                if (this.InvokeRequired)
-                {
-                    MethodInvoker mi = delegate
-                    {
-                        RegisterEvent();
-                    };
-                    BeginInvoke(mi);
-                }
-                else
-                    RegisterEvent();
-
-
                 // Communication is marked inactive while the view is still setting up; Init sets
                 // it back to true once the tree is built.
                 svItems.PutItemValue("&&private&&CommunicationActive", false);

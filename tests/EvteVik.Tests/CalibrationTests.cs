@@ -163,6 +163,17 @@ namespace EvteVik.Tests
             form.Close();
         }
 
+        // The view's handlers go with it: after closing, a language switch reaches a handler subscribed later.
+        [Fact]
+        public void ClosedViewLeavesNoHandlers()
+        {
+            Open(51).Close();
+            int culture = 0;
+            ((IAlwaysView)Dtm.AlwaysView).OnCultureChanged += (s, e) => culture = e.CountryCode();
+            Dtm.SetFrameItem("&&private&&CountryCode", 1031);
+            Assert.Equal(1031, culture);
+        }
+
         [Fact]
         public void ClosingOnOutputTrimPageSetsOutputBackToZero()
         {
