@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using System.Globalization;
+using EvteVik.Properties;
 namespace EvteVik
 {
     public sealed class StartPVSpanCal : System.Windows.Forms.UserControl, IView
