@@ -492,7 +492,7 @@ namespace EvteVik
             // stops here.
             Helper.AlwaysView.CommunicationActive = false;
             objDlg.DTGMessageBox(sMessage, MessageBoxButtons.OK,
-                MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0, "DRAVEVIO DTM APA592PH HART",
+                MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0, "DRAVEVIO DTM ACA592-xx HART",
                 string.Empty, 0);
         }
         private void PerformPVSpanCalOperation()
