@@ -469,20 +469,6 @@ namespace EvteVik
                     RegisterControls();
 
 
-                // RegisterEvent also runs from Init; if both run, each handler is attached twice
-                // and lock or culture changes fire it twice.
-                if (this.InvokeRequired)
-                {
-                    MethodInvoker mi = delegate
-                    {
-                        RegisterEvent();
-                    };
-                    BeginInvoke(mi);
-                }
-                else
-                    RegisterEvent();
-
-
                 // Communication is marked inactive while the view is still setting up; Init sets
                 // it back to true once the tree is built.
                 svItems.PutItemValue("&&private&&CommunicationActive", false);
@@ -1455,9 +1441,9 @@ namespace EvteVik
         /// </summary>
         private void UpdateDisplay()
         {
-            // The label text is used as its own resource key, so after one lookup the translated
-            // text is looked up again; this relies on LoadResString handling unknown keys.
-            dtglblWindowName.Text = objAlwaysView.LoadResString(dtglblWindowName.Text);            
+            // The title is looked up by the keys of the view and of the page shown (the node's
+            // name), so it follows a language switch.
+            dtglblWindowName.Text = objAlwaysView.LoadResString("DTM_CALIBRATION") + (lastSelectedNode == null ? "" : " / " + objAlwaysView.LoadResString(lastSelectedNode.Name));
         }
 
         /*!

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using System.Globalization;
+using EvteVik.Properties;
 namespace EvteVik
 {
     public sealed class StartPVSpanCal : System.Windows.Forms.UserControl, IView
@@ -493,7 +494,7 @@ namespace EvteVik
             // stops here.
             Helper.AlwaysView.CommunicationActive = false;
             objDlg.DTGMessageBox(sMessage, MessageBoxButtons.OK,
-                MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0, "DRAVEVIO DTM APA592PH HART",
+                MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0, "DRAVEVIO DTM ACA592-xx HART",
                 string.Empty, 0);
         }
         private void PerformPVSpanCalOperation()

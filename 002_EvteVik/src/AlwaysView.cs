@@ -533,6 +533,12 @@ namespace EvteVik
                         // enum.
                         objUserLevel = (SV4USER)dblTmpValue;
                         DebugTrace.LogError(COMPONENT_NAME, "Userlevel " + objUserLevel.ToString());
+                        // The open views apply their access on the lock event, so it is raised
+                        // with the current lock state.
+                        if (null != FDTLockStatus)
+                        {
+                            FDTLockStatus(this, new CustomEventArgs(blnFDTLock));
+                        }
                         break;
 
                     case "mfrId":
@@ -2106,6 +2112,9 @@ namespace EvteVik
                         fullORParamDownloadActive = true;
                         break;
                     case Sequence.READY:
+                        // The write protection chain (SequenceMgr) ends here, so the next write
+                        // starts it again.
+                        blnParameterizeDownloadFinish = false;
                         if (bParamDownload)
                         {
                             bParamDownload = false;
@@ -3897,11 +3906,12 @@ namespace EvteVik
         #endregion
 
         /// <summary>
-        /// This method has an empty body, so the collected messages are cleared without being
-        /// shown.
+        /// Shows the collected messages (strMessage) on a thread of its own.
         /// </summary>
         private void MessageBoxThread()
         {
+            messageBoxThread = new Thread(new ThreadStart(ShowMessageBox));
+            messageBoxThread.Start();
         }
         /// <summary>
         /// This Method is to show the Response Messages 

@@ -111,7 +111,8 @@ namespace EvteVik.Tests
             Assert.Equal(1031, view.CurrentFrameCulture.LCID);
             Assert.Equal(SV4USER.Engineer, view.UserLevel);
             Assert.True(view.GetFDTLockStatus);
-            Assert.Equal(1, locks);
+            // One for the user level, one for the lock (set twice).
+            Assert.Equal(2, locks);
         }
 
         [Fact]
@@ -149,19 +150,49 @@ namespace EvteVik.Tests
             Assert.Equal(shown ? "CONDUCTIVITY TX" : "NEW DESCRIPTOR", dtm.Items.GetValue("descriptor"));
         }
 
+        // Started in German, a response message has the German captions.
         [Fact]
-        public void SuppressedMessagesAreShownOnceWhenWriteEnds()
+        public void ResponseCaptionsFollowFrameLanguage()
         {
-            FrameDtm dtm = Start("response.18", "5");
-            dtm.Items.PutValue("SuppressSingleResponseMessage", true);
+            FrameDtm dtm = Start("&&private&&CountryCode", "1031");
+            dtm.Device.ResponseCodes[18] = 5;
 
             ((IAlwaysView)dtm.AlwaysView).StartSequence("Identify_Download");
+
+            Assert.Equal(new[] { "Antwortcode: 5\nKommando: 18\nMeldung: Too few data bytes received" }, Dlg.Messages.ToArray());
+        }
+
+        // A code the device keeps giving (35: 6, not listed) is asked about after the retries; Ignore goes on with
+        // the download, so the damping after it reaches the device.
+        [Fact]
+        public void IgnoredResponseLeavesDownloadRunning()
+        {
+            FrameDtm dtm = Start("response.35", "6");
+            Dlg.Answer = (text, buttons) => buttons == MessageBoxButtons.AbortRetryIgnore ? DialogResult.Ignore : DialogResult.OK;
+            dtm.Items.PutValue("damping", 3.0);
+
+            ((IAlwaysView)dtm.AlwaysView).StartSequence("DOWNLOAD");
+
+            Assert.Single(Dlg.Messages);
+            Assert.Equal(3.0, dtm.Device.Values["damping"]);
+        }
+
+        // Identify_Download ends in SequenceMgr, UPLOAD in AlwaysView.
+        [Theory]
+        [InlineData("Identify_Download", "18", 5, "Response code: 5\nCommand: 18\nMessage: Too few data bytes received ;; ")]
+        [InlineData("UPLOAD", "15", 5, "Response code: 5\nCommand: 15\nMessage: Too few data bytes received ;; ")]
+        public void SuppressedMessagesAreShownOnceWhenWriteEnds(string sequence, string command, int code, string text)
+        {
+            FrameDtm dtm = Start("response." + command, code.ToString());
+            dtm.Items.PutValue("SuppressSingleResponseMessage", true);
+
+            ((IAlwaysView)dtm.AlwaysView).StartSequence(sequence);
 
             for (int i = 0; i < 100 && Dlg.Messages.Count == 0; i++)
             {
                 Thread.Sleep(20);
             }
-            Assert.Equal(new[] { "Response code: 5\nCommand: 18\nMessage: Too few data bytes received ;; " }, Dlg.Messages.ToArray());
+            Assert.Equal(new[] { text }, Dlg.Messages.ToArray());
         }
 
         [Theory]
@@ -177,6 +208,21 @@ namespace EvteVik.Tests
             Assert.Equal(GeneralCodes.ALL_OK, ((IAlwaysView)dtm.AlwaysView).StartSequence(sequence));
 
             Assert.Equal(value, dtm.Device.Values[item]);
+        }
+
+        // A write protection write chains PARAMETERIZE_DOWNLOAD, every time.
+        [Fact]
+        public void WriteProtectionChainsDownloadEachTime()
+        {
+            FrameDtm dtm = Start();
+            foreach (double damping in new[] { 3.0, 4.0 })
+            {
+                dtm.Items.PutValue("damping", damping);
+
+                ((IAlwaysView)dtm.AlwaysView).StartSequence("WriteSoftwareWriteProtection_139");
+
+                Assert.Equal(damping, dtm.Device.Values["damping"]);
+            }
         }
 
         [Theory]
