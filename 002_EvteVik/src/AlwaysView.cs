@@ -1501,13 +1501,11 @@ namespace EvteVik
                             bStatus = false;
                             if (bIdentify)
                             {
-                                // The description text is fixed and does not contain the actual
-                                // item name. The name is stored separately in the name field.
-                                StatusInfo[intCount].description = "values mismatch for 'svdObject' in 'Identify'";
+                                StatusInfo[intCount].description = "values mismatch for '" + svdObject + "' in 'Identify'";
                             }
                             else
                             {
-                                StatusInfo[intCount].description = "values mismatch for 'svdObject' in 'Parameterize'";
+                                StatusInfo[intCount].description = "values mismatch for '" + svdObject + "' in 'Parameterize'";
                             }
                             StatusInfo[intCount].name = svdObject;
                             StatusInfo[intCount].index = intCount;
@@ -1529,11 +1527,11 @@ namespace EvteVik
                             bStatus = false;
                             if (bIdentify)
                             {
-                                StatusInfo[intCount].description = "values mismatch for 'svdObject' in 'Identify'";
+                                StatusInfo[intCount].description = "values mismatch for '" + svdObject + "' in 'Identify'";
                             }
                             else
                             {
-                                StatusInfo[intCount].description = "values mismatch for 'svdObject' in 'Parameterize'";
+                                StatusInfo[intCount].description = "values mismatch for '" + svdObject + "' in 'Parameterize'";
                             }
                             StatusInfo[intCount].name = svdObject;
                             StatusInfo[intCount].index = intCount;
@@ -1557,11 +1555,11 @@ namespace EvteVik
                             bStatus = false;
                             if (bIdentify)
                             {
-                                StatusInfo[intCount].description = "values mismatch for 'svdObject' in 'Identify'";
+                                StatusInfo[intCount].description = "values mismatch for '" + svdObject + "' in 'Identify'";
                             }
                             else
                             {
-                                StatusInfo[intCount].description = "values mismatch for 'svdObject' in 'Parameterize'";
+                                StatusInfo[intCount].description = "values mismatch for '" + svdObject + "' in 'Parameterize'";
                             }
                             StatusInfo[intCount].name = svdObject;
                             StatusInfo[intCount].index = intCount;
@@ -1582,11 +1580,11 @@ namespace EvteVik
                             bStatus = false;
                             if (bIdentify)
                             {
-                                StatusInfo[intCount].description = "values mismatch for 'svdObject' in 'Identify'";
+                                StatusInfo[intCount].description = "values mismatch for '" + svdObject + "' in 'Identify'";
                             }
                             else
                             {
-                                StatusInfo[intCount].description = "values mismatch for 'svdObject' in 'Parameterize'";
+                                StatusInfo[intCount].description = "values mismatch for '" + svdObject + "' in 'Parameterize'";
                             }
                             StatusInfo[intCount].name = svdObject;
                             StatusInfo[intCount].index = intCount;
@@ -1648,17 +1646,17 @@ namespace EvteVik
 
             if (null != objDTGSvDItem)
             {
-                // Visible strings are always read with shadow false, and octet strings are always
-                // read from the current value. Only the other types honour the shadow argument.
+                // Every type is read with the shadow argument: the device's value online, the
+                // current value offline.
                 if (enmDataTypeId == DataTypeId.visiblestring_T)
                 {
-                    objAppletItemManager.fncGetAsString(dtgItems.GetItemByName(svdObject).ItemHandle, ref strValue, false);
+                    objAppletItemManager.fncGetAsString(dtgItems.GetItemByName(svdObject).ItemHandle, ref strValue, shadow);
                 }
                 else if (enmDataTypeId == DataTypeId.octetstring_T)
                 {
                     // The octet string is expected as an int array. Any other stored type makes
                     // the cast throw.
-                    int[] str = (int[])dtgItems.GetItemCurrentValue(svdObject, false);
+                    int[] str = (int[])dtgItems.GetItemCurrentValue(svdObject, shadow);
                     strValue = ConvertToString(str);
                 }
                 else
@@ -1729,25 +1727,24 @@ namespace EvteVik
         }
 
         /// <summary>
-        /// Checks whether the current value of an object can be written back.
+        /// Checks whether the frame's value of an object can be written to it, and writes it.
         /// </summary>
         /// <param name="strSVDObjectName">object name</param>
+        /// <param name="strValue">value handed in by the frame</param>
         /// <param name="intCount">index in the status information</param>
         /// <param name="StatusInfo">status information</param>
         /// <returns><c>true</c> if the value is valid.</returns>
-        private bool SingleDataAccessCheckValidity(string strSVDObjectName, int intCount, ref StatusInformation[] StatusInfo)
+        private bool SingleDataAccessCheckValidity(string strSVDObjectName, string strValue, int intCount, ref StatusInformation[] StatusInfo)
         {
             GeneralCodes generalcodes;
             bool bValidData = true;
-            object obj = null;
 
             DTGSVItem objDTGSvDItem = dtgItems.GetItemByName(strSVDObjectName);
             if (null != objDTGSvDItem)
             {
-                // Validity is tested by writing the current value back to the item. A rejected
+                // Validity is tested by writing the frame's value to the item. A rejected
                 // write marks the entry invalid and is recorded at StatusInfo[intCount].
-                obj = dtgItems.GetItemCurrentValue(objDTGSvDItem);
-                generalcodes = dtgItems.PutItemValue(strSVDObjectName, obj);
+                generalcodes = dtgItems.PutItemValue(strSVDObjectName, strValue);
                 if (generalcodes != GeneralCodes.ALL_OK)
                 {
                     bValidData = false;
@@ -2419,7 +2416,7 @@ namespace EvteVik
                 // The first seven items are labelled as Identify mismatches and the rest as
                 // Parameterize mismatches. The bIdentify argument decides the label.
                 this.GetOnlineDiagnosis(DataTypeId.hartdate_T, "deviceInstallDate", ref bStatus, ref StatusInfo, ref intCount, true, false);
-                this.GetOnlineDiagnosis(DataTypeId.visiblestring_T, "tag1", ref bStatus, ref StatusInfo, ref intCount, true, false);
+                this.GetOnlineDiagnosis(DataTypeId.visiblestring_T, "tag", ref bStatus, ref StatusInfo, ref intCount, true, false);
                 this.GetOnlineDiagnosis(DataTypeId.index_T, "finalAssyNumber", ref bStatus, ref StatusInfo, ref intCount, true, false);
                 this.GetOnlineDiagnosis(DataTypeId.visiblestring_T, "descriptor", ref bStatus, ref StatusInfo, ref intCount, true, false);
                 this.GetOnlineDiagnosis(DataTypeId.visiblestring_T, "deviceMessage", ref bStatus, ref StatusInfo, ref intCount, true, false);
@@ -2495,7 +2492,6 @@ namespace EvteVik
                 bool bStatus = true;
 
                 this.GetDatasetforDiagnosisComparison(DataTypeId.hartdate_T, "deviceInstallDate", ref bStatus, ref Dataset, ref intCount,false);
-                // This list reads tag, while the online comparison reads tag1.
                 this.GetDatasetforDiagnosisComparison(DataTypeId.visiblestring_T, "tag", ref bStatus, ref Dataset, ref intCount,false);
                 this.GetDatasetforDiagnosisComparison(DataTypeId.index_T, "finalAssyNumber", ref bStatus, ref Dataset, ref intCount,false);
                 this.GetDatasetforDiagnosisComparison(DataTypeId.visiblestring_T, "descriptor", ref bStatus, ref Dataset, ref intCount,false);
@@ -2687,7 +2683,7 @@ namespace EvteVik
                 // unregistered only inside this block.
                 if (dtgItems.Register(DataTypeId.octetstring_T, "diagnosisDeviceStatus", true, DTGSVItemType.DeviceData) != null)
                 {
-                    intarrDiagTmp = (int[])dtgItems.GetItemCurrentValue("diagnosisDeviceStatus");
+                    intarrDiagTmp = (int[])dtgItems.GetItemCurrentValue("diagnosisDeviceStatus", true);
                     
                     // More than 4 entries would run past the 4-byte buffer and throw
                     // IndexOutOfRangeException, which is caught below.
@@ -2701,11 +2697,6 @@ namespace EvteVik
                     lDiagValue = BitConverter.ToUInt32(bytarrDiagbytes, 0);
 
                     //Error bit validation code                   
-                    if (this.lDiagValue != lDiagValue)
-                    {                        
-                        // Bits are decoded only when the value differs from the last one read. An
-                        // unchanged value leaves bStatus true, so Status is OK even if bits are
-                        // set.
                         this.enmStr = dtgItems.FncEnumFromDdm2String("Diagnosis_Bit_Def");                        
                         this.lDiagValue = lDiagValue;
                         this.ulErrValue = 1;
@@ -2727,7 +2718,6 @@ namespace EvteVik
                             }
                             this.ulErrValue = this.ulErrValue * 2;
                         }
-                    }
                     //till here - Error bit validation
 
                     dtgItems.UnRegister(dtgItems.GetItemByName("diagnosisDeviceStatus"));
@@ -3129,10 +3119,8 @@ namespace EvteVik
                     {
 
                         //visible string
-                        case "tag1":
-                            // Each check writes the current value back, so it validates what the
-                            // item holds now, not item.Value.
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount,  ref StatusInfo);
+                        case "tag":
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount,  ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3142,7 +3130,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "deviceInstallDate":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount,  ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount,  ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3152,7 +3140,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "descriptor":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount,  ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount,  ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3162,7 +3150,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "deviceMessage":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount, ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount, ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3172,7 +3160,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "finalAssyNumber":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount, ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount, ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3182,7 +3170,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "longTag":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount, ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount, ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3193,7 +3181,7 @@ namespace EvteVik
                             break;
                         //unsigned Int
                         case "sensorSerialNumber":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount, ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount, ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3203,7 +3191,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "analyzerType":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount, ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount, ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3213,7 +3201,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "primaryValueUnit":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount,  ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount,  ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3223,7 +3211,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "sensorDiag":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount, ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount, ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3234,7 +3222,7 @@ namespace EvteVik
                             break;
 
                         case "temperatureUnit":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount, ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount, ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3244,7 +3232,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "tempCompType":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount, ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount, ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3256,7 +3244,7 @@ namespace EvteVik
 
 
                         case "manualTemp_value":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount,  ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount,  ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3267,7 +3255,7 @@ namespace EvteVik
                             break;
 
                         case "pollAddr":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount,  ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount,  ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3277,7 +3265,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "numberRespPream":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount,  ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount,  ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3287,7 +3275,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "burstModeSelectCode":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount,  ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount,  ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3297,7 +3285,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "burstCmdNumber":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount, ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount, ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3308,7 +3296,7 @@ namespace EvteVik
                             break;
                         //float
                         case "pvRange_loLim":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount, ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount, ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3318,7 +3306,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "damping":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount,  ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount,  ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3328,7 +3316,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "linearity":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount, ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount, ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;
@@ -3338,7 +3326,7 @@ namespace EvteVik
                             intCount++;
                             break;
                         case "alarmSelection":
-                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, intCount, ref StatusInfo);
+                            bDataValid = SingleDataAccessCheckValidity(item.Parameter, item.Value, intCount, ref StatusInfo);
                             if (bDataValid)
                             {
                                 continue;

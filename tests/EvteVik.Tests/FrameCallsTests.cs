@@ -19,8 +19,8 @@ namespace EvteVik.Tests
             return info.Where(i => i.name != null).Select(i => i.name).ToArray();
         }
 
-        // Each set bit of the 4 status bytes (byte 0 lowest) that Diagnosis_Bit_Def names gives one WARNING entry;
-        // a set bit without a name gives none.
+        // Each set bit of the device's 4 status bytes (byte 0 lowest) that Diagnosis_Bit_Def names gives one WARNING
+        // entry, at every poll; a set bit without a name gives none.
         [Theory]
         [InlineData("{0,0,0,0}", null, DeviceStatusFlag.OK, "")]
         [InlineData("{5,0,0,0}", null, DeviceStatusFlag.WARNING, "Memory failure|Sensor electronics failure")]
@@ -28,15 +28,18 @@ namespace EvteVik.Tests
         [InlineData("{0,0,0,128}", null, DeviceStatusFlag.OK, "")]
         public void OnlineStatusNamesEachSetBit(string status, string bitNames, DeviceStatusFlag expected, string names)
         {
-            FrameDtm dtm = bitNames == null ? Start("diagnosisDeviceStatus=" + status)
-                : Start("diagnosisDeviceStatus=" + status, "Diagnosis_Bit_Def=" + bitNames);
+            FrameDtm dtm = bitNames == null ? Start() : Start("Diagnosis_Bit_Def=" + bitNames);
+            dtm.Device.Set("diagnosisDeviceStatus", status);
             var flag = DeviceStatusFlag.OK;
             StatusInformation[] info = null;
 
-            Assert.True(((IDTMStartAlwaysCallback)dtm.AlwaysView).GetOnlineDeviceStatus(ref flag, ref info));
-            Assert.Equal(expected, flag);
-            Assert.Equal(names, string.Join("|", Names(info)));
-            Assert.All(info.Where(i => i.name != null), i => Assert.Equal("Alarm detetced in " + i.name, i.description));
+            for (int poll = 0; poll < 2; poll++)
+            {
+                Assert.True(((IDTMStartAlwaysCallback)dtm.AlwaysView).GetOnlineDeviceStatus(ref flag, ref info));
+                Assert.Equal(expected, flag);
+                Assert.Equal(names, string.Join("|", Names(info)));
+                Assert.All(info.Where(i => i.name != null), i => Assert.Equal("Alarm detetced in " + i.name, i.description));
+            }
         }
 
         // The one test that takes the 20 s wait of a disconnected device.
@@ -78,13 +81,14 @@ namespace EvteVik.Tests
             Assert.Equal(valid, ((IDTMStartAlwaysCallback)Start(values).AlwaysView).VerifyDataset());
         }
 
-        // Online the dataset holds the device's values, offline the DTM's own; the check reports each value the item
-        // manager refuses.
+        // Online the dataset holds the device's values, offline the DTM's own; the check puts the frame's values into
+        // the items and reports each value the item manager refuses.
         [Fact]
         public void SingleDataAccessFetchesAndReportsRefusedValues()
         {
-            FrameDtm dtm = Start("burstCmdNumber=x1");
+            FrameDtm dtm = Start();
             dtm.Device.Set("damping", "7.5");
+            dtm.Device.Set("tag", "NEWTAG1");
             IDTMStartAlwaysCallback view = dtm.AlwaysView;
             DatasetItem[] online = null, offline = null;
             StatusInformation[] info = null;
@@ -93,12 +97,16 @@ namespace EvteVik.Tests
             Assert.True(view.FetchDatasetforSingleDataAccess(ref offline, SingleDataAccessType.OFFLINE_UPLOAD));
             Assert.Equal(27, offline.Count(d => d.Parameter != null));
             Assert.Equal("7.5", online.Single(d => d.Parameter == "damping").Value);
+            Assert.Equal("NEWTAG1", online.Single(d => d.Parameter == "tag").Value);
             Assert.Equal("1", offline.Single(d => d.Parameter == "damping").Value);
             Assert.Equal("12/14/2026 12:00:00 AM", offline[0].Value);
 
+            offline[1].Value = "NEWTAG2";
+            offline[15].Value = "abc";
             Assert.False(view.VerifyDatasetandUpdateforSingleDataAccess(ref offline, ref info, SingleDataAccessType.OFFLINE_DOWNLOAD));
-            Assert.Equal(new[] { "burstCmdNumber" }, Names(info));
-            Assert.Equal("Value not valid for 'burstCmdNumber'", info[0].description);
+            Assert.Equal(new[] { "damping" }, Names(info));
+            Assert.Equal("Value not valid for 'damping'", info[0].description);
+            Assert.Equal("NEWTAG2", dtm.Items.GetValue("tag"));
         }
 
         // The dataset read for the comparison agrees with the device until the device changes; then each differing
@@ -117,12 +125,12 @@ namespace EvteVik.Tests
             Assert.True(view.CompareOnlineDiagnosisDataset(ref flag, ref info));
             Assert.Equal(DatasetComparisonStatusFlag.NOPROBLEM, flag);
 
-            dtm.Device.Set("descriptor", "OTHER");
+            dtm.Device.Set("tag", "CHANGED1");
             dtm.Device.Set("damping", "7.5");
             Assert.True(view.CompareOnlineDiagnosisDataset(ref flag, ref info));
             Assert.Equal(DatasetComparisonStatusFlag.PROBLEMS, flag);
-            Assert.Equal(new[] { "descriptor", "damping" }, Names(info));
-            Assert.Equal("values mismatch for 'svdObject' in 'Parameterize'", info[1].description);
+            Assert.Equal(new[] { "tag", "damping" }, Names(info));
+            Assert.Equal("values mismatch for 'damping' in 'Parameterize'", info[1].description);
         }
 
         // The comparison leaves the view registered at the items it keeps (here analyzerType: print file name).

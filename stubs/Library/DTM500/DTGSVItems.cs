@@ -117,15 +117,28 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        /// <summary>Writes the current value; a text that is no number is refused for an item registered with a numeric type.</summary>
+        /// <summary>Writes the current value; a text is taken as a number for an item registered with a numeric type, as a
+        /// date for a HART date, and refused when it is none.</summary>
         public GeneralCodes PutItemValue(string name, object value)
         {
             DTGSVItem item = GetItemByName(name);
             double number;
-            if (item != null && item.DataType >= DataTypeId.index_T && item.DataType <= DataTypeId.bitenum_T && value is string
-                && !double.TryParse((string)value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+            DateTime date;
+            if (item != null && item.DataType >= DataTypeId.index_T && item.DataType <= DataTypeId.bitenum_T && value is string)
             {
-                return GeneralCodes.EXE_ERR;
+                if (!double.TryParse((string)value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+                {
+                    return GeneralCodes.EXE_ERR;
+                }
+                value = number;
+            }
+            else if (item != null && item.DataType == DataTypeId.hartdate_T && value is string)
+            {
+                if (!DateTime.TryParse((string)value, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                {
+                    return GeneralCodes.EXE_ERR;
+                }
+                value = date;
             }
             if (value is DateTime)
             {
