@@ -647,7 +647,7 @@ namespace EvteVik
                             objCurrentCulture = new System.Globalization.CultureInfo(intCountrycode);                            
                             if (null != OnCultureChanged)
                             {
-                                this.OnCultureChanged(this, new CultureArgs(intCountrycode));
+                                this.CultureChanged(this, new CultureArgs(intCountrycode));
                             }
                         }                        
                         break;
