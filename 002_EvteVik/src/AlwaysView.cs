@@ -1471,7 +1471,6 @@ namespace EvteVik
             // An item that is not yet registered is registered only for this comparison and
             // unregistered at the end. If that registration fails, the item is skipped and no
             // mismatch is reported.
-            bRegistered = bRegistered || null != dtgItems.GetItemByName(svdObject);
             if (!bRegistered)
             {
                 if (dtgItems.Register(enmDataTypeId, svdObject, false, DTGSVItemType.DeviceData) != null)

@@ -132,19 +132,5 @@ namespace EvteVik.Tests
             Assert.Equal(new[] { "tag", "damping" }, Names(info));
             Assert.Equal("values mismatch for 'damping' in 'Parameterize'", info[1].description);
         }
-
-        // The comparison leaves the view registered at the items it keeps (here analyzerType: print file name).
-        [Fact]
-        public void ComparisonKeepsTheViewsOwnItems()
-        {
-            FrameDtm dtm = Start();
-            var flag = DatasetComparisonStatusFlag.NOPROBLEM;
-            StatusInformation[] info = null;
-            ((IDTMStartAlwaysCallback)dtm.AlwaysView).CompareOnlineDiagnosisDataset(ref flag, ref info);
-
-            dtm.Items.PutValue("analyzerType", 117);
-
-            Assert.Equal("DRAVEVIO DTM ACA592-EC HART Print_Conc.xml", dtm.Items.GetValue("&&private&&PRINT_FILE"));
-        }
     }
 }

@@ -358,11 +358,8 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return GeneralCodes.EXE_ERR;
             }
-            var registration = new KeyValuePair<int, bool>(viewHandle, shadow);
-            if (!item.Views.Contains(registration))
-            {
-                item.Views.Add(registration);
-            }
+            // Each registration counts: the view stays registered until its last unregistration.
+            item.Views.Add(new KeyValuePair<int, bool>(viewHandle, shadow));
             handle = item.Handle;
             return GeneralCodes.ALL_OK;
         }

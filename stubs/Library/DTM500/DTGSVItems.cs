@@ -9,7 +9,8 @@ namespace DRAVEVIO.DTM500.Library
 {
     public class DTGSVItems
     {
-        private readonly Dictionary<string, DTGSVItem> items = new Dictionary<string, DTGSVItem>();
+        /// <summary>The registrations of each name, in order; an item goes with its last UnRegister.</summary>
+        private readonly Dictionary<string, List<DTGSVItem>> items = new Dictionary<string, List<DTGSVItem>>();
 
         public DTGSVItems(IAppletItemManager appletItemManager, int viewHandle)
         {
@@ -40,7 +41,11 @@ namespace DRAVEVIO.DTM500.Library
                 return null;
             }
             var item = new DTGSVItem(this, name, handle, itemType, shadow, type);
-            items[name] = item;
+            if (!items.ContainsKey(name))
+            {
+                items[name] = new List<DTGSVItem>();
+            }
+            items[name].Add(item);
             return item;
         }
 
@@ -59,8 +64,8 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             }
             AppletItemManager.fncUnRegisterViewAtAppletItem(ViewHandle, item.ItemHandle, item.Shadow);
-            DTGSVItem kept;
-            if (items.TryGetValue(item.ItemName, out kept) && ReferenceEquals(kept, item))
+            List<DTGSVItem> registered;
+            if (items.TryGetValue(item.ItemName, out registered) && registered.Remove(item) && registered.Count == 0)
             {
                 items.Remove(item.ItemName);
             }
@@ -68,14 +73,13 @@ namespace DRAVEVIO.DTM500.Library
 
         public DTGSVItem GetItemByHandle(int handle)
         {
-            return items.Values.LastOrDefault(i => i.ItemHandle == handle);
+            return items.Values.Select(r => r.Last()).LastOrDefault(i => i.ItemHandle == handle);
         }
 
         public DTGSVItem GetItemByName(string name)
         {
-            DTGSVItem item;
-            items.TryGetValue(name, out item);
-            return item;
+            List<DTGSVItem> registered;
+            return items.TryGetValue(name, out registered) ? registered.Last() : null;
         }
 
         public object GetItemCurrentValue(DTGSVItem item)
@@ -181,12 +185,12 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return GeneralCodes.EXE_ERR;
             }
-            foreach (DTGSVItem item in items.Values.ToList())
+            foreach (string itemName in items.Keys.ToList())
             {
                 object value;
-                if (Manager.Device.Values.TryGetValue(item.ItemName, out value))
+                if (Manager.Device.Values.TryGetValue(itemName, out value))
                 {
-                    Manager.PutValue(item.ItemName, value);
+                    Manager.PutValue(itemName, value);
                 }
             }
             return GeneralCodes.ALL_OK;
@@ -195,12 +199,12 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Takes the stored dataset back into every registered device item.</summary>
         public GeneralCodes LoadFromDatabase(string name)
         {
-            foreach (DTGSVItem item in items.Values.ToList())
+            foreach (string itemName in items.Keys.ToList())
             {
                 object stored;
-                if (Manager.Database.TryGetValue(item.ItemName, out stored))
+                if (Manager.Database.TryGetValue(itemName, out stored))
                 {
-                    Manager.PutValue(item.ItemName, stored);
+                    Manager.PutValue(itemName, stored);
                 }
             }
             return GeneralCodes.ALL_OK;
@@ -208,7 +212,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public void Dispose()
         {
-            foreach (DTGSVItem item in items.Values.ToList())
+            foreach (DTGSVItem item in items.Values.SelectMany(r => r).ToList())
             {
                 UnRegister(item);
             }
