@@ -8,21 +8,21 @@ namespace DRAVEVIO.DTM500.Library
 {
     public interface IAppletItemManager
     {
-        GeneralCodes GetItemHandle(string p0, out int p1);
-        void fncGetAsString(int p0, ref string p1, bool p2);
-        void fncGetFloatValue(int p0, ref float p1);
-        void fncGetHartDate(int p0, ref int[] p1, bool p2);
-        void fncGetOctetsValue(int p0, ref int[] p1);
-        GeneralCodes fncGetUInt(int p0, ref double p1, bool p2);
+        GeneralCodes GetItemHandle(string name, out int handle);
+        void fncGetAsString(int handle, ref string value, bool shadow);
+        void fncGetFloatValue(int handle, ref float value);
+        void fncGetHartDate(int handle, ref int[] value, bool shadow);
+        void fncGetOctetsValue(int handle, ref int[] value);
+        GeneralCodes fncGetUInt(int handle, ref double value, bool shadow);
         GeneralCodes fncPutFloatValue(int handle, float value);
-        GeneralCodes fncPutStringValue(int p0, string p1);
-        GeneralCodes fncPutUIntValue(int p0, double p1);
-        GeneralCodes fncPutValueAsString(int p0, string p1);
+        GeneralCodes fncPutStringValue(int handle, string value);
+        GeneralCodes fncPutUIntValue(int handle, double value);
+        GeneralCodes fncPutValueAsString(int handle, string value);
         GeneralCodes fncRegisterView(IView view);
-        GeneralCodes fncRegisterViewAtAppletItem(string p0, bool p1, int p2, ref int p3, int p4, int p5);
-        GeneralCodes fncStartFormbyRef(ref IView p0, string p1);
-        void fncUnRegisterView(IView p0);
-        object fncUnRegisterViewAtAppletItem(int p0, int p1, bool p2);
+        GeneralCodes fncRegisterViewAtAppletItem(string name, bool shadow, int viewHandle, ref int handle, int group, int dataType);
+        GeneralCodes fncStartFormbyRef(ref IView view, string className);
+        void fncUnRegisterView(IView view);
+        object fncUnRegisterViewAtAppletItem(int viewHandle, int handle, bool shadow);
     }
 
     public interface IContextHelp
@@ -35,13 +35,13 @@ namespace DRAVEVIO.DTM500.Library
         IAppletItemManager AppletItemMngRef { set; }
         void CleanUp();
         void DTGErrorMsg(string component, SeverityLevel level, string message);
-        DialogResult DTGMessageBox(string p0, MessageBoxButtons p1, MessageBoxIcon p2, MessageBoxDefaultButton p3, int p4, string p5, string p6, int p7);
+        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string helpFile, int options);
         string GetInstallationRoot { get; }
     }
 
     public interface IDlgHelp
     {
-        void ShowHelp(object p0, int p1, string p2);
+        void ShowHelp(object owner, int countryCode, string helpFile);
     }
 
     public interface IDTMStartAlwaysCallback
@@ -59,9 +59,9 @@ namespace DRAVEVIO.DTM500.Library
     {
         IAppletItemManager FetchAppletItemmanager();
         IDTMStartAlwaysCallback FetchStartAlwaysView();
-        bool InvokeSVAppletRegisterView(ref IView p0, string p1, string p2);
-        void OnItemListChanged(ItemListtype p0);
-        void ProcessAuditTrailVariableEvent(string p0, string p1, string p2);
+        bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall);
+        void OnItemListChanged(ItemListtype type);
+        void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo);
         void ReleaseStartAlwaysViewRef();
     }
 
@@ -84,10 +84,10 @@ namespace DRAVEVIO.DTM500.Library
 
     public interface IResourceServer
     {
-        object GetIconFromFile(string p0, string p1);
-        object GetImageFromFile(string p0, string p1);
-        string GetString(string p0);
-        string GetStringFromFile(string p0, string p1);
+        object GetIconFromFile(string resourceId, string baseName);
+        object GetImageFromFile(string resourceId, string baseName);
+        string GetString(string resourceName);
+        string GetStringFromFile(string resourceName, string baseName);
         void SetCulture(int lcid);
         void SetCulture(string cultureName);
     }
