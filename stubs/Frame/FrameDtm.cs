@@ -3,8 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using System.Xml;
 using DRAVEVIO.DTM500.Library;
 using EvteVik;
 using Jigfdt.Fdt100;
@@ -85,18 +83,6 @@ namespace Frame
         public void SetFrameItem(string name, object value)
         {
             Items.PutValue(name, value);
-        }
-
-        /// <summary>The response-code file AlwaysView's reader loaded, or "" when it loaded none.</summary>
-        public string ResponseCodeFile
-        {
-            get
-            {
-                object reader = ((IAlwaysView)AlwaysView).ResCodeReader;
-                FieldInfo docField = reader == null ? null : reader.GetType().GetField("objXmlDocument", BindingFlags.NonPublic | BindingFlags.Instance);
-                var doc = docField == null ? null : docField.GetValue(reader) as XmlDocument;
-                return doc == null ? string.Empty : Path.GetFileName(Uri.UnescapeDataString(new Uri(doc.BaseURI).LocalPath));
-            }
         }
 
         public IAppletItemManager FetchAppletItemmanager()

@@ -118,7 +118,6 @@ namespace Frame
                 "DEVICE_ID_DISPLAY:        " + dtm.Items.GetValue("DEVICE_ID_DISPLAY"),
                 "Device type (DeviceInfo): " + DeviceInfo.DeviceProperty.nDeviceType,
                 "Device data file:         " + dtm.Device.DataFile,
-                "Response codes from:      " + dtm.ResponseCodeFile,
                 "&&private&&PRINT_FILE:    " + dtm.Items.GetValue("&&private&&PRINT_FILE"),
                 "Connected:                " + dtm.Device.Connected,
                 "tag / frame tag name:     " + dtm.Items.GetValue("tag") + " / " + dtm.Items.GetValue("&&private_PM&&TagName"),
