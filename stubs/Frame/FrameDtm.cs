@@ -21,12 +21,6 @@ namespace Frame
         /// <summary>Result of registering AlwaysView (its SetAppletItemManagRef).</summary>
         public GeneralCodes RegisterResult { get; private set; }
 
-        /// <summary>Item list type last reported through OnItemListChanged.</summary>
-        public ItemListtype? LastItemList { get; private set; }
-
-        /// <summary>Audit trail entries "parameter: from -> to".</summary>
-        public List<string> AuditTrail { get; } = new List<string>();
-
         /// <summary>
         /// Creates the device of the type (values from its data file, changed by deviceValues; a name starting with
         /// "&&" sets a frame item instead), the applet item manager and AlwaysView; initializes and registers
@@ -102,12 +96,10 @@ namespace Frame
 
         public void OnItemListChanged(ItemListtype type)
         {
-            LastItemList = type;
         }
 
         public void ProcessAuditTrailVariableEvent(string parameter, string changedFrom, string changedTo)
         {
-            AuditTrail.Add(parameter + ": " + changedFrom + " -> " + changedTo);
         }
 
         public void ReleaseStartAlwaysViewRef()

@@ -23,9 +23,6 @@ namespace Frame
         private static readonly HashSet<AppletItemManager> hooked = new HashSet<AppletItemManager>();
         private static int nextInvokeId = 1;
 
-        /// <summary>The windows of the views open now, by invoke id.</summary>
-        public static IDictionary<string, Form> Forms { get { return forms; } }
-
         /// <summary>
         /// Creates the view named by its class name (a UserControl and IDtmActiveXControl of the plug-in or the
         /// library), calls Init(invokeId, functionCall, dtm) and shows it in a window; null if there is no such

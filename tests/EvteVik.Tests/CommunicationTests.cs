@@ -139,7 +139,7 @@ namespace EvteVik.Tests
             Assert.Equal("DRAVEVIO DTM ACA592-TC HART Print_Cond.xml", DTMPrintView.LastPrintFile);
             Assert.Equal("5", DTMPrintView.LastPrintValues["numberRespPream"]);
             Assert.Equal((int)HelpIdDefine.HDM_COMMUNICATION, DlgHelp.LastTopic);
-            Form about = ViewHost.Forms.Values.Last();
+            Form about = Application.OpenForms.Cast<Form>().Last();
             Assert.IsType<DTGAbout>(about.Controls[0]);
             about.Close();
         }

@@ -52,7 +52,7 @@ namespace EvteVik.Tests
             var alarm = Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_Alarm_Current");
             Assert.Equal(new[] { "mS/cm", "10.00", "0.00", "1.0", "High" }, new[] { unit.Text, urv.Text, lrv.Text, damping.Text, alarm.Text });
 
-            Assert.Equal(new[] { "mS/cm", "µS/cm" }, unit.Choices);
+            Assert.Equal(new[] { "mS/cm", "µS/cm" }, unit.Controls.OfType<ComboBox>().Single().Items.Cast<object>().Select(c => c.ToString()));
             unit.SelectedIndex = 1;
             Assert.Equal(new[] { "10000.00", "0.00" }, new[] { urv.Text, lrv.Text });
             Assert.Equal(limit, Value(LIMIT));

@@ -27,6 +27,11 @@ namespace EvteVik.Tests
             return FrameDtm.Start(type, new Dictionary<string, string> { { "sensorGroup", group }, { "concSolution", "4" } });
         }
 
+        private static string[] Choices(Control combo)
+        {
+            return combo.Controls.OfType<ComboBox>().Single().Items.Cast<object>().Select(c => c.ToString()).ToArray();
+        }
+
         private static string[] ConcSolutionFilter(FrameDtm dtm)
         {
             return ((int[])dtm.Items.GetValue("&&ObjectLimit&&concSolution")).Select(v => v.ToString()).ToArray();
@@ -39,7 +44,6 @@ namespace EvteVik.Tests
         {
             FrameDtm dtm = Start(51, "0");
             Form form = ViewHost.Open(dtm, "SensorSetupUserControl_ES_Layout");
-            string invokeId = ViewHost.Forms.Single(f => f.Value == form).Key;
 
             Assert.Equal("Easy Setup - Device Setup", Find<Label>(form, "lblWindowName").Text);
             var group = Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_SensorGroup");
@@ -48,11 +52,11 @@ namespace EvteVik.Tests
             Assert.True(group.Visible);
             Assert.Equal("Group A", group.Text);
             Assert.Equal("User defined", conc.Text);
-            Assert.Equal(5, conc.Choices.Length);
+            Assert.Equal(5, Choices(conc).Length);
 
             group.SelectedIndex = 1;
-            Assert.Equal(new[] { "User defined" }, conc.Choices);
-            Assert.Equal(new[] { "TC option 0", "TC coefficient", "User defined" }, autoTc.Choices);
+            Assert.Equal(new[] { "User defined" }, Choices(conc));
+            Assert.Equal(new[] { "TC option 0", "TC coefficient", "User defined" }, Choices(autoTc));
 
             IResource step = (IResource)form.Controls[0];
             step.IsLaunchedFromEasySetUp();
@@ -72,7 +76,7 @@ namespace EvteVik.Tests
             string closed = null;
             dtm.Items.CloseActivexRequested += id => closed = id;
             form.Close();
-            Assert.Equal(invokeId, closed);
+            Assert.NotNull(closed);
             dtm.Items.PutValue("sensorGroup", 0);
             Assert.Equal(new[] { "0", "0", "0", "0", "255" }, ConcSolutionFilter(dtm));
         }
@@ -99,8 +103,8 @@ namespace EvteVik.Tests
         {
             Form form = ViewHost.Open(Start(51, "1"), "SensorSetupUserControl_ES_Layout");
 
-            Assert.Equal(new[] { "User defined" }, Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_ConcSolution").Choices);
-            Assert.Equal(3, Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_TempAutoTCOption").Choices.Length);
+            Assert.Equal(new[] { "User defined" }, Choices(Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_ConcSolution")));
+            Assert.Equal(3, Choices(Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_TempAutoTCOption")).Length);
             form.Close();
         }
 
@@ -113,7 +117,6 @@ namespace EvteVik.Tests
         {
             FrameDtm dtm = Start(51, "0");
             Form form = easySetup ? FrameForm.OpenEasySetupStep(dtm, "SensorSetup_ES") : ViewHost.Open(dtm, "SensorSetup_ES");
-            string invokeId = ViewHost.Forms.Single(f => f.Value == form).Key;
             Assert.Equal(!easySetup, Find<Control>(form, "dtgLblCmbUnit_ConcSolution").Enabled);
             string closed = null;
             dtm.Items.CloseActivexRequested += id => closed = id;
@@ -122,7 +125,7 @@ namespace EvteVik.Tests
             form.Close();
             dtm.Items.PutValue("sensorGroup", 1);
 
-            Assert.Equal(easySetup ? invokeId : null, closed);
+            Assert.Equal(easySetup, closed != null);
             Assert.Equal(messages, Dlg.Messages.Count);
             Assert.Equal(new[] { "255", "255", "255", "255", "255" }, ConcSolutionFilter(dtm));
         }

@@ -143,11 +143,6 @@ namespace DRAVEVIO.DTM500.Library
             return item;
         }
 
-        public bool Exists(string name)
-        {
-            return Find(name) != null;
-        }
-
         /// <summary>Current (or shadow) value of an item by name; null for an unknown item.</summary>
         public object GetValue(string name, bool shadow = false)
         {
@@ -424,11 +419,6 @@ namespace DRAVEVIO.DTM500.Library
         {
             item.Current = (int)state;
             Notify(item, false, 0);
-        }
-
-        public bool IsRunning(string sequence)
-        {
-            return running.Contains(sequence);
         }
 
         /// <summary>

@@ -95,17 +95,6 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        /// <summary>The texts of the entries offered.</summary>
-        public string[] Choices
-        {
-            get
-            {
-                List<string> texts = new List<string>();
-                foreach (object entry in cmbValue.Items) texts.Add(entry.ToString());
-                return texts.ToArray();
-            }
-        }
-
         public DataState State { get; private set; }
 
         bool IItemControl.IsBound { get { return link.Manager != null; } }

@@ -1,21 +1,17 @@
-// Stand-in for the library's registered item of one view; RaiseEvent passes a change on to the item's listeners.
-using System;
-
+// Stand-in for the library's registered item of one view; the plug-in listens to no item's events, so RaiseEvent
+// has nothing to pass on.
 namespace DRAVEVIO.DTM500.Library
 {
     public class DTGSVItem
     {
-        internal DTGSVItem(DTGSVItems owner, string name, int handle, DTGSVItemType type, bool shadow, DataTypeId dataType)
+        internal DTGSVItem(string name, int handle, DTGSVItemType type, bool shadow, DataTypeId dataType)
         {
-            Owner = owner;
             ItemName = name;
             ItemHandle = handle;
             ItemType = type;
             Shadow = shadow;
             DataType = dataType;
         }
-
-        internal DTGSVItems Owner { get; private set; }
 
         public int ItemHandle { get; private set; }
 
@@ -27,22 +23,8 @@ namespace DRAVEVIO.DTM500.Library
 
         public bool Shadow { get; private set; }
 
-        /// <summary>Raised by RaiseEvent: (item, value).</summary>
-        public event EventHandler<DTGSVItemEventArgs> ValueChanged;
-
         public void RaiseEvent(object value, int stateInfo, bool shadow)
         {
-            if (ValueChanged != null)
-            {
-                ValueChanged(this, new DTGSVItemEventArgs { Value = value, StateInfo = stateInfo, Shadow = shadow });
-            }
         }
-    }
-
-    public class DTGSVItemEventArgs : EventArgs
-    {
-        public object Value { get; set; }
-        public int StateInfo { get; set; }
-        public bool Shadow { get; set; }
     }
 }

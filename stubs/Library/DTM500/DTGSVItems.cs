@@ -40,7 +40,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return null;
             }
-            var item = new DTGSVItem(this, name, handle, itemType, shadow, type);
+            var item = new DTGSVItem(name, handle, itemType, shadow, type);
             if (!items.ContainsKey(name))
             {
                 items[name] = new List<DTGSVItem>();

@@ -1,5 +1,5 @@
-// Stand-in for the host's help viewer: records which help topic (the context help id of the view asking) and
-// which help file were asked for, in which language, and shows them in a plain window.
+// Stand-in for the host's help viewer: records which help topic (the context help id of the view asking) was asked
+// for, and shows it with the help file and language in a plain window.
 using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
@@ -9,18 +9,10 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Context help id of the last request (0 when the asking view gives none).</summary>
         public static int LastTopic { get; set; }
 
-        /// <summary>Help file of the last request.</summary>
-        public static string LastHelpFile { get; set; }
-
-        /// <summary>Country code (language) of the last request.</summary>
-        public static int LastCountryCode { get; set; }
-
         public void ShowHelp(object owner, int countryCode, string helpFile)
         {
             IContextHelp context = owner as IContextHelp;
             LastTopic = context != null ? context.ContextHelpID : 0;
-            LastHelpFile = helpFile;
-            LastCountryCode = countryCode;
             ShowWindow.Show("Help", "Help file: " + helpFile + "\r\nTopic: " + LastTopic + "\r\nLanguage: " + countryCode);
         }
     }
