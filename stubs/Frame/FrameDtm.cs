@@ -3,8 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using System.Xml;
 using DRAVEVIO.DTM500.Library;
 using EvteVik;
 using Jigfdt.Fdt100;
@@ -22,12 +20,6 @@ namespace Frame
 
         /// <summary>Result of registering AlwaysView (its SetAppletItemManagRef).</summary>
         public GeneralCodes RegisterResult { get; private set; }
-
-        /// <summary>Item list type last reported through OnItemListChanged.</summary>
-        public ItemListtype? LastItemList { get; private set; }
-
-        /// <summary>Audit trail entries "parameter: from -> to".</summary>
-        public List<string> AuditTrail { get; } = new List<string>();
 
         /// <summary>
         /// Creates the device of the type (values from its data file, changed by deviceValues; a name starting with
@@ -87,18 +79,6 @@ namespace Frame
             Items.PutValue(name, value);
         }
 
-        /// <summary>The response-code file AlwaysView's reader loaded, or "" when it loaded none.</summary>
-        public string ResponseCodeFile
-        {
-            get
-            {
-                object reader = ((IAlwaysView)AlwaysView).ResCodeReader;
-                FieldInfo docField = reader == null ? null : reader.GetType().GetField("objXmlDocument", BindingFlags.NonPublic | BindingFlags.Instance);
-                var doc = docField == null ? null : docField.GetValue(reader) as XmlDocument;
-                return doc == null ? string.Empty : Path.GetFileName(Uri.UnescapeDataString(new Uri(doc.BaseURI).LocalPath));
-            }
-        }
-
         public IAppletItemManager FetchAppletItemmanager()
         {
             return Items;
@@ -116,12 +96,10 @@ namespace Frame
 
         public void OnItemListChanged(ItemListtype type)
         {
-            LastItemList = type;
         }
 
         public void ProcessAuditTrailVariableEvent(string parameter, string changedFrom, string changedTo)
         {
-            AuditTrail.Add(parameter + ": " + changedFrom + " -> " + changedTo);
         }
 
         public void ReleaseStartAlwaysViewRef()

@@ -55,7 +55,7 @@ namespace EvteVik.Tests
             Assert.Equal(DataState.Invalid, urv.State);
             urv.Text = "15";
             urv.AcceptEdit();
-            Assert.Equal(new[] { "mS/cm", "µS/cm" }, unit.Choices);
+            Assert.Equal(new[] { "mS/cm", "µS/cm" }, unit.Controls.OfType<ComboBox>().Single().Items.Cast<object>().Select(c => c.ToString()));
             unit.SelectedIndex = 1;
             Assert.Equal(new[] { "15000.00", "0.00" }, new[] { urv.Text, lrv.Text });
             Assert.Equal(limit, Value(LIMIT));

@@ -143,11 +143,6 @@ namespace DRAVEVIO.DTM500.Library
             return item;
         }
 
-        public bool Exists(string name)
-        {
-            return Find(name) != null;
-        }
-
         /// <summary>Current (or shadow) value of an item by name; null for an unknown item.</summary>
         public object GetValue(string name, bool shadow = false)
         {
@@ -358,11 +353,8 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return GeneralCodes.EXE_ERR;
             }
-            var registration = new KeyValuePair<int, bool>(viewHandle, shadow);
-            if (!item.Views.Contains(registration))
-            {
-                item.Views.Add(registration);
-            }
+            // Each registration counts: the view stays registered until its last unregistration.
+            item.Views.Add(new KeyValuePair<int, bool>(viewHandle, shadow));
             handle = item.Handle;
             return GeneralCodes.ALL_OK;
         }
@@ -427,11 +419,6 @@ namespace DRAVEVIO.DTM500.Library
         {
             item.Current = (int)state;
             Notify(item, false, 0);
-        }
-
-        public bool IsRunning(string sequence)
-        {
-            return running.Contains(sequence);
         }
 
         /// <summary>
