@@ -1,4 +1,3 @@
-using System;
 using DRAVEVIO.DTM500.Library;
 using Telerik.WinControls.UI;
 
@@ -15,10 +14,8 @@ namespace EvteVik
 
         internal static IDlg objDlg;
 
-        /// <summary>The items of the running view; the calibration tree reads the analyser type from them.</summary>
+        /// <summary>The items of the running view.</summary>
         internal static DTGSVItems objSvItems;
-
-        private const int ANALYZER_PH = 111;
 
         /// <summary>
         /// Fills the tree in place with one root and the view's pages below it, each node showing the
@@ -63,11 +60,10 @@ namespace EvteVik
                         AddNode(trim.Nodes, "DTM_CAL_TRIM_4_MA");
                         AddNode(trim.Nodes, "DTM_CAL_TRIM_20_MA");
                         // Device type 51 zero-calibrates on the auto buffer page, so only 49 and 50 list
-                        // the auto buffer calibration, usable for a pH analyser only.
+                        // the auto buffer calibration; Calibration enables it for a pH analyser only.
                         if (DeviceInfo.DeviceProperty.nDeviceType == 49 || DeviceInfo.DeviceProperty.nDeviceType == 50)
                         {
-                            RadTreeNode autoBuffer = AddNode(root.Nodes, "DTM_PERFORM_AUTO_BUFF_CAL");
-                            autoBuffer.Enabled = (AnalyserType() == ANALYZER_PH);
+                            AddNode(root.Nodes, "DTM_PERFORM_AUTO_BUFF_CAL");
                         }
                         break;
                     }
@@ -79,15 +75,6 @@ namespace EvteVik
             RadTreeNode node = new RadTreeNode(objAlwaysView.LoadResString(key));
             node.Name = key;
             return nodes.Add(node);
-        }
-
-        private static int AnalyserType()
-        {
-            if (objSvItems == null || objSvItems.GetItemByName("analyzerType") == null)
-            {
-                return -1;
-            }
-            return Convert.ToInt32(objSvItems.GetItemCurrentValue("analyzerType"));
         }
     }
 }
