@@ -35,11 +35,6 @@ namespace EvteVik
             RegisterItem(DataTypeId.dtDouble, "calibrationNewValue");
         }
 
-        internal Calibration SetParent
-        {
-            set { objParent = value; }
-        }
-
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
             grpStep.Text = objAlwaysView.LoadResString("DTM_PERFORM_AUTO_BUFF_CAL");

@@ -27,11 +27,6 @@ namespace EvteVik
             LayoutStep(this, grpStep, lblStep, btnStartCal, "btnStartCal", btnStartCal_Click);
         }
 
-        internal Calibration SetParent
-        {
-            set { objParent = value; }
-        }
-
         protected override void RegisterItems()
         {
             RegisterCalibrationItems();

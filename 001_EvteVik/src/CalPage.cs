@@ -14,7 +14,6 @@ namespace EvteVik
     public class CalPage : UserControl, IView
     {
         protected IAlwaysView objAlwaysView;
-        protected Calibration objParent;
         protected IDlg objDlg;
         protected DTGSVItems objDtgItems;
         protected DTGSequenceManager sequenceManager;
@@ -29,6 +28,12 @@ namespace EvteVik
         internal IAlwaysView SetAlwaysView
         {
             set { objAlwaysView = value; }
+        }
+
+        /// <summary>Calibration hands itself to some of its pages; no page uses it.</summary>
+        internal Calibration SetParent
+        {
+            set { }
         }
 
         #region IView

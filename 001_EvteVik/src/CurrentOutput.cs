@@ -58,11 +58,6 @@ namespace EvteVik
             grpStep.Controls.Add(btn);
         }
 
-        internal Calibration SetParent
-        {
-            set { objParent = value; }
-        }
-
         protected override void RegisterItems()
         {
             RegisterItem(DataTypeId.dtDouble, "actualOutputValue");

@@ -29,11 +29,6 @@ namespace EvteVik
             btnWrite.Location = new System.Drawing.Point(9, 160);
         }
 
-        internal Calibration SetParent
-        {
-            set { objParent = value; }
-        }
-
         protected override void RegisterItems()
         {
             foreach (string strItem in strItems)

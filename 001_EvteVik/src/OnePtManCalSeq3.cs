@@ -27,11 +27,6 @@ namespace EvteVik
             RegisterItem(DataTypeId.dtDouble, "calibrationNewValue");
         }
 
-        internal Calibration SetParent
-        {
-            set { objParent = value; }
-        }
-
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
             grpStep.Text = objAlwaysView.LoadResString("DTM_CAL_1_PT_MAN_CAL");

@@ -19,11 +19,6 @@ namespace EvteVik
             LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep("OnePtCalSeq5"); });
         }
 
-        internal Calibration SetParent
-        {
-            set { objParent = value; }
-        }
-
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
             grpStep.Text = objAlwaysView.LoadResString("DTM_CAL_1_PT_MAN_CAL");

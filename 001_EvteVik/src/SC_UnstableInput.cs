@@ -19,11 +19,6 @@ namespace EvteVik
             LayoutStep(this, grpStep, lblStep, btnOK, "btnOK", delegate { EndCalibration(); });
         }
 
-        internal Calibration SetParent
-        {
-            set { objParent = value; }
-        }
-
         protected override void RegisterItems()
         {
             RegisterCalibrationItems();

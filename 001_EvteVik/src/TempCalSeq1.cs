@@ -20,11 +20,6 @@ namespace EvteVik
             LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { RunSequence("ReadTempSequence", delegate { ShowStep("TempSeq2"); }); });
         }
 
-        internal Calibration SetParent
-        {
-            set { objParent = value; }
-        }
-
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
             grpStep.Text = objAlwaysView.LoadResString("DTM_TEMP_CAL");

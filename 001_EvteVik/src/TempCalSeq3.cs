@@ -20,11 +20,6 @@ namespace EvteVik
             LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowResult(); });
         }
 
-        internal Calibration SetParent
-        {
-            set { objParent = value; }
-        }
-
         protected override void RegisterItems()
         {
             RegisterCalibrationItems();
