@@ -10,7 +10,6 @@ namespace EvteVik
     /// </summary>
     public sealed class AutoBuffCalSeq1 : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
@@ -40,12 +39,6 @@ namespace EvteVik
                 objDtgItems.PutItemValue("fixedOutputValue", GetValue("actualOutputValue"));
                 RunSequence("fixed_Output_value_Write", delegate { ShowStep("AutoBuffCal_HAC"); });
             });
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 
@@ -11,7 +10,6 @@ namespace EvteVik
     /// </summary>
     public class AutoBuffCalSeq2 : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
@@ -33,12 +31,6 @@ namespace EvteVik
             grpStep.Text = objAlwaysView.LoadResString("DTM_PERFORM_AUTO_BUFF_CAL");
             lblStep.Text = objAlwaysView.LoadResString(strStepKey);
             btnNext.Text = objAlwaysView.LoadResString("DTM_NEXT");
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 
@@ -10,7 +9,6 @@ namespace EvteVik
     /// </summary>
     public class AutoBuffCalSeq3 : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
@@ -41,12 +39,6 @@ namespace EvteVik
             lblStep.Text = objAlwaysView.LoadResString(strStepKey);
             btnNext.Text = objAlwaysView.LoadResString("DTM_NEXT");
             ShowValues(new string[] { "calibrationNewValue" }, new TextBox[] { txtNewValue });
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

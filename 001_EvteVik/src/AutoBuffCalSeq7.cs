@@ -12,7 +12,6 @@ namespace EvteVik
     /// </summary>
     public sealed class AutoBuffCalSeq7 : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
@@ -66,12 +65,6 @@ namespace EvteVik
             lblStep.Text = objAlwaysView.LoadResString(strText);
             btnNext.Text = objAlwaysView.LoadResString("DTM_NEXT");
             strNextStep = strNext;
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

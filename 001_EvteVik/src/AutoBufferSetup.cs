@@ -11,7 +11,6 @@ namespace EvteVik
     /// </summary>
     public sealed class AutoBufferSetup : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnStartCal = new Button();
@@ -52,12 +51,6 @@ namespace EvteVik
                 StartCalibration("DTM_PERFORM_AUTO_BUFF_CAL", AUTO_BUFF_CAL_MODE, "AutoBuffSeq1", null);
             else
                 StartCalibration("DTM_PV_ZERO_CAL", ZERO_CAL_MODE, "AutoBuffCal_RAC", "AutoBuffCal_NoSecSeq_ZC");
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

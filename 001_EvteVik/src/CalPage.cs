@@ -25,6 +25,9 @@ namespace EvteVik
         /// </summary>
         internal static string StartPage = "DTM_PV_SPAN_CAL";
 
+        /// <summary>Asks the Calibration view to show the named page or step.</summary>
+        internal event EventHandler<CalEventArgs> OnShowGUI;
+
         internal IAlwaysView SetAlwaysView
         {
             set { objAlwaysView = value; }
@@ -141,6 +144,8 @@ namespace EvteVik
         /// <summary>Raises the page's OnShowGUI with the given page or step name.</summary>
         protected virtual void ShowStep(string strControlName)
         {
+            if (OnShowGUI != null)
+                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
 
         protected void RegisterItem(DataTypeId dataType, string strItemName)

@@ -10,7 +10,6 @@ namespace EvteVik
     /// </summary>
     public sealed class OnePtManCalSeq3 : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
@@ -39,12 +38,6 @@ namespace EvteVik
         {
             if (PutEnteredValues(new string[] { "calibrationNewValue" }, new TextBox[] { txtNewValue }))
                 RunSequence("WriteNewCalValue", delegate { ShowStep("OnePtCalSeq4"); });
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

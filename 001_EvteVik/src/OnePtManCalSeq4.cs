@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 
@@ -9,7 +8,6 @@ namespace EvteVik
     /// </summary>
     public sealed class OnePtManCalSeq4 : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
@@ -24,12 +22,6 @@ namespace EvteVik
             grpStep.Text = objAlwaysView.LoadResString("DTM_CAL_1_PT_MAN_CAL");
             lblStep.Text = objAlwaysView.LoadResString("DTM_CAL_1_PT_SEQ4");
             btnNext.Text = objAlwaysView.LoadResString("DTM_NEXT");
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

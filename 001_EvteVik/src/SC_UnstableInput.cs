@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 
@@ -9,7 +8,6 @@ namespace EvteVik
     /// </summary>
     public sealed class SC_UnstableInput : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnOK = new Button();
@@ -29,12 +27,6 @@ namespace EvteVik
             grpStep.Text = objAlwaysView.LoadResString(StartPage);
             lblStep.Text = objAlwaysView.LoadResString("DTM_CAL_UNSTABLE_INPUT");
             btnOK.Text = objAlwaysView.LoadResString("DTM_OK");
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

@@ -11,7 +11,6 @@ namespace EvteVik
     /// </summary>
     public sealed class StartPrimValCal : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnStartCal = new Button();
@@ -45,12 +44,6 @@ namespace EvteVik
         private void btnStartCal_Click(object sender, EventArgs e)
         {
             StartCalibration("DTM_CAL_COND_CONCEN_CAL", ONE_PT_CAL_MODE, "OnePtCalSeq1", null);
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

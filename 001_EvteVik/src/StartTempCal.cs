@@ -11,7 +11,6 @@ namespace EvteVik
     /// </summary>
     public sealed class StartTempCal : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnStartCal = new Button();
@@ -50,12 +49,6 @@ namespace EvteVik
         private void btnStartCal_Click(object sender, EventArgs e)
         {
             StartCalibration("DTM_TEMP_CAL", TEMP_CAL_MODE, "TempSeq1", "TempCal_Seq_NoSecSeq");
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

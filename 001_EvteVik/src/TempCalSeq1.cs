@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 
@@ -10,7 +9,6 @@ namespace EvteVik
     /// </summary>
     public sealed class TempCalSeq1 : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
@@ -25,12 +23,6 @@ namespace EvteVik
             grpStep.Text = objAlwaysView.LoadResString("DTM_TEMP_CAL");
             lblStep.Text = objAlwaysView.LoadResString("DTM_TEMP_CAL_SEQ1");
             btnNext.Text = objAlwaysView.LoadResString("DTM_NEXT");
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

@@ -10,7 +10,6 @@ namespace EvteVik
     /// </summary>
     public sealed class TempCalSeq2 : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
@@ -45,12 +44,6 @@ namespace EvteVik
         {
             if (PutEnteredValues(new string[] { "calibrationNewValue" }, new TextBox[] { txtNewValue }))
                 RunSequence("WriteNewCalValue", delegate { ShowStep("TempSeq3"); });
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

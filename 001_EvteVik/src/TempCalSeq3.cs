@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 
@@ -10,7 +9,6 @@ namespace EvteVik
     /// </summary>
     public sealed class TempCalSeq3 : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
@@ -36,8 +34,7 @@ namespace EvteVik
         protected override void ShowStep(string strControlName)
         {
             TempCalSeq4.ResultStep = strControlName;
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs("TempSeq4", false));
+            base.ShowStep("TempSeq4");
         }
     }
 }
