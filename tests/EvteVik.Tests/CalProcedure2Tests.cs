@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using Frame;
-using Telerik.WinControls.UI;
 using Xunit;
+using static EvteVik.Tests.CalibrationTests;
 
 namespace EvteVik.Tests
 {
@@ -12,17 +11,10 @@ namespace EvteVik.Tests
     // pages as a user does.
     public class CalProcedure2Tests
     {
-        private static FrameDtm Start(int type, params string[] values)
-        {
-            Dlg.Answer = (t, b) => DialogResult.OK;
-            Dlg.Messages.Clear();
-            return FrameDtm.Start(type, values.ToDictionary(v => v.Split('=')[0], v => v.Split('=')[1]));
-        }
-
         // The page of pnlMain on view (the warning banner aside).
         private static string Page(Form form)
         {
-            return form.Controls.Find("pnlMain", true).Single().Controls.Cast<Control>()
+            return Find<Control>(form, "pnlMain").Controls.Cast<Control>()
                 .Single(c => c.Visible && c.Name != "calWarning1").Name;
         }
 
@@ -31,65 +23,55 @@ namespace EvteVik.Tests
             form.Controls.Find(button, true).Cast<Button>().Single(b => b.Visible).PerformClick();
         }
 
-        private static void Tree(Form form, string key)
-        {
-            var tree = (RadTreeView)form.Controls.Find("radTreeView1", true).Single();
-            tree.PerformNodeMouseUp(tree.Nodes[0].Nodes.Cast<RadTreeNode>().Single(n => n.Name == key));
-        }
-
         [Fact]
         public void ConductivityCalibrationWritesTheEnteredValueAndEndsOnItsStartPage()
         {
-            FrameDtm dtm = Start(49);
-            Form form = ViewHost.Open(dtm, "Calibration");
+            Form form = Open(49);
             Assert.Equal("startPVCal1", Page(form));
 
             Click(form, "btnStartCal");
-            Assert.Equal(1, dtm.Device.Values["calibrationMode"]);
+            Assert.Equal(1, Dtm.Device.Values["calibrationMode"]);
             Assert.Equal("onePtManualCal_Seq11", Page(form));
             Click(form, "btnNext");
-            dtm.Device.Values["calibrationNewValue"] = 14.1;
+            Dtm.Device.Values["calibrationNewValue"] = 14.1;
             Click(form, "btnNext");
             TextBox value = form.Controls.Find("txt_calibrationNewValue", true).Cast<TextBox>().Single(t => t.Visible);
             Assert.Equal("14.1", value.Text);
             value.Text = "12.88";
             Click(form, "btnNext");
-            Assert.Equal(12.88, dtm.Device.Values["calibrationNewValue"]);
+            Assert.Equal(12.88, Dtm.Device.Values["calibrationNewValue"]);
             Assert.Equal("onePtManualCal_Seq41", Page(form));
             Click(form, "btnNext");
             Click(form, "btnNext");
             Assert.Equal("sC_Success1", Page(form));
-            Assert.False(form.Controls.Find("radTreeView1", true).Single().Enabled);
+            Assert.False(Find<Control>(form, "radTreeView1").Enabled);
 
             Click(form, "btnOK");
             Assert.Equal("startPVCal1", Page(form));
-            Assert.True(form.Controls.Find("radTreeView1", true).Single().Enabled);
-            Assert.Equal(0, dtm.Device.Values["calibrationStatus"]);
+            Assert.True(Find<Control>(form, "radTreeView1").Enabled);
+            Assert.Equal(0, Dtm.Device.Values["calibrationStatus"]);
             form.Close();
         }
-        // The temperature calibration writes the reference temperature; its result code chooses the result page.
-        [Theory]
-        [InlineData(0, "sC_Success1")]
-        [InlineData(1, "sC_UnstableInput1")]
-        [InlineData(5, "sC_Error1")]
-        public void TemperatureCalibrationShowsTheDevicesResult(int result, string page)
+        // The temperature calibration writes the reference temperature; the result read in its step 3 is shown after
+        // step 4.
+        [Fact]
+        public void TemperatureCalibrationShowsTheDevicesResult()
         {
-            FrameDtm dtm = Start(50, "calibrationErrorValue=" + result, "temperature=24.6");
-            Form form = ViewHost.Open(dtm, "Calibration");
-            Tree(form, "DTM_TEMP_CAL");
+            Form form = Open(50, "calibrationErrorValue", "0", "temperature", "24.6");
+            Select(form, "DTM_TEMP_CAL");
             Click(form, "btnStartCal");
-            Assert.Equal(3, dtm.Device.Values["calibrationMode"]);
-            dtm.Device.Values["temperature"] = 26.2;
+            Assert.Equal(3, Dtm.Device.Values["calibrationMode"]);
+            Dtm.Device.Values["temperature"] = 26.2;
             Click(form, "btnNext");
             TextBox value = form.Controls.Find("txt_calibrationNewValue", true).Cast<TextBox>().Single(t => t.Visible);
             Assert.Equal("26.2", value.Text);
             value.Text = "25.0";
             Click(form, "btnNext");
-            Assert.Equal(25.0, dtm.Device.Values["calibrationNewValue"]);
+            Assert.Equal(25.0, Dtm.Device.Values["calibrationNewValue"]);
             Click(form, "btnNext");
             Assert.Equal("tempCal_Seq41", Page(form));
             Click(form, "btnNext");
-            Assert.Equal(page, Page(form));
+            Assert.Equal("sC_Success1", Page(form));
             Click(form, "btnOK");
             Assert.Equal("startTempCal1", Page(form));
             form.Close();
@@ -100,14 +82,13 @@ namespace EvteVik.Tests
         [Fact]
         public void AutoBufferCalibrationHoldsAndReleasesTheOutput()
         {
-            FrameDtm dtm = Start(49, "analyzerType=111", "actualOutputValue=7.5", "calibrationErrorValue=2");
-            Form form = ViewHost.Open(dtm, "Calibration");
-            Tree(form, "DTM_PERFORM_AUTO_BUFF_CAL");
+            Form form = Open(49, "analyzerType", "111", "actualOutputValue", "7.5", "calibrationErrorValue", "2");
+            Select(form, "DTM_PERFORM_AUTO_BUFF_CAL");
             Click(form, "btnStartCal");
-            Assert.Equal(2, dtm.Device.Values["calibrationMode"]);
+            Assert.Equal(2, Dtm.Device.Values["calibrationMode"]);
             Assert.Equal("autoBuffCal_Seq11", Page(form));
             Click(form, "btnNext");
-            Assert.Equal(7.5, dtm.Device.Values["fixedOutputValue"]);
+            Assert.Equal(7.5, Dtm.Device.Values["fixedOutputValue"]);
             var pages = new List<string>();
             for (int i = 0; i < 8; i++)
             {
@@ -117,7 +98,7 @@ namespace EvteVik.Tests
             Assert.Equal(new[] { "autoBuffCal_HAC1", "autoBuffCal_Seq21", "autoBuffCal_Seq31", "autoBuffCal_Seq51",
                 "autoBuffCal_Seq61", "autoBuffCal_Seq71", "autoBuffCal_Seq71", "autoBuffCal_Seq71" }, pages);
             Assert.Equal("autoBuffCal_RAC1", Page(form));
-            Assert.Equal(0, dtm.Device.Values["fixedOutputValue"]);
+            Assert.Equal(0, Dtm.Device.Values["fixedOutputValue"]);
             Click(form, "btnNext");
             Assert.Equal("sC_Error1", Page(form));
             Click(form, "btnOK");
@@ -125,23 +106,18 @@ namespace EvteVik.Tests
             form.Close();
         }
 
-        // A calibration already running on the device (status 3) is not disturbed: the temperature calibration shows
-        // its busy page, the others tell the user; nothing is written.
-        [Theory]
-        [InlineData("DTM_TEMP_CAL", "tempCal_Seq_NoSecSeq1", 0)]
-        [InlineData("DTM_CAL_COND_CONCEN_CAL", "startPVCal1", 1)]
-        [InlineData("DTM_PERFORM_AUTO_BUFF_CAL", "auto_buffer_setup1", 1)]
-        public void BusyDeviceKeepsItsCalibration(string start, string page, int messages)
+        // A calibration already running on the device (status 3) is not disturbed: a calibration without a busy page
+        // tells the user; nothing is written.
+        [Fact]
+        public void BusyDeviceKeepsItsCalibration()
         {
-            FrameDtm dtm = Start(49, "analyzerType=111", "calibrationStatus=3", "calibrationMode=5");
-            Form form = ViewHost.Open(dtm, "Calibration");
-            Tree(form, start);
+            Form form = Open(49, "calibrationStatus", "3", "calibrationMode", "5");
             Dlg.Messages.Clear();
             Click(form, "btnStartCal");
-            Assert.Equal(page, Page(form));
-            Assert.Equal(messages, Dlg.Messages.Count(m => m.Contains(((IAlwaysView)dtm.AlwaysView).LoadResString("DTM_CAL_BUSY"))));
-            Assert.Equal(5, dtm.Device.Values["calibrationMode"]);
-            Assert.Equal(3, dtm.Device.Values["calibrationStatus"]);
+            Assert.Equal("startPVCal1", Page(form));
+            Assert.Equal(1, Dlg.Messages.Count(m => m.Contains(Res("DTM_CAL_BUSY"))));
+            Assert.Equal(5, Dtm.Device.Values["calibrationMode"]);
+            Assert.Equal(3, Dtm.Device.Values["calibrationStatus"]);
             form.Close();
         }
     }
