@@ -6,6 +6,7 @@ using DRAVEVIO.DTM500.Library;
 using Frame;
 using Telerik.WinControls.UI;
 using Xunit;
+using static EvteVik.Tests.CalibrationTests;
 
 namespace EvteVik.Tests
 {
@@ -13,11 +14,6 @@ namespace EvteVik.Tests
     {
         private FrameDtm dtm;
         private Form form;
-
-        private T Find<T>(string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
 
         /// <summary>Starts device 51 (frame items and device values as given) and opens Communication from the frame.</summary>
         private void Open(Dictionary<string, string> values = null, Dictionary<string, object> deviceNow = null)
@@ -30,11 +26,11 @@ namespace EvteVik.Tests
 
         private void Click(string button)
         {
-            ((Button)Find<DTGButtonControl>("dtgButtonControl1").Controls[button]).PerformClick();
+            ((Button)Find<DTGButtonControl>(form, "dtgButtonControl1").Controls[button]).PerformClick();
             Application.DoEvents();
         }
 
-        private DTGLabelTextUnit Preambles { get { return Find<DTGLabelTextUnit>("dtgLabelTextUnit_ResponsePreamble"); } }
+        private DTGLabelTextUnit Preambles { get { return Find<DTGLabelTextUnit>(form, "dtgLabelTextUnit_ResponsePreamble"); } }
 
         private int Device(string name) { return Convert.ToInt32(dtm.Device.Values[name]); }
 
@@ -49,15 +45,15 @@ namespace EvteVik.Tests
         {
             // The device holds other values than the DTM's dataset: the view shows what Communication_Upload reads.
             Open(deviceNow: new Dictionary<string, object> { { "pollAddr", 2 }, { "numberRespPream", 8 }, { "burstModeSelectCode", 1 } });
-            RadTreeView tree = Find<RadTreeView>("radTreeView1");
+            RadTreeView tree = Find<RadTreeView>(form, "radTreeView1");
 
-            Assert.Equal("2", Find<DTGLabelTextUnit>("dtgLabelTextUnit1").Text);
+            Assert.Equal("2", Find<DTGLabelTextUnit>(form, "dtgLabelTextUnit1").Text);
             Assert.Equal("8", Preambles.Text);
-            Assert.Equal("On", Find<DTGLblCmbUnit>("dtgLblCmbUnit_BurstModeStatus").Text);
-            Assert.Equal("1 (primary variable)", Find<DTGLblCmbUnit>("dtgLblCmbUnit_BurstModeCmd").Text);
+            Assert.Equal("On", Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_BurstModeStatus").Text);
+            Assert.Equal("1 (primary variable)", Find<DTGLblCmbUnit>(form, "dtgLblCmbUnit_BurstModeCmd").Text);
             Assert.True(tree.Nodes[0].Nodes[0].Selected);
 
-            Find<DTGLabelTextUnit>("dtgLabelTextUnit1").Text = "3";
+            Find<DTGLabelTextUnit>(form, "dtgLabelTextUnit1").Text = "3";
             Preambles.Text = "7";
             Click("button3");
 
@@ -73,7 +69,7 @@ namespace EvteVik.Tests
         public void OkAndCloseEndTheView(string button, int devicePollAddr)
         {
             Open();
-            Find<DTGLabelTextUnit>("dtgLabelTextUnit1").Text = "3";
+            Find<DTGLabelTextUnit>(form, "dtgLabelTextUnit1").Text = "3";
             Click(button);
 
             Assert.True(form.IsDisposed);
@@ -109,7 +105,7 @@ namespace EvteVik.Tests
         public void UserAccessRestrictsSavingAndPrinting(string frameItem, string value, bool allowed)
         {
             Open(new Dictionary<string, string> { { frameItem, value } });
-            DTGHeaderBar bar = Find<DTGHeaderBar>("dtgHeaderBar1");
+            DTGHeaderBar bar = Find<DTGHeaderBar>(form, "dtgHeaderBar1");
 
             Assert.Equal(allowed, bar.EnableToDeviceButton);
             Assert.Equal(allowed, bar.PrintToolStripMenuItem.Enabled);
@@ -130,7 +126,7 @@ namespace EvteVik.Tests
         public void PrintHelpAndAboutReachTheHost()
         {
             Open();
-            DTGHeaderBar bar = Find<DTGHeaderBar>("dtgHeaderBar1");
+            DTGHeaderBar bar = Find<DTGHeaderBar>(form, "dtgHeaderBar1");
 
             bar.HeaderBarToolStripPrintButton.PerformClick();
             bar.HeaderBarToolStripHelpButton.PerformClick();

@@ -6,17 +6,13 @@ using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Frame;
 using Xunit;
+using static EvteVik.Tests.CalibrationTests;
 
 namespace EvteVik.Tests
 {
     public class InputOutputTests
     {
         private const string LIMIT = "&&CurrentLimitMax&&pvRange_hiLim";
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
 
         private FrameDtm dtm;
 

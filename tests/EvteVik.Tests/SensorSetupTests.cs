@@ -7,6 +7,7 @@ using EvteVik;
 using Frame;
 using Jigfdt.Fdt100;
 using Xunit;
+using static EvteVik.Tests.CalibrationTests;
 
 namespace EvteVik.Tests
 {
@@ -15,11 +16,6 @@ namespace EvteVik.Tests
         public SensorSetupTests()
         {
             Dlg.Answer = (text, buttons) => DialogResult.OK;
-        }
-
-        private static T Find<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true).Single();
         }
 
         private static FrameDtm Start(int type, string group)
