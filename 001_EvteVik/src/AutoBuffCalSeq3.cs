@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 
@@ -10,7 +9,6 @@ namespace EvteVik
     /// </summary>
     public class AutoBuffCalSeq3 : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
@@ -35,23 +33,12 @@ namespace EvteVik
             RegisterItem(DataTypeId.dtDouble, "calibrationNewValue");
         }
 
-        internal Calibration SetParent
-        {
-            set { objParent = value; }
-        }
-
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
             grpStep.Text = objAlwaysView.LoadResString("DTM_PERFORM_AUTO_BUFF_CAL");
             lblStep.Text = objAlwaysView.LoadResString(strStepKey);
             btnNext.Text = objAlwaysView.LoadResString("DTM_NEXT");
             ShowValues(new string[] { "calibrationNewValue" }, new TextBox[] { txtNewValue });
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

@@ -14,7 +14,6 @@ namespace EvteVik
     public class CalPage : UserControl, IView
     {
         protected IAlwaysView objAlwaysView;
-        protected Calibration objParent;
         protected IDlg objDlg;
         protected DTGSVItems objDtgItems;
         protected DTGSequenceManager sequenceManager;
@@ -26,9 +25,18 @@ namespace EvteVik
         /// </summary>
         internal static string StartPage = "DTM_PV_SPAN_CAL";
 
+        /// <summary>Asks the Calibration view to show the named page or step.</summary>
+        internal event EventHandler<CalEventArgs> OnShowGUI;
+
         internal IAlwaysView SetAlwaysView
         {
             set { objAlwaysView = value; }
+        }
+
+        /// <summary>Calibration hands itself to some of its pages; no page uses it.</summary>
+        internal Calibration SetParent
+        {
+            set { }
         }
 
         #region IView
@@ -136,6 +144,8 @@ namespace EvteVik
         /// <summary>Raises the page's OnShowGUI with the given page or step name.</summary>
         protected virtual void ShowStep(string strControlName)
         {
+            if (OnShowGUI != null)
+                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
 
         protected void RegisterItem(DataTypeId dataType, string strItemName)

@@ -20,11 +20,6 @@ namespace EvteVik
             btnWrite.Location = new System.Drawing.Point(9, 160);
         }
 
-        internal Calibration SetParent
-        {
-            set { objParent = value; }
-        }
-
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
             grpStep.Text = objAlwaysView.LoadResString("DTM_EDIT_PV_TEMP_CAL");

@@ -10,7 +10,6 @@ namespace EvteVik
     /// </summary>
     public sealed class OnePtManCalSeq3 : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
@@ -27,11 +26,6 @@ namespace EvteVik
             RegisterItem(DataTypeId.dtDouble, "calibrationNewValue");
         }
 
-        internal Calibration SetParent
-        {
-            set { objParent = value; }
-        }
-
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
             grpStep.Text = objAlwaysView.LoadResString("DTM_CAL_1_PT_MAN_CAL");
@@ -44,12 +38,6 @@ namespace EvteVik
         {
             if (PutEnteredValues(new string[] { "calibrationNewValue" }, new TextBox[] { txtNewValue }))
                 RunSequence("WriteNewCalValue", delegate { ShowStep("OnePtCalSeq4"); }, "sC_Error1");
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

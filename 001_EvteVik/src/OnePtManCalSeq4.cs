@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 
@@ -9,7 +8,6 @@ namespace EvteVik
     /// </summary>
     public sealed class OnePtManCalSeq4 : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
@@ -19,22 +17,11 @@ namespace EvteVik
             LayoutStep(this, grpStep, lblStep, btnNext, "btnNext", delegate { ShowStep("OnePtCalSeq5"); });
         }
 
-        internal Calibration SetParent
-        {
-            set { objParent = value; }
-        }
-
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
             grpStep.Text = objAlwaysView.LoadResString("DTM_CAL_1_PT_MAN_CAL");
             lblStep.Text = objAlwaysView.LoadResString("DTM_CAL_1_PT_SEQ4");
             btnNext.Text = objAlwaysView.LoadResString("DTM_NEXT");
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }

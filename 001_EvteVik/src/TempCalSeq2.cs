@@ -10,7 +10,6 @@ namespace EvteVik
     /// </summary>
     public sealed class TempCalSeq2 : CalPage
     {
-        internal event EventHandler<CalEventArgs> OnShowGUI;
         private readonly GroupBox grpStep = new GroupBox();
         private readonly Label lblStep = new Label();
         private readonly Button btnNext = new Button();
@@ -48,12 +47,6 @@ namespace EvteVik
             else
                 // A refused entry puts back the temperature the box showed.
                 ShowValues(new string[] { "temperature" }, new TextBox[] { txtNewValue });
-        }
-
-        protected override void ShowStep(string strControlName)
-        {
-            if (OnShowGUI != null)
-                OnShowGUI(this, new CalEventArgs(strControlName, false));
         }
     }
 }
