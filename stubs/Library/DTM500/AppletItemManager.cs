@@ -63,7 +63,8 @@ namespace DRAVEVIO.DTM500.Library
         public event Action<string> ItemChanged;
 
         /// <summary>The dataset starts with the device's values and the DTM's own items of the file localItemsFile
-        /// (name=value lines, not on the device); sequences come from the Sequence.xml file.</summary>
+        /// (name=value lines, not on the device), then those of its device type's file beside it (dtm-local-50.txt);
+        /// sequences come from the Sequence.xml file.</summary>
         public AppletItemManager(SimulatedDevice device, string sequenceFile, string localItemsFile)
         {
             Device = device;
@@ -74,7 +75,9 @@ namespace DRAVEVIO.DTM500.Library
                 Item item = Create(kv.Key, DTGSVItemType.DeviceData);
                 item.Current = item.Old = kv.Value;
             }
-            foreach (var kv in SimulatedDevice.ReadLines(localItemsFile))
+            string typeFile = Path.Combine(Path.GetDirectoryName(localItemsFile), Path.GetFileNameWithoutExtension(localItemsFile)
+                + "-" + device.DeviceType.ToString(CultureInfo.InvariantCulture) + ".txt");
+            foreach (var kv in new[] { localItemsFile, typeFile }.Where(File.Exists).SelectMany(SimulatedDevice.ReadLines))
             {
                 (Find(kv.Key) ?? Create(kv.Key, DTGSVItemType.DeviceData)).Current = SimulatedDevice.Parse(kv.Value);
             }
