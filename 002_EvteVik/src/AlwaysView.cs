@@ -547,10 +547,9 @@ namespace EvteVik
                     case "mfrDeviceType":
                         int manufacturerId = Convert.ToInt32(dtgItems.GetItemCurrentValue("mfrId") ,objCurrentCulture.NumberFormat);
                         int mfrDeviceType = Convert.ToInt32(dtgItems.GetItemCurrentValue("mfrDeviceType"), objCurrentCulture.NumberFormat);
-                        // Each value is written as unpadded hex and the two are joined. For
-                        // example, 26 and 5 give "0x1A5", so the boundary between the two parts is
-                        // not fixed.
-                        dtgItems.PutItemValue("DEVICE_ID_DISPLAY", "0x" + manufacturerId.ToString("X") + mfrDeviceType.ToString("X"));
+                        // Each value is written as two-digit hex and the two are joined. For
+                        // example, 26 and 5 give "0x1A05".
+                        dtgItems.PutItemValue("DEVICE_ID_DISPLAY", "0x" + manufacturerId.ToString("X2") + mfrDeviceType.ToString("X2"));
 
                         break;
 
@@ -1771,11 +1770,10 @@ namespace EvteVik
         /// </returns>
         private static bool CompareArrayData(int[] arrBase, int[] arrCmp)
         {
-            // Two null arrays count as unequal. A null on only one side is not checked before
-            // Length is read and throws NullReferenceException.
-            if (arrBase == null && arrCmp == null)
+            // Two null arrays count as equal, a null on only one side as unequal.
+            if (arrBase == null || arrCmp == null)
             {
-                return false;
+                return arrBase == arrCmp;
             }
             // Arrays of different length are unequal. Otherwise every element must match in order.
             if (arrCmp.Length != arrBase.Length)
@@ -2252,7 +2250,7 @@ namespace EvteVik
 
                     this.seqEasySetupDownload.DOAction(Sequence.RUN);
                 }
-                if (e.SeqState != Sequence.READY)
+                else if (e.SeqState != Sequence.READY)
                 {
                     if (null != this.seqEasySetupDownload)
                     {
@@ -3832,13 +3830,9 @@ namespace EvteVik
                         break;
                     case Sequence.READY:
                         DebugTrace.LogError(COMPONENT_NAME, "Feb 7 Inside Parametrize_Download ready state");
-                        if (blnDownloadWriteActive)
-                        {
-                            blnDownloadWriteActive = false;
-                        }
 
-                        // The download flags are cleared on every READY, and a readback is started
-                        // each time.
+                        // The download flags are cleared on every READY; a readback is started
+                        // only after a write.
                         fullORParamDownloadActive = false;
                         if (GetSupressResponseMessageVal() == true)
                         {
@@ -3860,12 +3854,14 @@ namespace EvteVik
 
                         }
 
-
+                        if (blnDownloadWriteActive)
+                        {
+                            blnDownloadWriteActive = false;
                             DebugTrace.LogError(COMPONENT_NAME, "Feb 7 GGOIN TO STARTTTTT PARAMETERIZE_READBACK SEQ");
-                            // Every READY of DOWNLOAD starts PARAMETERIZE_READBACK, whether or not
-                            // a write was seen before it.
+                            // A READY of DOWNLOAD after its write starts PARAMETERIZE_READBACK.
                             dtgItems.StartSequence("PARAMETERIZE_READBACK");
                             blnAlteredManTempSetPt = false;
+                        }
 
                         break;
                 }
@@ -3893,20 +3889,20 @@ namespace EvteVik
         #endregion
 
         /// <summary>
-        /// Shows the collected messages (strMessage) on a thread of its own.
+        /// Shows the collected messages (strMessage at the call) on a thread of its own.
         /// </summary>
         private void MessageBoxThread()
         {
-            messageBoxThread = new Thread(new ThreadStart(ShowMessageBox));
-            messageBoxThread.Start();
+            messageBoxThread = new Thread(new ParameterizedThreadStart(ShowMessageBox));
+            messageBoxThread.Start(strMessage);
         }
         /// <summary>
         /// This Method is to show the Response Messages 
         /// </summary>
-        private void ShowMessageBox()
+        private void ShowMessageBox(object message)
         {
-            // Shows strMessage in a modal OK box and stores the answer in result.
-            result = Dlg.GetInstance.DTGMessageBox(strMessage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, 0, "Record Manager", "", 0);
+            // Shows the message in a modal OK box and stores the answer in result.
+            result = Dlg.GetInstance.DTGMessageBox((string)message, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, 0, "Record Manager", "", 0);
         }
 
         #region EasySetUP Upload

@@ -138,7 +138,7 @@ namespace EvteVik
             if (Convert.ToBoolean(diagnosisBytes[Convert.ToInt32(DiagnosisBitName.OUTPUT_SIMULATION_ACTIVE,AlwaysView.CurrentFrameCulture) ]
                 & Convert.ToInt32(DiagnosisBitMask.MASK_OUTPUT_SIMULATION_ACTIVE,AlwaysView.CurrentFrameCulture)))
             {
-                bitSimulationType = SimulationType.INPUT_SIMULATION_ACTIVE;
+                bitSimulationType = SimulationType.LOOP_TEST;
             }
             return bitSimulationType;
         }

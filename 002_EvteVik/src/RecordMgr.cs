@@ -471,6 +471,10 @@ namespace EvteVik
         private string strCommunicationErr;
         private int intRetryCount = 0;
         /// <summary>
+        /// The record whose failures intRetryCount counts
+        /// </summary>
+        private string strRetryRecord;
+        /// <summary>
         /// Object reference of interface type <see cref="IAlwaysView"/>
         /// </summary>
         IAlwaysView objAlwaysView = null;
@@ -886,8 +890,8 @@ namespace EvteVik
                                         if (startParaUploadSeq != null)
                                         {
                                             DebugTrace.LogError("RecordMgr Class", "Feb 7 para_upload starting in handleresponsehart method");
+                                            startParaUploadSeq.Start();
                                         }
-                                        startParaUploadSeq.Start();
                                     }
                         }
                         else
@@ -970,6 +974,13 @@ namespace EvteVik
                     return string.Empty;
                 }
                 DebugTrace.LogError("*#*#*---Jordan---- Record Manager", "*#*#*Command:" + i.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + j.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
+                // The retries count the failures of one record in a row: a failure of another record
+                // starts them again, as the record before it has ended its retries.
+                if (currentRecord.Identifier != strRetryRecord)
+                {
+                    strRetryRecord = currentRecord.Identifier;
+                    intRetryCount = 0;
+                }
                 // Values below 128 are command response codes. At 128 and above the top bit marks
                 // a communication error and the lower seven bits give its kind.
                 if (j < 128)/* Response code status */
@@ -1037,8 +1048,8 @@ namespace EvteVik
                             // RE_RESET and is reset without a dialog.
                             if (i == 157 || i == 158 || i == 152 || i == 153)
                             {
-                                // intRetryCount is one counter shared by every record and every
-                                // retried code, and it is set back to zero only when the limit is
+                                // intRetryCount counts the failures of this record in a row for
+                                // every retried code, and it is set back to zero when the limit is
                                 // passed. Example: with the counter at 0, failures one to three
                                 // give PRE_RESEND and the fourth gives ERROR_RESPONSE.
                                 intRetryCount++;

@@ -85,16 +85,17 @@ namespace EvteVik
                     //get the command atttribute, which would be the key element
                     string command = resCodeNode.Attributes["command"].Value;
 
+                    //new instance for the response code and its description
+                    htResCodValDesc = new Hashtable();
                     //now iterate other the children (values for response code and description) nodes and construct the inner hashtable
                     if (resCodeNode.ChildNodes.Count > 0)
                     {
-                        //new instance for the response code and its description
-                        htResCodValDesc = new Hashtable();
-                        // Every child node must carry "value" and "Description" attributes. A
-                        // missing one raises a NullReferenceException that ends the whole load, so
-                        // the later commands stay unmapped.
+                        // A child node without "value" and "Description" attributes, such as a
+                        // comment, is passed over.
                         foreach (XmlNode node in resCodeNode.ChildNodes)
                         {
+                            if (node.Attributes == null || node.Attributes["value"] == null || node.Attributes["Description"] == null)
+                                continue;
                             //get the value and the description for the node
                             htResCodValDesc.Add(node.Attributes["value"].Value, node.Attributes["Description"].Value);
                         }

@@ -432,21 +432,21 @@ namespace EvteVik
         Thread messageBoxThread = null;
 
         /// <summary>
-        /// Each call starts a new thread, and the field keeps only the latest one. The text is read
-        /// from strMessage when the thread runs, so a later call can replace it before it is shown.
+        /// Each call starts a new thread, and the field keeps only the latest one. The thread is
+        /// handed the text of strMessage at the call, so a later call cannot replace it.
         /// </summary>
         private void MessageBoxThread()
         {
-            messageBoxThread = new Thread(new ThreadStart(ShowMessageBox));
-            messageBoxThread.Start();
+            messageBoxThread = new Thread(new ParameterizedThreadStart(ShowMessageBox));
+            messageBoxThread.Start(strMessage);
 
         }
         string strMessage = null;
         DialogResult result = DialogResult.None;
-        private void ShowMessageBox()
+        private void ShowMessageBox(object message)
         {
             // The result is stored but only OK is offered, so it carries no choice.
-            result = Dlg.GetInstance.DTGMessageBox(strMessage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, 0, "Record Manager", string.Empty, 0);
+            result = Dlg.GetInstance.DTGMessageBox((string)message, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, 0, "Record Manager", string.Empty, 0);
         }
     }
 }

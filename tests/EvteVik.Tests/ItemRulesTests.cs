@@ -177,6 +177,67 @@ namespace EvteVik.Tests
             Assert.Equal(3.0, dtm.Device.Values["damping"]);
         }
 
+        // A device that answers a record's command with code 6 for the given number of sends, then with 0: it hears of
+        // each failure after the record manager has answered it.
+        private sealed class RecoveringDevice : IView
+        {
+            private readonly FrameDtm dtm;
+            private readonly Dictionary<int, int> failures = new Dictionary<int, int>();
+            private readonly Dictionary<int, int> commands = new Dictionary<int, int>();
+
+            public RecoveringDevice(FrameDtm dtm, Dictionary<string, int> failuresOfRecord)
+            {
+                this.dtm = dtm;
+                dtm.Items.fncRegisterView(this);
+                foreach (var record in failuresOfRecord)
+                {
+                    int handle = 0, command = int.Parse(record.Key.Split('_')[2]);
+                    dtm.Items.fncRegisterViewAtAppletItem(record.Key, false, viewHandle, ref handle, 0, 0);
+                    commands[handle] = command;
+                    failures[command] = record.Value;
+                    dtm.Device.ResponseCodes[command] = 6;
+                }
+            }
+
+            private int viewHandle;
+
+            public ViewResult NotifyChanged(int handle, bool shadow, int stateInfo, int userLong)
+            {
+                int command = commands[handle];
+                if (--failures[command] == 0)
+                {
+                    dtm.Device.ResponseCodes[command] = 0;
+                }
+                return ViewResult.ALL_OK;
+            }
+
+            public ViewResult SetAppletItemManagRef(int handle, IAppletItemManager manager)
+            {
+                viewHandle = handle;
+                return ViewResult.ALL_OK;
+            }
+
+            public ViewResult Show() { return ViewResult.ALL_OK; }
+
+            public ViewResult Hide() { return ViewResult.ALL_OK; }
+
+            public ViewResult Destroy() { return ViewResult.ALL_OK; }
+        }
+
+        // A command is retried three times, however often the commands before it needed a retry.
+        [Fact]
+        public void EachRecordHasItsOwnRetries()
+        {
+            FrameDtm dtm = Start();
+            new RecoveringDevice(dtm, new Dictionary<string, int> { { "HART_CMD_18_W", 1 }, { "HART_CMD_34_W", 3 } });
+            dtm.Items.PutValue("damping", 3.0);
+
+            ((IAlwaysView)dtm.AlwaysView).StartSequence("DOWNLOAD");
+
+            Assert.Empty(Dlg.Messages);
+            Assert.Equal(3.0, dtm.Device.Values["damping"]);
+        }
+
         // Identify_Download ends in SequenceMgr, UPLOAD in AlwaysView.
         [Theory]
         [InlineData("Identify_Download", "18", 5, "Response code: 5\nCommand: 18\nMessage: Too few data bytes received ;; ")]
