@@ -578,7 +578,7 @@ namespace EvteVik
                 // never sees an empty navigation pane.
                 this.Visible = false;
                 // The as-cast yields null for a DTM that does not implement the callback; the next
-                // call then throws and is handled by CloseOnError.
+                // call then throws and Init fails.
                 objFDTManagerRef = dtm as IFDTManagerCallback;
                 
                 bool stateInfo = false;
@@ -1510,8 +1510,10 @@ namespace EvteVik
 
         private void CloseOnError(NullReferenceException ex)
         {
-            // Both overloads close the window by running the Cancel path, which discards edits; a
-            // second null inside it is not caught.
+            // Both overloads close the window by running the Cancel path, which discards edits.
+            // Before the view is registered there is no dialog, always view or window to close.
+            if (objDlg == null || objAlwaysView == null || svItems == null)
+                return;
             objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_CALIBRATION"), SeverityLevel.critical,
                 objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
 
@@ -1660,9 +1662,9 @@ namespace EvteVik
             {
                 if (rTn.Text != null)
                 {
-                    // The match is on fixed English text, so in other languages the auto buffer
-                    // node is never found and stays enabled.
-                    if (string.Equals(rTn.Text, "Auto Buffer Cal"))
+                    // The auto buffer node carries the text of its resource key in the frame's
+                    // language.
+                    if (string.Equals(rTn.Text, calAutoBuff))
                     {
                         EnableDisableNodes(rTn, blnAutoBuffer);
                         auto_buffer_setup1.Enabled = blnAutoBuffer;
@@ -1711,8 +1713,8 @@ namespace EvteVik
             GeneralCodes status = GeneralCodes.none;
             if (!String.IsNullOrEmpty(strSequenceName))
             {
-                // Each call replaces seqCurrSequence; if an earlier sequence is still running, its
-                // state events are handled against the newer one.
+                // Each call replaces seqCurrSequence; the state events of an earlier sequence still
+                // running are handled against that sequence, their sender.
                 seqCurrSequence = sequenceManager.RegisterSequence(strSequenceName, 0);
 
                 if (seqCurrSequence == null)
@@ -1754,6 +1756,7 @@ namespace EvteVik
 
         void seqCurrSequence_SequenceStateChanged(object sender, SequenceStateEventArgs e)
         {
+            DTGSequence seqSender = (DTGSequence)sender;
             try
             {
                 switch (e.SeqState)
@@ -1776,13 +1779,13 @@ namespace EvteVik
                             if (bWriteSequence)
                             {
                                 bWriteSequence = false;
-                                sequenceManager.UnRegisterSequence(seqCurrSequence.Identifier);
+                                sequenceManager.UnRegisterSequence(seqSender.Identifier);
                             }
                             else if (bReadSequence)
                             {
                                 bReadSequence = false;
-                                seqCurrSequence.Adjust();
-                                sequenceManager.UnRegisterSequence(seqCurrSequence.Identifier);
+                                seqSender.Adjust();
+                                sequenceManager.UnRegisterSequence(seqSender.Identifier);
                             }
 
                         }
@@ -1791,14 +1794,14 @@ namespace EvteVik
                 }
                 // Every state except Init is acknowledged so the sequence moves on; this is
                 // repeated after an exception so it does not stall.
-                if (e.SeqState != Sequence.StateInit && seqCurrSequence != null)
-                    seqCurrSequence.DOAction(Sequence.ActNotifyEvent);
+                if (e.SeqState != Sequence.StateInit && seqSender != null)
+                    seqSender.DOAction(Sequence.ActNotifyEvent);
             }
             catch (Exception ex)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from Calibration " + ex.Message);
-                if (e.SeqState != Sequence.StateInit && seqCurrSequence != null)
-                    seqCurrSequence.DOAction(Sequence.ActNotifyEvent);
+                if (e.SeqState != Sequence.StateInit && seqSender != null)
+                    seqSender.DOAction(Sequence.ActNotifyEvent);
             }            
         }
         #region Toolbar Events
@@ -1952,8 +1955,9 @@ namespace EvteVik
         {
             try
             {
-                // From-device commits pending edits exactly as to-device does.
-                dtgCtrlItemHandler1.CommitDataChanges();
+                // From-device drops pending edits and reads the values from the device.
+                dtgCtrlItemHandler1.DiscardDataChanges();
+                svItems.LoadFromDevice("");
             }
             catch (NullReferenceException ex)
             {
@@ -1987,8 +1991,9 @@ namespace EvteVik
         private void dtgButtonControl1_OkButtonClick(object sender, EventArgs e)
         {
             SaveChanges();
-            // The window closes after SaveChanges even when the user chose to keep invalid data.
-            svItems.CloseActivex(strInvokeID);
+            // The window stays open when the user chose to keep invalid data.
+            if (dtgCtrlItemHandler1.ControlDataModifiedStatus() != DataState.invalid)
+                svItems.CloseActivex(strInvokeID);
         }
 
         private void dtgButtonControl1_ApplyButtonClick(object sender, EventArgs e)
@@ -2022,7 +2027,10 @@ namespace EvteVik
                 // Clicking the root restores the selection to the current page so the root never
                 // stays selected.
                 if (string.Equals(e.Node.Text, objAlwaysView.LoadResString("DTM_CALIBRATION")))
-                    lastSelectedNode.Selected = true;
+                {
+                    if (lastSelectedNode != null)
+                        lastSelectedNode.Selected = true;
+                }
                 else
                 {
                     // Clicking the current page or a child of it does nothing, which avoids

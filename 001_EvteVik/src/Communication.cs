@@ -946,6 +946,11 @@ namespace EvteVik
         /// <param name="ex">Exception</param>
         private void CloseOnError(Exception ex)
         {
+            // Before the view is registered there is no dialog, always view or window to close.
+            if (objDlg == null || objAlwaysView == null || svItems == null)
+            {
+                return;
+            }
             objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_EXTRAS_RESET"), SeverityLevel.Error, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
@@ -1240,9 +1245,8 @@ namespace EvteVik
                             }
                             break;
 
-                        // Unlike the master reset case above, a value of 0 here starts
-                        // WriteProtect_on_W whether or not a 32 came first, so every 0
-                        // notification triggers it.
+                        // As in the master reset case above, a value of 0 here starts
+                        // WriteProtect_on_W only if a 32 came first.
                         case SEQUENCE_LOAD_FACTORY_W:
                             dblTemp = Convert.ToDouble(this.svItems.GetItemCurrentValue(SEQUENCE_LOAD_FACTORY_W));
                             if ((int)dblTemp == 32)//Write
@@ -1250,7 +1254,7 @@ namespace EvteVik
                                 blnSequence = true;
                                 break;
                             }
-                            else if ((int)dblTemp == 0)
+                            else if ((int)dblTemp == 0 && blnSequence == true)
                             {
                                 blnSequence = false;
                                 objAlwaysView.StartSequence("WriteProtect_on_W");
@@ -1520,8 +1524,8 @@ namespace EvteVik
 
                 bool result = false;
                 // objFDTManagerRef comes from an 'as' cast, so an IDtm without this callback
-                // interface gives null here. The NullReferenceException is caught below and closes
-                // the control.
+                // interface gives null here. The NullReferenceException is caught below and Init
+                // fails.
                 IDTMStartAlwaysCallback startAlways = objFDTManagerRef.FetchStartAlwaysView();
                 objAlwaysView = (IAlwaysView)startAlways;
 
@@ -1698,12 +1702,13 @@ namespace EvteVik
 
         /// <summary>
         /// OK saves and closes, unless invalid data was kept (No), which leaves the view open with the
-        /// edits.
+        /// edits; invalid data discarded (Yes) is closed by SaveChanges itself.
         /// </summary>
         private void dtgButtonControl1_Button1Click(object sender, EventArgs e)
         {
+            DataState dsChange = this.dtgCtrlItemHandler1.ControlDataModifiedStatus();
             SaveChanges();
-            if (this.dtgCtrlItemHandler1.ControlDataModifiedStatus() != DataState.Invalid)
+            if (dsChange != DataState.Invalid)
             {
                 this.svItems.CloseActivex(this.strInvokeID);
             }

@@ -199,11 +199,13 @@ namespace EvteVik
 
 			if (current_url_Cell_const_compare == (int)Selection.Concentration)
 			{
+				// The defaults are in ppb; a range in ppm takes them divided by 1000.
+				float flUnitFactor = Convert.ToInt32(dtgItems.GetItemCurrentValue("pvRange_unit"), objCultureInfo.NumberFormat) == (int)UnitType.PVRangeUnits_ppm ? 1000 : 1;
 				switch (DeviceInfo.DeviceProperty.nDeviceType)
 				{
 					case (int)DeviceType.DeviceType_Series92xx:
 						objAppManager.fncPutFloatValue(iLRVHandle, flLRVDefaultValue);
-						objAppManager.fncPutFloatValue(iURVHandle, flURVDefaultValue);
+						objAppManager.fncPutFloatValue(iURVHandle, flURVDefaultValue / flUnitFactor);
 						break;
 					case (int)DeviceType.DeviceType_Series56xx:
 						URVUpdateOnCellConstantChange(currentCellConstant);
@@ -213,12 +215,12 @@ namespace EvteVik
 						if (gpCurrentIndex == 0)
 						{
 							objAppManager.fncPutFloatValue(iLRVHandle, 0);
-							objAppManager.fncPutFloatValue(iURVHandle, 200000);
+							objAppManager.fncPutFloatValue(iURVHandle, 200000 / flUnitFactor);
 						}
 						else
 						{
 							objAppManager.fncPutFloatValue(iLRVHandle, 0);
-							objAppManager.fncPutFloatValue(iURVHandle, 2000);
+							objAppManager.fncPutFloatValue(iURVHandle, 2000 / flUnitFactor);
 						}
 
 						break;
@@ -665,9 +667,10 @@ namespace EvteVik
 
 			dtgItems.PutItemValue("pvRange_hiLim", spanValue);
 			dtgItems.PutItemValue("pvRange_loLim", zeroValue);
-			// Called directly here rather than through BeginInvoke, so it runs on the calling
-			// thread.
-			virtualLeaveCallforLRVURVTextbox();
+			if (this.InvokeRequired == true)
+				this.BeginInvoke((System.Windows.Forms.MethodInvoker)(() => virtualLeaveCallforLRVURVTextbox()));
+			else
+				virtualLeaveCallforLRVURVTextbox();
 			return;
 		}
 		/// <summary>

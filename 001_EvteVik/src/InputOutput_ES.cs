@@ -22,7 +22,7 @@ namespace EvteVik
         {
             try
             {
-                objFDTManagerRef = (DRAVEVIO.DTM500.Library.IFDTManagerCallback)dtm;
+                objFDTManagerRef = dtm as DRAVEVIO.DTM500.Library.IFDTManagerCallback;
 
                 // The always view is set before registering: SetAppletItemManagRef takes the culture from it.
                 objAlwaysView = (IAlwaysView)objFDTManagerRef.FetchStartAlwaysView();

@@ -345,7 +345,7 @@ namespace EvteVik
         /// </summary>
         bool IDtmActiveXControl.PrepareToRelease()
         {
-            if (this.blnIsLaunchedfromEasySetup)
+            if (this.blnIsLaunchedfromEasySetup && svItems != null)
             {
                 svItems.CloseActivex(strInvokeID);
             }

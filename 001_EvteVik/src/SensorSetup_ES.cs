@@ -33,7 +33,7 @@ namespace EvteVik
             {
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Sensor Easy setup  starts ");
                 ///////  Assign the DTM500 instance object to FDTManagerRef.
-                objFDTManagerRef = (DRAVEVIO.DTM500.Library.IFDTManagerCallback)dtm;
+                objFDTManagerRef = dtm as DRAVEVIO.DTM500.Library.IFDTManagerCallback;
                 // This flag stays false unless the host accepts the view; in that case Init
                 // returns false before the applet item manager is fetched or any control is
                 // registered.

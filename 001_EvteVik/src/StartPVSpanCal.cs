@@ -32,8 +32,8 @@ namespace EvteVik
 
 
         /// <summary>
-        /// This disposes the item collection created in SetAppletItemManagRef. If that method never
-        /// ran, the collection is null and is skipped.
+        /// This disposes the item collection created in SetAppletItemManagRef and removes the culture
+        /// handler. If that method never ran, the collection is null and is skipped.
         /// </summary>
         public ViewResult Destroy()
         {
@@ -41,6 +41,10 @@ namespace EvteVik
             if (objDtgItems != null)
             {
                 objDtgItems.Dispose();
+            }
+            if (objAlwaysView != null)
+            {
+                objAlwaysView.OnCultureChanged -= new EventHandler<CultureArgs>(objAlwaysView_OnCultureChanged);
             }
             return ViewResult.CONTINUE;
         }
@@ -260,6 +264,8 @@ namespace EvteVik
 
         private void RegisterEvent()
         {
+            // A second item manager does not add a second handler.
+            objAlwaysView.OnCultureChanged -= new EventHandler<CultureArgs>(objAlwaysView_OnCultureChanged);
             objAlwaysView.OnCultureChanged += new EventHandler<CultureArgs>(objAlwaysView_OnCultureChanged);
         }
 
@@ -317,10 +323,12 @@ namespace EvteVik
             if (!string.IsNullOrEmpty(strSequenceName))
             {
                 // A new registration and handler are made on each call. If registration returns
-                // null, the method returns ERR_FALSE without forcing anything.
+                // null, the method returns ERR_FALSE without forcing anything, and the view is no
+                // longer busy.
                 seqCurrSequence = sequenceManager.RegisterSequence(strSequenceName, 0);
                 if (seqCurrSequence == null)
                 {
+                    ReleaseBusy();
                     return nResult;
                 }
                 seqCurrSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqCurrSequence_SequenceStateChanged);
@@ -345,6 +353,10 @@ namespace EvteVik
                         {
                             objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Warning, "Error in Starting Sequence");
                         }
+                    // A sequence that did not start leaves the view no longer busy; one already
+                    // running goes on.
+                    if (nResult != GeneralCodes.ERR_SEQ_ALREADY_RUNNING)
+                        ReleaseBusy();
                 }
 
             }
@@ -380,6 +392,7 @@ namespace EvteVik
 
                             if (bWriteSequence == true)
                             {
+                                bWriteSequence = false;
                                 sequenceManager.UnRegisterSequence(seqCurrSequence.Identifier);
                             }
                             else
@@ -485,6 +498,15 @@ namespace EvteVik
                 DebugTrace.LogError("Parameterize - General", ex.Message);
             }
             return objectValue;
+        }
+        /// <summary>
+        /// The calibration did not start: communication is no longer active and no calibration is in
+        /// progress.
+        /// </summary>
+        private void ReleaseBusy()
+        {
+            Helper.AlwaysView.CommunicationActive = false;
+            DTGItems.PutItemValue("dummy_CalInProgress", false);
         }
         private void DisplayMessagenAbort()
         {
@@ -596,6 +618,7 @@ namespace EvteVik
                 seqWriteSequence = sequenceManager.RegisterSequence(strSequenceName, 0);
                 if (seqWriteSequence == null)
                 {
+                    ReleaseBusy();
                     return nResult;
                 }
                 seqWriteSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqWriteSequence_SequenceStateChanged);
@@ -616,6 +639,10 @@ namespace EvteVik
                         {
                             objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Warning, "Error in Starting Sequence");
                         }
+                    // A sequence that did not start leaves the view no longer busy; one already
+                    // running goes on.
+                    if (nResult != GeneralCodes.ERR_SEQ_ALREADY_RUNNING)
+                        ReleaseBusy();
                 }
 
             }

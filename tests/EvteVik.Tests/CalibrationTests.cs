@@ -90,14 +90,27 @@ namespace EvteVik.Tests
         [InlineData(51, "113", "DTM_PV_ZERO_CAL DTM_PV_SPAN_CAL DTM_TEMP_CAL DTM_EDIT_PV_TEMP_CAL DTM_RST_PV_TEMP_CAL DTM_ANALOG_OP_RTIM", null)]
         [InlineData(50, "117", "DTM_CAL_COND_CONCEN_CAL DTM_TEMP_CAL DTM_EDIT_PV_TEMP_CAL DTM_RST_PV_TEMP_CAL DTM_ANALOG_OP_RTIM DTM_PERFORM_AUTO_BUFF_CAL", false)]
         [InlineData(49, "111", "DTM_CAL_COND_CONCEN_CAL DTM_TEMP_CAL DTM_EDIT_PV_TEMP_CAL DTM_RST_PV_TEMP_CAL DTM_ANALOG_OP_RTIM DTM_PERFORM_AUTO_BUFF_CAL", true)]
-        public void TreeOffersThePagesOfTheDeviceType(int deviceType, string analyzer, string keys, bool? autoBufferEnabled)
+        [InlineData(50, "117", "DTM_CAL_COND_CONCEN_CAL DTM_TEMP_CAL DTM_EDIT_PV_TEMP_CAL DTM_RST_PV_TEMP_CAL DTM_ANALOG_OP_RTIM DTM_PERFORM_AUTO_BUFF_CAL", false, "1031")]
+        public void TreeOffersThePagesOfTheDeviceType(int deviceType, string analyzer, string keys, bool? autoBufferEnabled, string countryCode = "1033")
         {
-            Form form = Open(deviceType, "analyzerType", analyzer);
+            Form form = Open(deviceType, "analyzerType", analyzer, "&&private&&CountryCode", countryCode);
             RadTreeView tree = Find<RadTreeView>(form, "radTreeView1");
             Assert.Equal(Res("DTM_CALIBRATION"), tree.Nodes[0].Text);
             Assert.Equal(keys, string.Join(" ", tree.Nodes[0].Nodes.Cast<RadTreeNode>().Select(n => n.Name)));
             if (autoBufferEnabled.HasValue)
                 Assert.Equal(autoBufferEnabled.Value, Node(form, "DTM_PERFORM_AUTO_BUFF_CAL").Enabled);
+            form.Close();
+        }
+
+        // A device type without a first page (52) shows none; the root node then leaves the view open.
+        [Fact]
+        public void RootNodeBeforeAnyPageKeepsTheViewOpen()
+        {
+            Form form = Open(52);
+            RadTreeView tree = Find<RadTreeView>(form, "radTreeView1");
+            tree.PerformNodeMouseUp(tree.Nodes[0]);
+            Application.DoEvents();
+            Assert.False(form.IsDisposed);
             form.Close();
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Frame;
@@ -83,6 +84,28 @@ namespace EvteVik.Tests
             form.Close();
         }
 
+        // A 92xx unit change notified on another thread moves the focus through the range boxes on the view's thread.
+        [Fact]
+        public void UnitChangeFromAnotherThreadRunsOnTheViewsThread()
+        {
+            Form form = Open(49);
+            var threads = new List<int>();
+            foreach (string box in new[] { "dtgLabelTextUnitPV_LRV", "dtgLabelTextUnitPV_URV" })
+                Find<DTGLabelTextUnit>(form, box).Enter += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+            var worker = new Thread(() => dtm.Items.PutValue("pvRange_unit", 67));
+            worker.Start();
+            worker.Join();
+            for (int i = 0; i < 50 && threads.Count == 0; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+
+            Assert.NotEmpty(threads);
+            Assert.All(threads, t => Assert.Equal(Thread.CurrentThread.ManagedThreadId, t));
+            form.Close();
+        }
+
         // A unit change sets the URV limit of the series (92xx fixed, 56xx by cell-constant band with the top of a
         // band inclusive, 51xx by sensor group) and converts LRV and URV 1000:1; % converts nothing.
         [Theory]
@@ -100,6 +123,20 @@ namespace EvteVik.Tests
             dtm.Items.PutValue("pvRange_unit", to);
 
             Assert.Equal(new[] { converted, converted / 2, limit }, new[] { Value("pvRange_hiLim"), Value("pvRange_loLim"), Value(LIMIT) });
+            form.Close();
+        }
+
+        // The default range (200000 µS/cm, 51xx group B 2000 µS/cm) is given in the device's range unit, here mS/cm.
+        [Theory]
+        [InlineData(49, "0", 200)]
+        [InlineData(51, "1", 2)]
+        public void DefaultValuesFollowTheRangeUnit(int type, string group, double urv)
+        {
+            Form form = Open(type, "sensorGroup", group, "pvRange_loLim", "1");
+
+            ((InputOutput)form.Controls[0]).FillDefaultValues();
+
+            Assert.Equal(new[] { 0, urv }, new[] { Value("pvRange_loLim"), Value("pvRange_hiLim") });
             form.Close();
         }
 

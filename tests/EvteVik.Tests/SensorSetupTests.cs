@@ -73,6 +73,10 @@ namespace EvteVik.Tests
             dtm.Items.CloseActivexRequested += id => closed = id;
             form.Close();
             Assert.NotNull(closed);
+            // Released once more, the step has nothing left to close.
+            closed = null;
+            Assert.True(((IDtmActiveXControl)step).PrepareToRelease());
+            Assert.Null(closed);
             dtm.Items.PutValue("sensorGroup", 0);
             Assert.Equal(new[] { "0", "0", "0", "0", "255" }, ConcSolutionFilter(dtm));
         }
@@ -126,16 +130,24 @@ namespace EvteVik.Tests
             Assert.Equal(new[] { "255", "255", "255", "255", "255" }, ConcSolutionFilter(dtm));
         }
 
-        // A start the frame refuses (fncStartFormbyRef) fails Init for both starts.
+        private sealed class DtmWithoutFrameCallback : IDtm
+        {
+        }
+
+        // A start the frame refuses (fncStartFormbyRef) fails Init, and so does a DTM without the frame's callback.
         [Theory]
         [InlineData(typeof(SensorSetup_ES))]
         [InlineData(typeof(SensorSetupUserControl_ES_Layout))]
+        [InlineData(typeof(InputOutput_ES))]
+        [InlineData(typeof(Communication))]
+        [InlineData(typeof(Calibration))]
         public void RefusedStartFailsInit(Type type)
         {
             FrameDtm dtm = Start(51, "0");
             var view = (IDtmActiveXControl)Activator.CreateInstance(type);
 
             Assert.False(view.Init("View0", string.Empty, dtm));
+            Assert.False(((IDtmActiveXControl)Activator.CreateInstance(type)).Init("View0", string.Empty, new DtmWithoutFrameCallback()));
         }
     }
 }
