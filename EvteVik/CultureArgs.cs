@@ -15,10 +15,10 @@ namespace EvteVik
         /// <summary>
         /// Constructor for Culture Intent
         /// </summary>
-        /// <param name="n">Country code</param>
-        public CultureArgs(int n)
+        /// <param name="intNewCountryCode">Country code</param>
+        public CultureArgs(int intNewCountryCode)
         {
-            intCountrycode = n;
+            intCountrycode = intNewCountryCode;
         }
         /// <summary>
         /// With no argument, CountryCode() returns 0.
