@@ -46,13 +46,13 @@ namespace EvteVik
 
             switch (DeviceInfo.DeviceProperty.nDeviceType)
             {
-                case 49:
+                case Constants.EC_DEVICE:
                     strFileName = "ABB DTM ACA592 EC HART - ResponseCode.xml";
                     break;
-                case 50:
+                case Constants.TE_DEVICE:
                     strFileName = "ABB DTM ACA592 TE HART - ResponseCode.xml";
                     break;
-                case 51:
+                case Constants.TC_DEVICE:
                     strFileName = "ABB DTM ACA592 TC HART - ResponseCode.xml";
                     break;
             }
