@@ -197,19 +197,19 @@ namespace EvteVik
                                 if (objSeq == null)
                                     return;
 
-                                string sequeueNamefixedupload = objSeq.Identifier;
+                                string strFinishedSeqName = objSeq.Identifier;
                                 // A parameterize download and a write protection write are
                                 // chained. Whichever finishes first starts the other, and
                                 // ParameterizeDownloadFinish guards the second Ready so it does
                                 // not start the first one again.
-                                if (sequeueNamefixedupload == "PARAMETERIZE_DOWNLOAD" || sequeueNamefixedupload == "WriteSoftwareWriteProtection_139")
+                                if (strFinishedSeqName == "PARAMETERIZE_DOWNLOAD" || strFinishedSeqName == "WriteSoftwareWriteProtection_139")
                                 {
                                     if (!Helper.AlwaysView.ParameterizeDownloadFinish)
                                     {
                                         Helper.AlwaysView.ParameterizeDownloadFinish = true;
 
                                         string SeqName = string.Empty;
-                                        if (sequeueNamefixedupload.Equals("WriteSoftwareWriteProtection_139", StringComparison.InvariantCultureIgnoreCase))
+                                        if (strFinishedSeqName.Equals("WriteSoftwareWriteProtection_139", StringComparison.InvariantCultureIgnoreCase))
                                         {
                                             SeqName = "PARAMETERIZE_DOWNLOAD";
                                         }
