@@ -743,7 +743,7 @@ namespace EvteVik
             // the sequence as still talking to the device while it stops.
             if (Helper.AlwaysView.CommunicationActive)
             {
-                ((IAlwaysView)(Helper.AlwaysView)).CommunicationActive = false;
+                Helper.AlwaysView.CommunicationActive = false;
             }
 
             string currSeq = Helper.CurrentSequenceName;
@@ -838,7 +838,7 @@ namespace EvteVik
                         {
                             // The sequence name is read before the abort so the reload below is
                             // chosen from the sequence that was running when the error came in.
-                            string upload12seq = Helper.CurrentSequenceName;
+                            string strFailedSeqName = Helper.CurrentSequenceName;
                             DebugTrace.LogError("RecordMgr Class", "Feb 7 Going to abort" + currentRecord);
                             this.AbortSequenceForRecord(responseCode, currentRecord.Identifier);
                             // AbortSequenceForRecord already sets ERROR_RESPONSE on the record;
@@ -856,7 +856,7 @@ namespace EvteVik
                             // EasySetUp_Download to EasySetup_Upload, Identify_Download to
                             // Identify_Upload, and PARAMETERIZE_DOWNLOAD or DownloadUserCurve to
                             // PARAMETERIZE_UPLOAD. Names are compared ignoring case.
-                            if (upload12seq.Equals("DOWNLOAD", System.StringComparison.InvariantCultureIgnoreCase))
+                            if (strFailedSeqName.Equals("DOWNLOAD", System.StringComparison.InvariantCultureIgnoreCase))
                             {
                                 DTGSequence startUploadSeq = sequenceManager.GetSequenceByIdentifier("UPLOAD");
                                 if (startUploadSeq != null)
@@ -868,21 +868,21 @@ namespace EvteVik
                                 }
                             }
                             else
-                                if (upload12seq.Equals("EasySetUp_Download", System.StringComparison.InvariantCultureIgnoreCase))
+                                if (strFailedSeqName.Equals("EasySetUp_Download", System.StringComparison.InvariantCultureIgnoreCase))
                                 {
-                                    DTGSequence easyDownloadSeq = sequenceManager.GetSequenceByIdentifier("EasySetup_Upload");
-                                    if (easyDownloadSeq != null)
-                                        easyDownloadSeq.Start();
+                                    DTGSequence easyUploadSeq = sequenceManager.GetSequenceByIdentifier("EasySetup_Upload");
+                                    if (easyUploadSeq != null)
+                                        easyUploadSeq.Start();
                                 }
                                 else
-                                    if (upload12seq.Equals("Identify_Download", System.StringComparison.InvariantCultureIgnoreCase))
+                                    if (strFailedSeqName.Equals("Identify_Download", System.StringComparison.InvariantCultureIgnoreCase))
                                     {
-                                        DTGSequence identifyDownloadSeq = sequenceManager.GetSequenceByIdentifier("Identify_Upload");
-                                        if (identifyDownloadSeq != null)
-                                            identifyDownloadSeq.Start();
+                                        DTGSequence identifyUploadSeq = sequenceManager.GetSequenceByIdentifier("Identify_Upload");
+                                        if (identifyUploadSeq != null)
+                                            identifyUploadSeq.Start();
                                     }
-                                    else if (upload12seq.Equals("PARAMETERIZE_DOWNLOAD", System.StringComparison.InvariantCultureIgnoreCase) ||
-                                               upload12seq.Equals("DownloadUserCurve", System.StringComparison.InvariantCultureIgnoreCase)) // start upload after the download gets fail
+                                    else if (strFailedSeqName.Equals("PARAMETERIZE_DOWNLOAD", System.StringComparison.InvariantCultureIgnoreCase) ||
+                                               strFailedSeqName.Equals("DownloadUserCurve", System.StringComparison.InvariantCultureIgnoreCase)) // start upload after the download gets fail
                                     {
                                         DebugTrace.LogError("RecordMgr Class", "Feb 7 Inside HandleResponseHART ");
 
