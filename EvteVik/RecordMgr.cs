@@ -940,40 +940,40 @@ namespace EvteVik
         /// </summary>
         /// <param name="currentRecord">The record </param>
         /// <param name="state">Record state</param>
-        /// <param name="bCheck">OUT - Refrective decides if there is a notifiction pop up required</param>
+        /// <param name="bMessageBox">OUT - Refrective decides if there is a notifiction pop up required</param>
         /// <param name="resCodeReader">Response codes reader instance</param>
         /// <param name="rState">Record state</param>
         /// <param name="bWriteProtect">Check if write access is permitted</param>
         /// <returns>Response message to be shown</returns>
-        private string ResponseHART(DTGRecord currentRecord, RecordState state, out bool bCheck, ResponseCodesReader resCodeReader, out RecordState rState, out bool bWriteProtect)
+        private string ResponseHART(DTGRecord currentRecord, RecordState state, out bool bMessageBox, ResponseCodesReader resCodeReader, out RecordState rState, out bool bWriteProtect)
         {
-            // i holds the command number and j the response code from the record's response.
-            int i, j;
+            // The command number and the response code are taken from the record's response.
+            int intCommandNumber, intResponseCode;
             int[] hart_pkt;
             string str = string.Empty;
             // Defaults mean no dialog, no write protection and RE_RESET, which is what the caller
             // gets for any state other than RESPONSE_ERROR or FATAL_ERROR.
             rState = RecordState.RE_RESET;
-            bCheck = false;
+            bMessageBox = false;
             bWriteProtect = false;
             DebugTrace.LogError("*#*#*---Jordan---- Record Manager", " *#*#*Started ");
             if (state == RecordState.RESPONSE_ERROR || state == RecordState.FATAL_ERROR)
             {
-                bCheck = true;
+                bMessageBox = true;
                 // Element 0 is the command number, element 1 the response code and element 2 a
                 // second status byte; the array must hold at least three elements.
                 hart_pkt = currentRecord.GetRecordResponseCode();
-                i = hart_pkt[0];/* Command */
-                j = hart_pkt[1];/* Response Code */
+                intCommandNumber = hart_pkt[0];/* Command */
+                intResponseCode = hart_pkt[1];/* Response Code */
                 // Response code 0 with a zero status byte, or response code 0xFF, counts as no
                 // error: no text, no dialog, and the record is reset.
-                if ((hart_pkt[1] == 0 && hart_pkt[2] == 0) || j == 0xFF)
+                if ((hart_pkt[1] == 0 && hart_pkt[2] == 0) || intResponseCode == 0xFF)
                 {
-                    bCheck = false;
+                    bMessageBox = false;
                     rState = RecordState.RE_RESET;
                     return string.Empty;
                 }
-                DebugTrace.LogError("*#*#*---Jordan---- Record Manager", "*#*#*Command:" + i.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + j.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
+                DebugTrace.LogError("*#*#*---Jordan---- Record Manager", "*#*#*Command:" + intCommandNumber.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + intResponseCode.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
                 // The retries count the failures of one record in a row: a failure of another record
                 // starts them again, as the record before it has ended its retries.
                 if (currentRecord.Identifier != strRetryRecord)
@@ -983,9 +983,9 @@ namespace EvteVik
                 }
                 // Values below 128 are command response codes. At 128 and above the top bit marks
                 // a communication error and the lower seven bits give its kind.
-                if (j < 128)/* Response code status */
+                if (intResponseCode < 128)/* Response code status */
                 {
-                    switch (j)
+                    switch (intResponseCode)
                     {
                         case 0:
                             // Reached when the response code is 0 but the status byte is not, so
@@ -1007,9 +1007,9 @@ namespace EvteVik
                             // These codes mark a rejected write; bWriteProtect limits the dialog
                             // to an OK button because retrying would give the same answer.
                             bWriteProtect = true;
-                            str = strResponseCode + j + "\n" + strCommand + i + "\n" + strResponseMessage + resCodeReader.GetDescription(i, j);
+                            str = strResponseCode + intResponseCode + "\n" + strCommand + intCommandNumber + "\n" + strResponseMessage + resCodeReader.GetDescription(intCommandNumber, intResponseCode);
 
-                            DebugTrace.LogError("Record Manager", "Command:" + i.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + j.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
+                            DebugTrace.LogError("Record Manager", "Command:" + intCommandNumber.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + intResponseCode.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
 
                             rState = RecordState.ERROR_RESPONSE;
                             break;
@@ -1019,34 +1019,34 @@ namespace EvteVik
                         case 11:
                         case 12:
                         case 65:
-                            str = strResponseCode + j + "\n" + strCommand + i + "\n" + strResponseMessage + resCodeReader.GetDescription(i, j);
-                            DebugTrace.LogError("Record Manager", "Command:" + i.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + j.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
+                            str = strResponseCode + intResponseCode + "\n" + strCommand + intCommandNumber + "\n" + strResponseMessage + resCodeReader.GetDescription(intCommandNumber, intResponseCode);
+                            DebugTrace.LogError("Record Manager", "Command:" + intCommandNumber.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + intResponseCode.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
                             rState = RecordState.ERROR_RESPONSE;
                             break;
                         case 13:
-                            str = strResponseCode + j + "\n" + strCommand + i + "\n" + strResponseMessage + resCodeReader.GetDescription(i, j);
-                            DebugTrace.LogError("Record Manager", "Command:" + i.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + j.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
+                            str = strResponseCode + intResponseCode + "\n" + strCommand + intCommandNumber + "\n" + strResponseMessage + resCodeReader.GetDescription(intCommandNumber, intResponseCode);
+                            DebugTrace.LogError("Record Manager", "Command:" + intCommandNumber.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + intResponseCode.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
                             rState = RecordState.ERROR_RESPONSE;
                             break;
                         case 15:
-                            str = strResponseCode + j + "\n" + strCommand + i + "\n" + strResponseMessage + resCodeReader.GetDescription(i, j);
-                            DebugTrace.LogError("Record Manager", "Command:" + i.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + j.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
+                            str = strResponseCode + intResponseCode + "\n" + strCommand + intCommandNumber + "\n" + strResponseMessage + resCodeReader.GetDescription(intCommandNumber, intResponseCode);
+                            DebugTrace.LogError("Record Manager", "Command:" + intCommandNumber.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + intResponseCode.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
                             rState = RecordState.ERROR_RESPONSE;
                             break;
                         case 8:
-                            str = strResponseCode + j + "\n" + strCommand + i + "\n" + strResponseMessage + resCodeReader.GetDescription(i, j);
-                            DebugTrace.LogError("Record Manager", "Command:" + i.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + j.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
+                            str = strResponseCode + intResponseCode + "\n" + strCommand + intCommandNumber + "\n" + strResponseMessage + resCodeReader.GetDescription(intCommandNumber, intResponseCode);
+                            DebugTrace.LogError("Record Manager", "Command:" + intCommandNumber.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + intResponseCode.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
                             // Code 8 builds a message but keeps RE_RESET, so the caller resets the
                             // record without a dialog.
                             rState = RecordState.RE_RESET;
                             break;
                         case 16:
-                            str = strResponseCode + j + "\n" + strCommand + i + "\n" + strResponseMessage + resCodeReader.GetDescription(i, j);
-                            DebugTrace.LogError("Record Manager", "Command:" + i.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + j.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
+                            str = strResponseCode + intResponseCode + "\n" + strCommand + intCommandNumber + "\n" + strResponseMessage + resCodeReader.GetDescription(intCommandNumber, intResponseCode);
+                            DebugTrace.LogError("Record Manager", "Command:" + intCommandNumber.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + intResponseCode.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
                             // Only the write commands 152, 153, 157 and 158 are retried on code
                             // 16. Command 35 reports an error at once; any other command keeps
                             // RE_RESET and is reset without a dialog.
-                            if (i == 157 || i == 158 || i == 152 || i == 153)
+                            if (intCommandNumber == 157 || intCommandNumber == 158 || intCommandNumber == 152 || intCommandNumber == 153)
                             {
                                 // intRetryCount counts the failures of this record in a row for
                                 // every retried code, and it is set back to zero when the limit is
@@ -1068,7 +1068,7 @@ namespace EvteVik
                             }
                             else
                             {
-                                if (i == 35)
+                                if (intCommandNumber == 35)
                                 {
                                     rState = RecordState.ERROR_RESPONSE;
                                 }
@@ -1095,7 +1095,7 @@ namespace EvteVik
                             {
                                 intRetryCount = 0;
                                 rState = RecordState.ERROR_RESPONSE;
-                                AbortSequenceForRecord(j, currentRecord.Identifier);
+                                AbortSequenceForRecord(intResponseCode, currentRecord.Identifier);
                                 currentRecord.DoAction(rState);
                             }
                             break;
@@ -1109,8 +1109,8 @@ namespace EvteVik
                         default:
                             // Any code not listed is retried up to three times. On the fourth
                             // failure the text is shown and the user's choice decides the abort.
-                            str = strResponseCode + j + "\n" + strCommand + i + "\n" + strResponseMessage + resCodeReader.GetDescription(i, j);
-                            DebugTrace.LogError("Record Manager", "Command:" + i.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + j.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
+                            str = strResponseCode + intResponseCode + "\n" + strCommand + intCommandNumber + "\n" + strResponseMessage + resCodeReader.GetDescription(intCommandNumber, intResponseCode);
+                            DebugTrace.LogError("Record Manager", "Command:" + intCommandNumber.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + intResponseCode.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
                             intRetryCount++;
                             if (intRetryCount <= 3)
                             {
@@ -1128,14 +1128,14 @@ namespace EvteVik
                 {
                     // The common prefix is built first and the error kind is added below; the
                     // default case throws the prefix away.
-                    str = strResponseCode + j + "\n" + strCommand + i + "\n" + strCommunicationErr + "," + strResponseMessage;
-                    int n;
+                    str = strResponseCode + intResponseCode + "\n" + strCommand + intCommandNumber + "\n" + strCommunicationErr + "," + strResponseMessage;
+                    int intCommErrorKind;
                     // Masking with 0x7F removes the communication error flag. Example: 0x88 gives
                     // 8, a checksum error; 0x90 gives 16, a framing error.
-                    n = (j) & 0x7F;
+                    intCommErrorKind = (intResponseCode) & 0x7F;
                     // Only single-bit values are matched. A mix of bits, such as 0x98 giving 24,
                     // falls to default and is reset with no message.
-                    switch (n)
+                    switch (intCommErrorKind)
                     {
                         case 0:
                             str += strErrorNotIdentified;
