@@ -987,7 +987,7 @@ namespace EvteVik
                 {
                     switch (intResponseCode)
                     {
-                        case 0:
+                        case Constants.RESPONSE_OK:
                             // Reached when the response code is 0 but the status byte is not, so
                             // the record is reset here and no message is produced.
                             rState = RecordState.RE_RESET;
@@ -999,11 +999,11 @@ namespace EvteVik
                             // the record.
                             rState = RecordState.ERROR_RESPONSE;
                             break;
-                        case 2:
-                        case 3:
-                        case 4:
-                        case 5:
-                        case 7:
+                        case Constants.RESPONSE_INVALIDSELECTION:
+                        case Constants.RESPONSE_PASSEDPARAMETERHIGH:
+                        case Constants.RESPONSE_PASSEDPARAMETERLOW:
+                        case Constants.RESPONSE_TOOFEWDATA:
+                        case Constants.RESPONSE_WRITEPROTECT:
                             // These codes mark a rejected write; bWriteProtect limits the dialog
                             // to an OK button because retrying would give the same answer.
                             bWriteProtect = true;
@@ -1033,14 +1033,14 @@ namespace EvteVik
                             DebugTrace.LogError("Record Manager", "Command:" + intCommandNumber.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + intResponseCode.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
                             rState = RecordState.ERROR_RESPONSE;
                             break;
-                        case 8:
+                        case Constants.RESPONSE_WARN_SET_TO_NEAREST_VALUE:
                             str = strResponseCode + intResponseCode + "\n" + strCommand + intCommandNumber + "\n" + strResponseMessage + resCodeReader.GetDescription(intCommandNumber, intResponseCode);
                             DebugTrace.LogError("Record Manager", "Command:" + intCommandNumber.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + intResponseCode.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
                             // Code 8 builds a message but keeps RE_RESET, so the caller resets the
                             // record without a dialog.
                             rState = RecordState.RE_RESET;
                             break;
-                        case 16:
+                        case Constants.RESPONSE_ACCESSRESTRICTED:
                             str = strResponseCode + intResponseCode + "\n" + strCommand + intCommandNumber + "\n" + strResponseMessage + resCodeReader.GetDescription(intCommandNumber, intResponseCode);
                             DebugTrace.LogError("Record Manager", "Command:" + intCommandNumber.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Response code:" + intResponseCode.ToString(Helper.AlwaysView.CurrentFrameCulture) + " Record:" + currentRecord.Identifier);
                             // Only the write commands 152, 153, 157 and 158 are retried on code
@@ -1081,7 +1081,7 @@ namespace EvteVik
                             str = string.Empty;
                             rState = RecordState.RE_RESET;
                             break;
-                        case 32:
+                        case Constants.RESPONSE_DEVICEBUSY:
                             // Code 32 is retried silently; after the fourth failure the sequence
                             // is aborted here, and the empty text means the caller shows no
                             // dialog.
@@ -1099,7 +1099,7 @@ namespace EvteVik
                                 currentRecord.DoAction(rState);
                             }
                             break;
-                        case 64:
+                        case Constants.RESPONSE_CMDNOTIMPLEMENTED:
                             {
                                 str = string.Empty;
                                 rState = RecordState.RE_RESET;
@@ -1137,37 +1137,37 @@ namespace EvteVik
                     // falls to default and is reset with no message.
                     switch (intCommErrorKind)
                     {
-                        case 0:
+                        case Constants.RESPONSE_NULL:
                             str += strErrorNotIdentified;
                             // With no bit set the error kind is unknown, so the record is reset
                             // without a dialog.
                             rState = RecordState.RE_RESET;
                             break;
-                        case 1:
+                        case Constants.RESPONSE_UNDEFINED:
                             str += strUndefined;
                             rState = RecordState.ERROR_RESPONSE;
                             break;
-                        case 2:
+                        case Constants.RESPONSE_RXBUFFEROVERFLOW:
                             str += strBufferOverflow;
                             rState = RecordState.ERROR_RESPONSE;
                             break;
-                        case 4:
+                        case Constants.RESPONSE_RESERVED:
                             str += strReserved;
                             rState = RecordState.ERROR_RESPONSE;
                             break;
-                        case 8:
+                        case Constants.RESPONSE_CHECKSUMERROR:
                             str += strCheckSumErr;
                             rState = RecordState.ERROR_RESPONSE;
                             break;
-                        case 16:
+                        case Constants.RESPONSE_FRAMINGERROR:
                             str += strFramingErr;
                             rState = RecordState.ERROR_RESPONSE;
                             break;
-                        case 32:
+                        case Constants.RESPONSE_OVERRUNERROR:
                             str += strOverrunErr;
                             rState = RecordState.ERROR_RESPONSE;
                             break;
-                        case 64:
+                        case Constants.RESPONSE_PARITYERROR:
                             str += strParityErr;
                             rState = RecordState.ERROR_RESPONSE;
                             break;
