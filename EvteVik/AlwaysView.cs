@@ -1793,53 +1793,53 @@ namespace EvteVik
         /// <summary>
         /// Copy string item values between two applet items, optionally synchronizing both
         /// </summary>
-        /// <param name="iResult">Result of the operation</param>
-        /// <param name="iSource">Source of the value</param>
-        /// <param name="bSync">Whether to sync iSource with iResult</param>
+        /// <param name="intSourceHandle">Handle of the item the text is copied from</param>
+        /// <param name="intTargetHandle">Handle of the item the text is written to</param>
+        /// <param name="bSync">Whether to sync intTargetHandle with intSourceHandle</param>
         /// <param name="bTag">Masterdata tag, which has a shorter length construct</param>
-        private void CopyStringsBetweenAppletItems(int iResult, int iSource, bool bSync, bool bTag)
+        private void CopyStringsBetweenAppletItems(int intSourceHandle, int intTargetHandle, bool bSync, bool bTag)
         {
             // Copies the text of the first handle into the second handle, but only when the
             // trimmed, NUL-stripped texts differ. Writing only on a difference stops each change
             // notification from producing another identical write.
             try
             {
-                string tmpSource = string.Empty;
-                string tmpResult = string.Empty;
-                string s2 = string.Empty;
+                string strReadValue = string.Empty;
+                string strSourceValue = string.Empty;
+                string strTargetValue = string.Empty;
 
                 // The second handle is read first and compared against the first handle's value.
-                objAppletItemManager.fncGetAsString(iSource, ref tmpSource, false);
+                objAppletItemManager.fncGetAsString(intTargetHandle, ref strReadValue, false);
 
-                if (!string.IsNullOrEmpty(tmpSource))
+                if (!string.IsNullOrEmpty(strReadValue))
                 {
-                    s2 = StripASCIIZeros(tmpSource);
+                    strTargetValue = StripASCIIZeros(strReadValue);
                 }
 
-                // tmpSource is reused to hold the first handle's value. An empty value leaves
-                // tmpResult empty, and an empty string is then written.
-                objAppletItemManager.fncGetAsString(iResult, ref tmpSource, false);
+                // strReadValue is reused to hold the first handle's value. An empty value leaves
+                // strSourceValue empty, and an empty string is then written.
+                objAppletItemManager.fncGetAsString(intSourceHandle, ref strReadValue, false);
 
-                if (!string.IsNullOrEmpty(tmpSource))
+                if (!string.IsNullOrEmpty(strReadValue))
                 {
-                    tmpResult = StripASCIIZeros(tmpSource);
+                    strSourceValue = StripASCIIZeros(strReadValue);
                 }
 
-                if (tmpResult.Trim() != s2.Trim())
+                if (strSourceValue.Trim() != strTargetValue.Trim())
                 {
 
                     if (bSync) //Because it has to be in sync with the HostBus/DD (update and cross-updating with the DD's tag, descriptor & message)!!
                     {
                         // With bSync set, the copied text is cut and uppercased before it is
                         // written. See ChopString for the lengths.
-                        tmpResult = ChopString(tmpResult, bTag);
+                        strSourceValue = ChopString(strSourceValue, bTag);
                     }
 
                     // The write result is only logged, so a rejected value leaves the two items
                     // out of step.
-                    GeneralCodes s3 = objAppletItemManager.fncPutValueAsString(iSource, tmpResult);
+                    GeneralCodes objCode = objAppletItemManager.fncPutValueAsString(intTargetHandle, strSourceValue);
 
-                    DebugTrace.LogError(COMPONENT_NAME, "In CopyStringsBetweenAppletItems: " + s3.ToString());
+                    DebugTrace.LogError(COMPONENT_NAME, "In CopyStringsBetweenAppletItems: " + objCode.ToString());
                 }
             }
             catch (NullReferenceException ex)
@@ -1871,7 +1871,7 @@ namespace EvteVik
             {
                 // Strip ASCII zeroes
                 string sReturn = string.Empty;
-                StringBuilder s2 = new StringBuilder(sReturn);
+                StringBuilder objStrippedText = new StringBuilder(sReturn);
 
                 if (!string.IsNullOrEmpty(strData))
                 {
@@ -1884,11 +1884,11 @@ namespace EvteVik
                     {
                         if (tmpByte[i] != 0)
                         {
-                            s2.Append(cTmpData[i]);
+                            objStrippedText.Append(cTmpData[i]);
                         }
                     }
 
-                    sReturn = s2.ToString();
+                    sReturn = objStrippedText.ToString();
                     sReturn = sReturn.TrimStart().TrimEnd();
                 }
 
