@@ -824,8 +824,8 @@ namespace EvteVik
             int rangeHiLimHandle = 0;
             int rangeLoLimHandle = 0;
 
-            float URVlowvalue = 0;
-            float lowvalue = 0;
+            float flTableY0Value = 0;
+            float flTableY5Value = 0;
             int analyzerType;
             // This old value is read but not used. The analyser type that matters comes from the
             // parameter.
@@ -840,20 +840,20 @@ namespace EvteVik
                 objAppletItemManager.GetItemHandle("concUsrDefTableY_05", out conUsrDefTableY5Handle);
                 objAppletItemManager.GetItemHandle("pvRange_hiLim", out rangeHiLimHandle);
                 objAppletItemManager.GetItemHandle("pvRange_loLim", out rangeLoLimHandle);
-                objAppletItemManager.fncGetFloatValue(conUsrDefTableY0Handle, ref URVlowvalue);
-                objAppletItemManager.fncGetFloatValue(conUsrDefTableY5Handle, ref lowvalue);
+                objAppletItemManager.fncGetFloatValue(conUsrDefTableY0Handle, ref flTableY0Value);
+                objAppletItemManager.fncGetFloatValue(conUsrDefTableY5Handle, ref flTableY5Value);
                 // The larger of the two table end points becomes the high limit. For example, Y_00
                 // = 10 and Y_05 = 2 give hiLim 10 and loLim 2. Equal values take the else path and
                 // set both limits to the same number.
-                if (URVlowvalue > lowvalue)
+                if (flTableY0Value > flTableY5Value)
                 {
-                    objAppletItemManager.fncPutFloatValue(rangeHiLimHandle, URVlowvalue);
-                    objAppletItemManager.fncPutFloatValue(rangeLoLimHandle, lowvalue);
+                    objAppletItemManager.fncPutFloatValue(rangeHiLimHandle, flTableY0Value);
+                    objAppletItemManager.fncPutFloatValue(rangeLoLimHandle, flTableY5Value);
                 }
                 else
                 {
-                    objAppletItemManager.fncPutFloatValue(rangeHiLimHandle, lowvalue);
-                    objAppletItemManager.fncPutFloatValue(rangeLoLimHandle, URVlowvalue);
+                    objAppletItemManager.fncPutFloatValue(rangeHiLimHandle, flTableY5Value);
+                    objAppletItemManager.fncPutFloatValue(rangeLoLimHandle, flTableY0Value);
                
                 }
                
