@@ -2852,15 +2852,15 @@ namespace EvteVik
                     dblValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("manualTemp_value"), objCurrentCulture);
                     // The range depends on the temperature unit code. Code 32 accepts -20 to 150
                     // and code 33 accepts -4 to 302. Any other unit code is not checked.
-                    double degc = Convert.ToInt32(dtgItems.GetItemCurrentValue("temperatureUnit"), objCurrentCulture);
-                    if (degc == 32)
+                    double dblTemperatureUnit = Convert.ToInt32(dtgItems.GetItemCurrentValue("temperatureUnit"), objCurrentCulture);
+                    if (dblTemperatureUnit == Constants.TEMPERATURE_DEGC)
                     {
                         if (dblValue < -20 || dblValue > 150)
                         {
                             bDataValid = false;
                         }
                     }
-                    else if (degc == 33)
+                    else if (dblTemperatureUnit == Constants.TEMPERATURE_DEGF)
                     {
                         if (dblValue < -4 || dblValue > 302)
                         {
