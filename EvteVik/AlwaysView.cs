@@ -1048,7 +1048,7 @@ namespace EvteVik
             //set the property name according to the dtm type
             switch (DeviceInfo.DeviceProperty.nDeviceType)
             {
-                case 0x31:  // ACA592 EC DTM
+                case Constants.EC_DEVICE:  // ACA592 EC DTM
                     if (analyzerValue == (int)AnalyserType.Concentration)
                     {
                         dtgItems.PutItemValue("&&private&&PRINT_FILE", "DRAVEVIO DTM ACA592-EC HART Print_Conc.xml");
@@ -1059,7 +1059,7 @@ namespace EvteVik
                     }
                     break;
                 
-                case 0x32: // ACA592 TE DTM
+                case Constants.TE_DEVICE: // ACA592 TE DTM
                     if (analyzerValue == (int)AnalyserType.Concentration)
                     {
                         dtgItems.PutItemValue("&&private&&PRINT_FILE", "DRAVEVIO DTM ACA592-TE HART Print_Conc.xml");
@@ -1070,7 +1070,7 @@ namespace EvteVik
                     }
                     break;
                 
-                case 0x33: // ACA592 TC DTM
+                case Constants.TC_DEVICE: // ACA592 TC DTM
                     if (analyzerValue == (int)AnalyserType.Concentration)
                     {
                         dtgItems.PutItemValue("&&private&&PRINT_FILE", "DRAVEVIO DTM ACA592-TC HART Print_Conc.xml");
@@ -3422,13 +3422,13 @@ namespace EvteVik
                 switch (DeviceInfo.DeviceProperty.nDeviceType)
                 {
 
-                    case 0x31:  // ACA592 EC DTM
+                    case Constants.EC_DEVICE:  // ACA592 EC DTM
                         sTemp = this.objResourseServer.GetStringFromFile(resourceName, "DRAVEVIO DTM ACA592-EC HARTResources");
                         break;
-                    case 0x33: // ACA592 TC DTM
+                    case Constants.TC_DEVICE: // ACA592 TC DTM
                         sTemp = this.objResourseServer.GetStringFromFile(resourceName, "DRAVEVIO DTM ACA592-TC HARTResources");
                         break;
-                    case 0x32: // ACA592 TE DTM
+                    case Constants.TE_DEVICE: // ACA592 TE DTM
                         sTemp = this.objResourseServer.GetStringFromFile(resourceName, "DRAVEVIO DTM ACA592-TE HARTResources");
                         break;
 
