@@ -2582,38 +2582,38 @@ namespace EvteVik
 
                 // Every item here is registered in group 5. This list also adds temperature and
                 // the four slope and offset values that the comparison lists do not include.
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.hartdate_T, "deviceInstallDate", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.visiblestring_T, "tag", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "finalAssyNumber", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.visiblestring_T, "descriptor", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.visiblestring_T, "deviceMessage", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.ascii_T, "longTag", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "sensorSerialNumber", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "analyzerType", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "primaryValueUnit", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "sensorDiag", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.hartdate_T, "deviceInstallDate", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.visiblestring_T, "tag", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "finalAssyNumber", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.visiblestring_T, "descriptor", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.visiblestring_T, "deviceMessage", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.ascii_T, "longTag", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "sensorSerialNumber", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "analyzerType", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "primaryValueUnit", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "sensorDiag", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
 
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "temperatureUnit", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "tempCompType", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "manualTemp_value", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "temperatureUnit", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "tempCompType", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "manualTemp_value", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
 
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "pvRange_loLim", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "pvRange_hiLim", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "pvRange_loLim", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "pvRange_hiLim", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
 
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "damping", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "linearity", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "alarmSelection", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "damping", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "linearity", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "alarmSelection", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
 
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "pollAddr", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "numberRespPream", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "pollAddr", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "numberRespPream", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
 
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "burstModeSelectCode", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "burstCmdNumber", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "temperature", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "pvSlope", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "pvOffset", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "tempSlope", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
-                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "tempOffset_value", ref bStatus, ref Dataset, ref intCount, bMeasurementType, 5);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "burstModeSelectCode", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "burstCmdNumber", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.index_T, "temperature", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "pvSlope", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "pvOffset", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "tempSlope", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
+                this.FetchDatasetforDiagnosisComparison(DataTypeId.float_T, "tempOffset_value", ref bStatus, ref Dataset, ref intCount, bMeasurementType, Constants.SVDGROUP_SINGLEDATAACCESS);
 
                 return bStatus;
             }
@@ -2654,7 +2654,7 @@ namespace EvteVik
             try
             {
                 // Room for 22 status entries, one for each diagnosis bit that has a name.
-                StatusInfo = new StatusInformation[22];
+                StatusInfo = new StatusInformation[Constants.STATUSINFOLENGTH];
                 int intCount = 0;
 
                 //Connection Check
