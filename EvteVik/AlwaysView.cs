@@ -2026,8 +2026,7 @@ namespace EvteVik
             // If the suppress flag is true, each sequence handler gathers the collected response
             // messages when it finishes.
             object value = dtgItems.GetItemCurrentValue("SuppressSingleResponseMessage");
-            bool bValue = Convert.ToBoolean(value, objCurrentCulture);
-            return bValue;
+            return Convert.ToBoolean(value, objCurrentCulture);
         }
         #endregion
 
