@@ -1136,8 +1136,8 @@ namespace EvteVik
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register private applet item MenuStateConnect");
                 }
-                DTGSVItem mCommunicationActive = dtgItems.Register(DataTypeId.boolean_T, "&&private&&CommunicationActive", false, DTGSVItemType.DeviceData);
-                if (null == mCommunicationActive)
+                DTGSVItem objCommunicationActive = dtgItems.Register(DataTypeId.boolean_T, "&&private&&CommunicationActive", false, DTGSVItemType.DeviceData);
+                if (null == objCommunicationActive)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register &&private&&CommunicationActive");
                 }
@@ -1611,12 +1611,12 @@ namespace EvteVik
         {
 
             // Build the character string.
-            StringBuilder Name = new StringBuilder();
+            StringBuilder objText = new StringBuilder();
             foreach (int number in value)
             {
-                Name.Append(Convert.ToChar(number).ToString());
+                objText.Append(Convert.ToChar(number).ToString());
             }
-            return Name.ToString();
+            return objText.ToString();
         }
 
         /// <summary>
@@ -1660,8 +1660,7 @@ namespace EvteVik
                 {
                     // The octet string is expected as an int array. Any other stored type makes
                     // the cast throw.
-                    int[] str = (int[])dtgItems.GetItemCurrentValue(svdObject, shadow);
-                    strValue = ConvertToString(str);
+                    strValue = ConvertToString((int[])dtgItems.GetItemCurrentValue(svdObject, shadow));
                 }
                 else
                 {
@@ -1711,8 +1710,7 @@ namespace EvteVik
             }
             else if (enmDataTypeId == DataTypeId.octetstring_T)
             {
-                int[] str = (int[])dtgItems.GetItemCurrentValue(svdObject, false);
-                strValue = ConvertToString(str);
+                strValue = ConvertToString((int[])dtgItems.GetItemCurrentValue(svdObject, false));
             }
             else
             {
