@@ -3403,36 +3403,36 @@ namespace EvteVik
 
         private string LoadResString(string resourceName)
         {
-            string sTemp = string.Empty;
+            string strText = string.Empty;
 
             if (null == this.objResourseServer)
             {
-                return sTemp;
+                return strText;
             }
 
-            sTemp = this.objResourseServer.GetString(resourceName);
+            strText = this.objResourseServer.GetString(resourceName);
 
             // The resource server returns the name itself when it has no entry for it. In that
             // case the device-specific resource file is tried.
-            if (sTemp.Equals(resourceName))
+            if (strText.Equals(resourceName))
             {
                 switch (DeviceInfo.DeviceProperty.nDeviceType)
                 {
 
                     case Constants.EC_DEVICE:  // ACA592 EC DTM
-                        sTemp = this.objResourseServer.GetStringFromFile(resourceName, "DRAVEVIO DTM ACA592-EC HARTResources");
+                        strText = this.objResourseServer.GetStringFromFile(resourceName, "DRAVEVIO DTM ACA592-EC HARTResources");
                         break;
                     case Constants.TC_DEVICE: // ACA592 TC DTM
-                        sTemp = this.objResourseServer.GetStringFromFile(resourceName, "DRAVEVIO DTM ACA592-TC HARTResources");
+                        strText = this.objResourseServer.GetStringFromFile(resourceName, "DRAVEVIO DTM ACA592-TC HARTResources");
                         break;
                     case Constants.TE_DEVICE: // ACA592 TE DTM
-                        sTemp = this.objResourseServer.GetStringFromFile(resourceName, "DRAVEVIO DTM ACA592-TE HARTResources");
+                        strText = this.objResourseServer.GetStringFromFile(resourceName, "DRAVEVIO DTM ACA592-TE HARTResources");
                         break;
 
                 }
             }
 
-            return sTemp;
+            return strText;
         }
 
         private void CultureChanged(object sender, CultureArgs e)
@@ -3481,13 +3481,13 @@ namespace EvteVik
         /// </summary>
         string IResource.GetTextFromResource(string ResourceId)
         {
-            string str = "";
-            str = this.objResourseServer.GetString(ResourceId);
-            if (str == ResourceId)
+            string strText = "";
+            strText = this.objResourseServer.GetString(ResourceId);
+            if (strText == ResourceId)
             {
-                str = LoadResString(ResourceId);
+                strText = LoadResString(ResourceId);
             }
-            return str;
+            return strText;
         }
 
         bool IResource.IsLaunchedfromMDI
@@ -4102,19 +4102,19 @@ namespace EvteVik
         /// <returns>String corresponding to the resource name</returns>
         string IAlwaysView.LoadResString(string resourceName)
         {
-            string sTemp = this.objResourseServer.GetString(resourceName);
+            string strText = this.objResourseServer.GetString(resourceName);
 
             // A null result returns the name itself. A result equal to the name falls back to the
             // device-specific file.
-            if (sTemp != null && sTemp.Equals(resourceName))
+            if (strText != null && strText.Equals(resourceName))
             {
                 return LoadResString(resourceName);
             }
-            else if (sTemp == null)
+            else if (strText == null)
             {
                 return resourceName;
             }
-            return sTemp;
+            return strText;
         }
 
         /// <summary>
