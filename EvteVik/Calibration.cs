@@ -165,9 +165,9 @@ namespace EvteVik
         {
             DTGSVItem objItem;
             object varValue;
-            int temp;
+            int intUnit;
 
-            int intTemp = 0;
+            int intAnalyzerType = 0;
 
             try
             {
@@ -194,19 +194,19 @@ namespace EvteVik
                             break;
 
                         case "temperatureUnit":
-                            temp = Convert.ToInt32(svItems.GetItemCurrentValue("temperatureUnit", true), objCurrentCultureInfo.NumberFormat);
+                            intUnit = Convert.ToInt32(svItems.GetItemCurrentValue("temperatureUnit", true), objCurrentCultureInfo.NumberFormat);
                             // Only Celsius and Fahrenheit are copied to the display unit; any
                             // other unit code leaves the display unit at its previous value.
-                            if (temp == (int)TemperatureUnit.cclTempUnitCELSIUS || temp == (int)TemperatureUnit.cclTempUnitFAHRENHEIT)
-                                svItems.PutItemValue("dispTemperatureUnit", temp);
+                            if (intUnit == (int)TemperatureUnit.cclTempUnitCELSIUS || intUnit == (int)TemperatureUnit.cclTempUnitFAHRENHEIT)
+                                svItems.PutItemValue("dispTemperatureUnit", intUnit);
                             break;
                         case "primaryValueUnit":
-                            temp = Convert.ToInt32(svItems.GetItemCurrentValue("primaryValueUnit", true), objCurrentCultureInfo.NumberFormat);
-                            svItems.PutItemValue("dispPrimaryValueUnit", temp);
+                            intUnit = Convert.ToInt32(svItems.GetItemCurrentValue("primaryValueUnit", true), objCurrentCultureInfo.NumberFormat);
+                            svItems.PutItemValue("dispPrimaryValueUnit", intUnit);
                             break;
                         case "analyzerType":
-                            intTemp = Convert.ToInt32(svItems.GetItemCurrentValue("analyzerType", true),objCurrentCultureInfo.NumberFormat);
-                            switch (intTemp)
+                            intAnalyzerType = Convert.ToInt32(svItems.GetItemCurrentValue("analyzerType", true),objCurrentCultureInfo.NumberFormat);
+                            switch (intAnalyzerType)
                             {
                                 // Analyzer type 111 is the only type for which the automatic
                                 // buffer nodes are enabled; MakeTree applies the same test.
