@@ -333,15 +333,15 @@ namespace EvteVik
         }
 
         /// <summary>
-        /// p true enables the device buttons and the whole control; false greys out everything,
+        /// blnEnable true enables the device buttons and the whole control; false greys out everything,
         /// including the tree.
         /// </summary>
-        private void UpdateControls(bool p)
+        private void UpdateControls(bool blnEnable)
         {
-            dtgHeaderBar1.EnableButtonDevice = p;
-            dtgHeaderBar1.EnableFromDeviceButton = p;
-            dtgHeaderBar1.EnableToDeviceButton = p;
-            Enabled = p;
+            dtgHeaderBar1.EnableButtonDevice = blnEnable;
+            dtgHeaderBar1.EnableFromDeviceButton = blnEnable;
+            dtgHeaderBar1.EnableToDeviceButton = blnEnable;
+            Enabled = blnEnable;
         }
         #endregion
 
