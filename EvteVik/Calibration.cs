@@ -210,7 +210,7 @@ namespace EvteVik
                             {
                                 // Analyzer type 111 is the only type for which the automatic
                                 // buffer nodes are enabled; MakeTree applies the same test.
-                                case 111:                                    
+                                case Constants.ANALYZER_PH:                                    
                                     blnAutoBuffer = true;
                                     break;
                                 default:
@@ -729,18 +729,18 @@ namespace EvteVik
             // calibration page; any other type shows no page at first.
             switch (DeviceInfo.DeviceProperty.nDeviceType)
             {
-                case 49:
-                case 50:
+                case Constants.EC_DEVICE:
+                case Constants.TE_DEVICE:
                     ShowControl("DTM_CAL_COND_CONCEN_CAL");
                     break;
-                case 51:
+                case Constants.TC_DEVICE:
                     ShowControl("DTM_PV_ZERO_CAL");
                     break;
 
             }
 
             int analyzerType = Convert.ToInt32(svItems.GetItemCurrentValue("analyzerType"), objCurrentCultureInfo.NumberFormat);
-            if (analyzerType == 111)            
+            if (analyzerType == Constants.ANALYZER_PH)            
                 blnAutoBuffer = true;            
             else
                 blnAutoBuffer = false;
