@@ -819,7 +819,7 @@ namespace EvteVik
                 string strFilepath = objDlg.GetInstallationRoot + strHelpFile;
 
                 // The help file name is passed without the installation root computed above.
-                objHelp.ShowHelp(this, Convert.ToInt32(objAlwaysView.GetCountryCode), strHelpFile);
+                objHelp.ShowHelp(this, objAlwaysView.GetCountryCode, strHelpFile);
             }
             catch(NullReferenceException ex)
             {
@@ -1730,11 +1730,11 @@ namespace EvteVik
                 {
                     // A "no change" or "already running" result is reported only as information;
                     // any other nonzero code is shown as critical.
-                    if ((GeneralCodes)status == (GeneralCodes)SequenceIds.eNoSequence)
+                    if (status == (GeneralCodes)SequenceIds.eNoSequence)
                     {
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.information, "There is no change in the values, Sequence is no needed!");
                     }
-                    else if ((GeneralCodes)status == (GeneralCodes)SequenceIds.eSequenceActive)
+                    else if (status == (GeneralCodes)SequenceIds.eSequenceActive)
                     {
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.information, "Sequence is running in background, Please Wait!");
                     }
@@ -1871,7 +1871,7 @@ namespace EvteVik
                         return;
 
                     //putting value onto data source so that this can say that the data loaded is from database
-                    itemStatus = (GeneralCodes)svItems.PutItemValue("&&private&&CurrentSource", 1.0);
+                    itemStatus = svItems.PutItemValue("&&private&&CurrentSource", 1.0);
                     if (itemStatus == GeneralCodes.none)
                     {
                         objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_CALIBRATION"), SeverityLevel.information, objAlwaysView.LoadResString("DTM_EBOX_S"));
@@ -1917,7 +1917,7 @@ namespace EvteVik
                         return;
                     }
 
-                    status = (GeneralCodes)svItems.PutItemValue("&&private&&CurrentSource", 2.0);
+                    status = svItems.PutItemValue("&&private&&CurrentSource", 2.0);
                     
                     if (status == GeneralCodes.none)
                     {
@@ -2114,7 +2114,7 @@ namespace EvteVik
 
                 string strFilepath = objDlg.GetInstallationRoot + strHelpFile;
                 
-                objHelp.ShowHelp(this, Convert.ToInt32(objAlwaysView.GetCountryCode), strHelpFile);
+                objHelp.ShowHelp(this, objAlwaysView.GetCountryCode, strHelpFile);
             }
             catch(NullReferenceException ex)
             {
