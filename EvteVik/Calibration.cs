@@ -581,20 +581,16 @@ namespace EvteVik
                 // call then throws and Init fails.
                 objFDTManagerRef = dtm as IFDTManagerCallback;
                 
-                bool stateInfo = false;
+                bool blnRegistered = false;
 
-                IDTMStartAlwaysCallback objStartAlways = null;
-
-                objStartAlways = objFDTManagerRef.FetchStartAlwaysView();
-
-                objAlwaysView = (IAlwaysView)objStartAlways;
+                objAlwaysView = (IAlwaysView)objFDTManagerRef.FetchStartAlwaysView();
 
                 objIView = this;
                 // Registering the view makes the frame call SetAppletItemManagRef, which creates
                 // svItems used further down in this method.
-                stateInfo = objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall);
+                blnRegistered = objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall);
 
-                if (stateInfo == false)
+                if (blnRegistered == false)
                 {
                     DebugTrace.LogError("DTM Template - Calibration", "Returning since not registered.");
                     return false;
