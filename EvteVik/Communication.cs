@@ -1154,23 +1154,23 @@ namespace EvteVik
         /// <returns>ViewResult</returns>
         DRAVEVIO.DTM500.Library.ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            DTGSVItem clsAxisLimitItem = null;
+            DTGSVItem clsChangedItem = null;
             object objValue = null;
             try
             {
-                clsAxisLimitItem = this.svItems.GetItemByHandle(lAppletItemHandle);
-                if (clsAxisLimitItem == null)
+                clsChangedItem = this.svItems.GetItemByHandle(lAppletItemHandle);
+                if (clsChangedItem == null)
                 {
                     return ViewResult.OK;
                 }
 
-                objValue = this.svItems.GetItemCurrentValue(clsAxisLimitItem);
+                objValue = this.svItems.GetItemCurrentValue(clsChangedItem);
 
-                int lAppletItemHdl = clsAxisLimitItem.ItemHandle;
+                int lAppletItemHdl = clsChangedItem.ItemHandle;
 
                 // Enabling follows the connect item, so the whole control is greyed out while the
                 // device is disconnected and comes back when the value turns true.
-                if (clsAxisLimitItem.ItemName == "&&private&&Connect")
+                if (clsChangedItem.ItemName == "&&private&&Connect")
                 {
                     bool bConnected = Convert.ToBoolean(objValue);
                     if (bConnected)
@@ -1188,7 +1188,7 @@ namespace EvteVik
                 // set.
                 if ((lStateInfo & (int)DTGNotifyChangedStateInfo.VALUE_CHANGED) >= 0)
                 {
-                    string sAppletItemName = clsAxisLimitItem.ItemName;
+                    string sAppletItemName = clsChangedItem.ItemName;
                     switch (sAppletItemName)
                     {
 
@@ -1268,13 +1268,13 @@ namespace EvteVik
                         // changes.
                         default:
                             {
-                                DTGSVItemType itemType = clsAxisLimitItem.ItemType;
+                                DTGSVItemType itemType = clsChangedItem.ItemType;
                                 if (itemType == DTGSVItemType.Sequence)
                                 {
-                                    DTGSequence seqCurrent = this.sequenceManager.GetSequenceByIdentifier(clsAxisLimitItem.ItemName);
+                                    DTGSequence seqCurrent = this.sequenceManager.GetSequenceByIdentifier(clsChangedItem.ItemName);
                                     if (seqCurrent != null)
                                     {
-                                        seqCurrent.RaiseEvent(clsAxisLimitItem.ItemName, objValue, lStateInfo, bShadowValue);
+                                        seqCurrent.RaiseEvent(clsChangedItem.ItemName, objValue, lStateInfo, bShadowValue);
                                     }
                                 }
                                 break;
