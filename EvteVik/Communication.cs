@@ -33,7 +33,7 @@ namespace EvteVik
         private bool blnDisposed = false;
 
         bool blnSequence = false;
-        private double dblTemp = 0;
+        private double dblSequenceState = 0;
         double dblDataSet = 0;
         private bool blnFdtLocked = false;
         RadTreeNode lastSelectedNode = null;
@@ -1228,16 +1228,16 @@ namespace EvteVik
                         // blnSequence, and a later value of 0 restarts WriteProtect_on_W only if
                         // that 32 was seen first. A 0 that arrives on its own is ignored.
                         case SEQUENCE_MASTER_W:
-                            dblTemp = Convert.ToDouble(this.svItems.GetItemCurrentValue(SEQUENCE_MASTER_W));
-                            if ((int)dblTemp == 32) //Write
+                            dblSequenceState = Convert.ToDouble(this.svItems.GetItemCurrentValue(SEQUENCE_MASTER_W));
+                            if ((int)dblSequenceState == 32) //Write
                             {
-                                DebugTrace.LogError("Extras", Convert.ToString((Sequence)(int)dblTemp));
+                                DebugTrace.LogError("Extras", Convert.ToString((Sequence)(int)dblSequenceState));
                                 blnSequence = true;
                                 break;
                             }
-                            else if ((int)dblTemp == 0 && blnSequence == true)
+                            else if ((int)dblSequenceState == 0 && blnSequence == true)
                             {
-                                DebugTrace.LogError("Extras", Convert.ToString((Sequence)(int)dblTemp));
+                                DebugTrace.LogError("Extras", Convert.ToString((Sequence)(int)dblSequenceState));
                                 blnSequence = false;
                                 //To restore the write protected flag value to TRUE - as user would have changed it  to read-only mode in Subsequent calibration.
                                 objAlwaysView.StartSequence("WriteProtect_on_W");
@@ -1248,13 +1248,13 @@ namespace EvteVik
                         // As in the master reset case above, a value of 0 here starts
                         // WriteProtect_on_W only if a 32 came first.
                         case SEQUENCE_LOAD_FACTORY_W:
-                            dblTemp = Convert.ToDouble(this.svItems.GetItemCurrentValue(SEQUENCE_LOAD_FACTORY_W));
-                            if ((int)dblTemp == 32)//Write
+                            dblSequenceState = Convert.ToDouble(this.svItems.GetItemCurrentValue(SEQUENCE_LOAD_FACTORY_W));
+                            if ((int)dblSequenceState == 32)//Write
                             {
                                 blnSequence = true;
                                 break;
                             }
-                            else if ((int)dblTemp == 0 && blnSequence == true)
+                            else if ((int)dblSequenceState == 0 && blnSequence == true)
                             {
                                 blnSequence = false;
                                 objAlwaysView.StartSequence("WriteProtect_on_W");
