@@ -32,7 +32,7 @@ namespace EvteVik
         IAppletItemManager objAppManager = null;
         private bool blnDisposed = false;
 
-        bool blnSequence = false;
+        bool blnResetWriteSeen = false;
         private double dblSequenceState = 0;
         double dblDataSet = 0;
         private bool blnFdtLocked = false;
@@ -1225,20 +1225,20 @@ namespace EvteVik
                             break;
 
                         // This case only works as a pair of notifications. A value of 32 sets
-                        // blnSequence, and a later value of 0 restarts WriteProtect_on_W only if
+                        // blnResetWriteSeen, and a later value of 0 restarts WriteProtect_on_W only if
                         // that 32 was seen first. A 0 that arrives on its own is ignored.
                         case SEQUENCE_MASTER_W:
                             dblSequenceState = Convert.ToDouble(this.svItems.GetItemCurrentValue(SEQUENCE_MASTER_W));
                             if ((int)dblSequenceState == 32) //Write
                             {
                                 DebugTrace.LogError("Extras", Convert.ToString((Sequence)(int)dblSequenceState));
-                                blnSequence = true;
+                                blnResetWriteSeen = true;
                                 break;
                             }
-                            else if ((int)dblSequenceState == 0 && blnSequence == true)
+                            else if ((int)dblSequenceState == 0 && blnResetWriteSeen == true)
                             {
                                 DebugTrace.LogError("Extras", Convert.ToString((Sequence)(int)dblSequenceState));
-                                blnSequence = false;
+                                blnResetWriteSeen = false;
                                 //To restore the write protected flag value to TRUE - as user would have changed it  to read-only mode in Subsequent calibration.
                                 objAlwaysView.StartSequence("WriteProtect_on_W");
                                 break;
@@ -1251,12 +1251,12 @@ namespace EvteVik
                             dblSequenceState = Convert.ToDouble(this.svItems.GetItemCurrentValue(SEQUENCE_LOAD_FACTORY_W));
                             if ((int)dblSequenceState == 32)//Write
                             {
-                                blnSequence = true;
+                                blnResetWriteSeen = true;
                                 break;
                             }
-                            else if ((int)dblSequenceState == 0 && blnSequence == true)
+                            else if ((int)dblSequenceState == 0 && blnResetWriteSeen == true)
                             {
-                                blnSequence = false;
+                                blnResetWriteSeen = false;
                                 objAlwaysView.StartSequence("WriteProtect_on_W");
                                 break;
                             }
