@@ -262,7 +262,7 @@ namespace EvteVik
             string strHelpFileName = svItems.FetchHelpFileName();
 
             string strHelpFile = objDlg.GetInstallationRoot + strHelpFileName;
-            objHelp.ShowHelp(this, Convert.ToInt32(objAlwaysView.GetCountryCode), strHelpFileName);
+            objHelp.ShowHelp(this, objAlwaysView.GetCountryCode, strHelpFileName);
         }
 
         /// <summary>
@@ -869,7 +869,7 @@ namespace EvteVik
             string strHelpFileName = svItems.FetchHelpFileName();
 
             string strHelpFile = objDlg.GetInstallationRoot + strHelpFileName;
-            objHelp.ShowHelp(this, Convert.ToInt32(objAlwaysView.GetCountryCode), strHelpFileName);
+            objHelp.ShowHelp(this, objAlwaysView.GetCountryCode, strHelpFileName);
         }
 
         /// <summary>
