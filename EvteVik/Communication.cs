@@ -1188,8 +1188,7 @@ namespace EvteVik
                 // set.
                 if ((lStateInfo & (int)DTGNotifyChangedStateInfo.VALUE_CHANGED) >= 0)
                 {
-                    string sAppletItemName = clsChangedItem.ItemName;
-                    switch (sAppletItemName)
+                    switch (clsChangedItem.ItemName)
                     {
 
                         case "&&private&&CurrentSource":
