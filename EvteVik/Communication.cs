@@ -880,11 +880,11 @@ namespace EvteVik
         private void dtgHeaderBar1_PrintButtonClick(object sender, EventArgs e)
         {
             GeneralCodes ret = GeneralCodes.Nok;
-            IView v = new DTMPrintView();
-            ret = this.objAppManager.fncRegisterView(v);
+            IView objPrintView = new DTMPrintView();
+            ret = this.objAppManager.fncRegisterView(objPrintView);
             if (ret == GeneralCodes.Ok)
             {
-                v.Show();
+                objPrintView.Show();
             }
         }
 
