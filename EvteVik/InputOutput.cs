@@ -164,10 +164,10 @@ namespace EvteVik
 				
 				// Reads the current limits and shows them in the text boxes. The queued leave call
 				// then makes the boxes take over the values.
-				double tempPVHiLim = Convert.ToDouble(dtgItems.GetItemCurrentValue("pvRange_hiLim"), objCultureInfo.NumberFormat);
-				double tempPVLoLim = Convert.ToDouble(dtgItems.GetItemCurrentValue("pvRange_loLim"), objCultureInfo.NumberFormat);
-				((Control)this.dtgLabelTextUnitPV_URV).Text = tempPVHiLim.ToString();
-				((Control)this.dtgLabelTextUnitPV_LRV).Text = tempPVLoLim.ToString();
+				double dblPVHiLim = Convert.ToDouble(dtgItems.GetItemCurrentValue("pvRange_hiLim"), objCultureInfo.NumberFormat);
+				double dblPVLoLim = Convert.ToDouble(dtgItems.GetItemCurrentValue("pvRange_loLim"), objCultureInfo.NumberFormat);
+				((Control)this.dtgLabelTextUnitPV_URV).Text = dblPVHiLim.ToString();
+				((Control)this.dtgLabelTextUnitPV_LRV).Text = dblPVLoLim.ToString();
 				if (this.InvokeRequired == true)
 					this.BeginInvoke((System.Windows.Forms.MethodInvoker)(() => virtualLeaveCallforLRVURVTextbox()));
 				else
@@ -182,22 +182,22 @@ namespace EvteVik
 		{
 			int iLRVHandle;
 			int iURVHandle;
-			int iGroup;
+			int iGroupHandle;
 
 			float flLRVDefaultValue = 0;
 			float flURVDefaultValue = 200000;
 
-			int current_url_Cell_const_compare = 0;
+			int intAnalyzerType = 0;
 			// cellConstant is registered only for 56xx, but it is read here for every series.
 			decimal currentCellConstant = Convert.ToDecimal(dtgItems.GetItemCurrentValue("cellConstant"), objCultureInfo.NumberFormat);
-			current_url_Cell_const_compare = Convert.ToInt32(dtgItems.GetItemCurrentValue("analyzerType"), objCultureInfo.NumberFormat);
-			int old_url_Cell_const_compare = Convert.ToInt32(dtgItems.GetItemOldValue("analyzerType"));
+			intAnalyzerType = Convert.ToInt32(dtgItems.GetItemCurrentValue("analyzerType"), objCultureInfo.NumberFormat);
+			int intOldAnalyzerType = Convert.ToInt32(dtgItems.GetItemOldValue("analyzerType"));
 
 			objAppManager.GetItemHandle("pvRange_loLim", out iLRVHandle);
 			objAppManager.GetItemHandle("pvRange_hiLim", out iURVHandle);
-			objAppManager.GetItemHandle("sensorGroup", out iGroup);
+			objAppManager.GetItemHandle("sensorGroup", out iGroupHandle);
 
-			if (current_url_Cell_const_compare == (int)Selection.Concentration)
+			if (intAnalyzerType == (int)Selection.Concentration)
 			{
 				// The defaults are in ppb; a range in ppm takes them divided by 1000.
 				float flUnitFactor = Convert.ToInt32(dtgItems.GetItemCurrentValue("pvRange_unit"), objCultureInfo.NumberFormat) == (int)UnitType.PVRangeUnits_ppm ? 1000 : 1;
@@ -229,7 +229,7 @@ namespace EvteVik
 			}
 			else
 			{
-				objAlwaysView.UpdateURVOnConcentration(current_url_Cell_const_compare);
+				objAlwaysView.UpdateURVOnConcentration(intAnalyzerType);
 			}
 		}
 
@@ -284,10 +284,10 @@ namespace EvteVik
 			try
 			{
 				DebugTrace.LogError(strComponentName, "Am into Notify changed of input Output ");
-				DTGSVItem items = this.dtgItems.GetItemByHandle(lAppletItemHandle);
+				DTGSVItem objItem = this.dtgItems.GetItemByHandle(lAppletItemHandle);
 				// The handle may belong to an item this view never registered; such changes are
 				// ignored.
-				if (items == null)
+				if (objItem == null)
 				{
 					return (ViewResult)GeneralCodes.OK;
 				}
@@ -297,34 +297,34 @@ namespace EvteVik
 				{
 					return (ViewResult)GeneralCodes.OK;
 				}
-				this.dtgItems.GetItemCurrentValue(items);
-				DebugTrace.LogError(strComponentName, "Current lAppletItemHandle is " + lAppletItemHandle + "item is " + items.ItemName);
+				this.dtgItems.GetItemCurrentValue(objItem);
+				DebugTrace.LogError(strComponentName, "Current lAppletItemHandle is " + lAppletItemHandle + "item is " + objItem.ItemName);
 				
-				switch (items.ItemName)
+				switch (objItem.ItemName)
 				{
 					case "analyzerType":
 						{
-							int current_Compare = Convert.ToInt32(dtgItems.GetItemCurrentValue("analyzerType"), objCultureInfo.NumberFormat);
+							int intAnalyzerType = Convert.ToInt32(dtgItems.GetItemCurrentValue("analyzerType"), objCultureInfo.NumberFormat);
 							// Control state must be changed on the UI thread; BeginInvoke queues
 							// the call without waiting for it.
 							if (this.InvokeRequired == true)
-								this.BeginInvoke((System.Windows.Forms.MethodInvoker)(() => EnableDisable_PVRange(current_Compare)));
+								this.BeginInvoke((System.Windows.Forms.MethodInvoker)(() => EnableDisable_PVRange(intAnalyzerType)));
 							else
-								EnableDisable_PVRange(current_Compare);
+								EnableDisable_PVRange(intAnalyzerType);
 
-							objAlwaysView.ApplyBusinessLogic_IonCon(current_Compare);
+							objAlwaysView.ApplyBusinessLogic_IonCon(intAnalyzerType);
 
-							objAlwaysView.ArrangePrimaryValueUnitContents(current_Compare);
+							objAlwaysView.ArrangePrimaryValueUnitContents(intAnalyzerType);
 							objAlwaysView.UpdatePVRangeunit();
 						}
 						break;
 					case "linearity":
 						{
-							int i_curr = Convert.ToInt32(dtgItems.GetItemCurrentValue("linearity"), objCultureInfo.NumberFormat);
+							int intLinearity = Convert.ToInt32(dtgItems.GetItemCurrentValue("linearity"), objCultureInfo.NumberFormat);
 							if (this.InvokeRequired == true)
-								this.BeginInvoke((System.Windows.Forms.MethodInvoker)(() => EnableDisable_FunctionCurve(i_curr)));
+								this.BeginInvoke((System.Windows.Forms.MethodInvoker)(() => EnableDisable_FunctionCurve(intLinearity)));
 							else
-								EnableDisable_FunctionCurve(i_curr);
+								EnableDisable_FunctionCurve(intLinearity);
 						}
 						break;
 					case "sensorGroup":
@@ -993,9 +993,9 @@ namespace EvteVik
 		/// Concentration enables the unit and range controls and temperature/pressure disables
 		/// them. Any other value leaves them as they are.
 		/// </summary>
-		public void EnableDisable_PVRange(int value)
+		public void EnableDisable_PVRange(int intAnalyzerType)
 		{
-			switch (value)
+			switch (intAnalyzerType)
 			{
 				case ((int)Selection.Concentration):
 					{
@@ -1019,8 +1019,8 @@ namespace EvteVik
 		/// </summary>
 		public void TestEnableDisable_PVRange()
 		{
-			int value = Convert.ToInt32(dtgItems.GetItemCurrentValue("analyzerType"), this.objCultureInfo.NumberFormat);
-			switch (value)
+			int intAnalyzerType = Convert.ToInt32(dtgItems.GetItemCurrentValue("analyzerType"), this.objCultureInfo.NumberFormat);
+			switch (intAnalyzerType)
 			{
 				case (int)(SelectOption.SELECT_CONCENTRATION):
 					{
