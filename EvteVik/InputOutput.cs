@@ -494,14 +494,14 @@ namespace EvteVik
 					case (int)(UnitType.PVRangeUnits_ppb):
 						dtgItems.PutItemValue(pvRangeLimitLo, 200d);
 						dtgItems.PutItemValue(pvRangeLimitHi, 200d);
-						dtgItems.PutItemValue("pvRange_hiLim", (int)200);
-						dtgItems.PutItemValue("pvRange_loLim", (int)0);
+						dtgItems.PutItemValue("pvRange_hiLim", 200);
+						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
 					case (int)(UnitType.PVRangeUnits_ppm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 0.2);
 						dtgItems.PutItemValue(pvRangeLimitHi, 0.2);
-						dtgItems.PutItemValue("pvRange_hiLim", (double).2);
-						dtgItems.PutItemValue("pvRange_loLim", (int)0);
+						dtgItems.PutItemValue("pvRange_hiLim", .2);
+						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
 
 				}
@@ -513,8 +513,8 @@ namespace EvteVik
 					case (int)(UnitType.PVRangeUnits_ppb):
 						dtgItems.PutItemValue(pvRangeLimitLo, 2000);
 						dtgItems.PutItemValue(pvRangeLimitHi, 2000);
-						dtgItems.PutItemValue("pvRange_hiLim", (int)2000);
-						dtgItems.PutItemValue("pvRange_loLim", (int)0);
+						dtgItems.PutItemValue("pvRange_hiLim", 2000);
+						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
 					case (int)(UnitType.PVRangeUnits_ppm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 2);
@@ -759,12 +759,12 @@ namespace EvteVik
 				switch (pvRangeVal)
 				{
 					case (int)(UnitType.PVRangeUnits_ppb):
-						dtgItems.PutItemValue("pvRange_hiLim", (int)200000);
-						dtgItems.PutItemValue("pvRange_loLim", (int)0);
+						dtgItems.PutItemValue("pvRange_hiLim", 200000);
+						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
 					case (int)(UnitType.PVRangeUnits_ppm):
-						dtgItems.PutItemValue("pvRange_hiLim", (int)200);
-						dtgItems.PutItemValue("pvRange_loLim", (int)0);
+						dtgItems.PutItemValue("pvRange_hiLim", 200);
+						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
 
 				}
@@ -774,12 +774,12 @@ namespace EvteVik
 				switch (pvRangeVal)
 				{
 					case (int)(UnitType.PVRangeUnits_ppb):
-						dtgItems.PutItemValue("pvRange_hiLim", (int)2000);
-						dtgItems.PutItemValue("pvRange_loLim", (int)0);
+						dtgItems.PutItemValue("pvRange_hiLim", 2000);
+						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
 					case (int)(UnitType.PVRangeUnits_ppm):
-						dtgItems.PutItemValue("pvRange_hiLim", (int)2);
-						dtgItems.PutItemValue("pvRange_loLim", (int)0);
+						dtgItems.PutItemValue("pvRange_hiLim", 2);
+						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
 
 				}
@@ -865,7 +865,7 @@ namespace EvteVik
 			{
 				recalculatedVal = val * 1000;
 			}
-			return recalculatedVal; ;
+			return recalculatedVal;
 		}
 		/// <summary>
 		/// Must run before ApplyResources, FillDefaultValues or NotifyChanged, which all use
@@ -1142,10 +1142,10 @@ namespace EvteVik
 				this.seqCurrWriteSequence = this.sequenceManager.RegisterSequence(strSequenceName, 0);
 				if (this.seqCurrWriteSequence == null)
 				{
-					return (GeneralCodes)GeneralCodes.ERROR;
+					return GeneralCodes.ERROR;
 				}
 				DebugTrace.LogError(strComponentName,"NOPERATION going to start the seq on ok click");
-				result = (GeneralCodes)this.seqCurrWriteSequence.Force();
+				result = this.seqCurrWriteSequence.Force();
 				if (result != GeneralCodes.OK)
 				{
 					DebugTrace.LogError(strComponentName, "Error in Starting Sequence");
