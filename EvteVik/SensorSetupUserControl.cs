@@ -194,12 +194,12 @@ namespace EvteVik
 		{
 			try
 			{
-				DTGSVItem items = this.objDtgItems.GetItemByHandle(lAppletItemHandle);
-				if (items == null)
+				DTGSVItem objItem = this.objDtgItems.GetItemByHandle(lAppletItemHandle);
+				if (objItem == null)
 				{
 					return (ViewResult)GeneralCodes.OK;
 				}
-				switch (items.ItemName)
+				switch (objItem.ItemName)
 				{
 					case "sensorGroup":
 						ArrangeSensorGroupContents();
