@@ -35,7 +35,7 @@ namespace EvteVik
                 // are bound, so the boxes take the values as shown values, not as user edits.
                 ApplyResources(objAlwaysView);
                 objAppManager = objFDTManagerRef.FetchAppletItemmanager();
-                dtgCtrlItemHandler1.Register(objAppManager, (DRAVEVIO.DTM500.Library.IResource)this);
+                dtgCtrlItemHandler1.Register(objAppManager, this);
                 DRAVEVIO.DTM500.Library.GeneralCodes enInit = objAppManager.fncStartFormbyRef(ref objIView, "EvteVik.InputOutput_ES");
                 if (enInit != DRAVEVIO.DTM500.Library.GeneralCodes.Success_0)
                     return false;
@@ -85,7 +85,7 @@ namespace EvteVik
 
                 if (dtgItems != null)
                 {
-                    dtgItems.AppletItemManager.fncUnRegisterView(this as DRAVEVIO.DTM500.Library.IView);
+                    dtgItems.AppletItemManager.fncUnRegisterView(this);
                     dtgItems.Dispose();
                     dtgItems = null;
                 }

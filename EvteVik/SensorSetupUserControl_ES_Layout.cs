@@ -98,7 +98,7 @@ namespace EvteVik
                         // The hosted control is unregistered before this view, in the reverse of
                         // the order used when registering, and svItems is disposed only after both
                         // views are unregistered.
-                        this.svItems.AppletItemManager.fncUnRegisterView(this.sensorSetup_EasySetupNew1 as IView); // EDD 17/09/2014 -For updating scaled PV automatically
+                        this.svItems.AppletItemManager.fncUnRegisterView(this.sensorSetup_EasySetupNew1); // EDD 17/09/2014 -For updating scaled PV automatically
                         this.svItems.AppletItemManager.fncUnRegisterView(this);
 
                         this.svItems.Dispose();

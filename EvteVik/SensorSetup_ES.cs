@@ -54,7 +54,7 @@ namespace EvteVik
                 objAppManager = objFDTManagerRef.FetchAppletItemmanager();
                 // Control items are registered with the applet item manager before the form is
                 // started, so the items already exist when fncStartFormbyRef binds this view.
-                dtgCtrlItemHandler1.Register(objAppManager, (DRAVEVIO.DTM500.Library.IResource)this);
+                dtgCtrlItemHandler1.Register(objAppManager, this);
                 DRAVEVIO.DTM500.Library.GeneralCodes enInit = objAppManager.fncStartFormbyRef(ref objIView, "EvteVik.SensorSetup_ES");
                 // The device-specific controls are shown and the resources applied even when
                 // fncStartFormbyRef fails, because the check on enInit only happens after them.
@@ -153,7 +153,7 @@ namespace EvteVik
 
                     //// Unregisterview must call after cleanup, otherwise DTM500 misses to tell to unregister, 
                     //// other controls, after it completely unregisters this view
-                    objDtgItems.AppletItemManager.fncUnRegisterView(this as DRAVEVIO.DTM500.Library.IView);
+                    objDtgItems.AppletItemManager.fncUnRegisterView(this);
 
                     objDtgItems.Dispose();
                     // Setting this to null makes a repeated CleanUp skip the unregister and

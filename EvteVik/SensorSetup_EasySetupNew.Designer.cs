@@ -31,7 +31,7 @@ namespace EvteVik
 
                     //// Unregisterview must call after cleanup, otherwise DTM500 misses to tell to unregister, 
                     //// other controls, after it completely unregisters this view
-                    objDtgItems.AppletItemManager.fncUnRegisterView(this as DRAVEVIO.DTM500.Library.IView);
+                    objDtgItems.AppletItemManager.fncUnRegisterView(this);
 
                     objDtgItems.Dispose();
                     objDtgItems = null;
