@@ -39,7 +39,7 @@ namespace EvteVik
         private string strComponentName = "Easy Setup - SensorSetup";
         private bool blnDisposed;
         private IDlgHelp objHelp;
-        internal DTGDebuggerHelper objDTGDebuggerHelper2 = DTGDebuggerHelper.GetInstance;
+        internal DTGDebuggerHelper objDTGDebuggerHelper = DTGDebuggerHelper.GetInstance;
         private IView objIView;
         private IAppletItemManager objAppManager;
         private bool blnIsLaunchedfromEasySetup;
@@ -274,9 +274,7 @@ namespace EvteVik
                 }
                 this.objFDTManagerRef = dtm as IFDTManagerCallback;
 
-                IDTMStartAlwaysCallback dtmStartAlwaysCallback = objFDTManagerRef.FetchStartAlwaysView();
-
-                objAlwaysView = (IAlwaysView)dtmStartAlwaysCallback;
+                objAlwaysView = (IAlwaysView)objFDTManagerRef.FetchStartAlwaysView();
                 objIView = this;
                 objAppManager = objFDTManagerRef.FetchAppletItemmanager();
                 sensorSetup_EasySetupNew1.SetAlwaysViewObject(objAlwaysView);
@@ -334,8 +332,8 @@ namespace EvteVik
         /// <param name="ex">Exception that occurred.</param>
         private void CloseOnError(NullReferenceException ex)
         {
-            this.objDTGDebuggerHelper2.DTGTraceMessage(strComponentName, Severity.SEV_EXCEPTION, "Exception:" + ex.Message);
-            this.objDTGDebuggerHelper2.DTGTraceMessage(strComponentName, Severity.SEV_EXCEPTION, "Stack Trace :" + ex.StackTrace);
+            this.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.SEV_EXCEPTION, "Exception:" + ex.Message);
+            this.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.SEV_EXCEPTION, "Stack Trace :" + ex.StackTrace);
 
         }
 
