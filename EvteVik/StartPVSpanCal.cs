@@ -79,15 +79,15 @@ namespace EvteVik
                     return ViewResult.ERROR;
                 }
                 // A handle that no longer maps to an item is not an error and returns CONTINUE.
-                DTGSVItem objTempDTGSVItem = objDtgItems.GetItemByHandle(lAppletItemHandle);
-                if (objTempDTGSVItem == null)
+                DTGSVItem objItem = objDtgItems.GetItemByHandle(lAppletItemHandle);
+                if (objItem == null)
                     return ViewResult.CONTINUE;
                 //Get the current value
-                object objCurrentValue = objDtgItems.GetItemCurrentValue(objTempDTGSVItem);
+                object objCurrentValue = objDtgItems.GetItemCurrentValue(objItem);
 
                 // The connect item only sets the wait cursor. The finally block restores it on
                 // every path, including exceptions.
-                switch (objTempDTGSVItem.ItemName)
+                switch (objItem.ItemName)
                 {
                     case "&&private&&Connect":
                         // change the cursor as busy 
@@ -103,14 +103,14 @@ namespace EvteVik
                         break;
 
                     default:
-                        switch (objTempDTGSVItem.ItemType)
+                        switch (objItem.ItemType)
                         {
                             case DTGSVItemType.idtgsvItem:
                                 //Rais the event for the Sequnce manager to take care on the changes 
                                 //pass the item name and value to the handler
-                                DTGSequence objSequence = sequenceManager.GetSequenceByIdentifier(objTempDTGSVItem.ItemName);
+                                DTGSequence objSequence = sequenceManager.GetSequenceByIdentifier(objItem.ItemName);
                                 if (objSequence != null)
-                                    objSequence.RaiseEvent(objTempDTGSVItem.ItemName, objCurrentValue, lStateInfo, bShadowValue);
+                                    objSequence.RaiseEvent(objItem.ItemName, objCurrentValue, lStateInfo, bShadowValue);
 
                                 break;
                         }
@@ -193,8 +193,8 @@ namespace EvteVik
                     DebugTrace.LogError(strComponentName, "Failed to register the calibration status object");
                 }
 
-                DTGSVItem objCalMode = DTGItems.Register(DataTypeId.dtbool, "dummy_CalInProgress", false, DTGSVItemType.idtgsvItemControlled);
-                if (objCalMode == null)
+                DTGSVItem objCalInProgress = DTGItems.Register(DataTypeId.dtbool, "dummy_CalInProgress", false, DTGSVItemType.idtgsvItemControlled);
+                if (objCalInProgress == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to register SVD_CAL_IN_PROGRESS");
                 }
@@ -295,7 +295,7 @@ namespace EvteVik
             btnStartCal.Enabled = bVal;
             dtgLblStartCal.Enabled = bVal;
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void btnStartCal_Click(object sender, EventArgs e)
         {
             // CommunicationActive and dummy_CalInProgress are set before the read starts, so they
             // are already in place while "ReadCalModeStatus" runs.
@@ -459,14 +459,14 @@ namespace EvteVik
             objAlwaysView.CurrentFrameCulture.NumberFormat);
             // The hardware value is kept here because nCheckValue_Hw_Sw is reused for the software
             // value on the next line.
-            int nChecHw = nCheckValue_Hw_Sw;
+            int nCheckHw = nCheckValue_Hw_Sw;
             nCheckValue_Hw_Sw = Convert.ToInt32(GetObjectValue("swWriteProtection", DataTypeId.dtInteger, true),
             objAlwaysView.CurrentFrameCulture.NumberFormat);
             
             // The device counts as locked if either the hardware or the software flag equals
             // exactly 1. For example, hw = 0 and sw = 1 gives true, and hw = 0 with sw = 0 gives
             // false. Any other value, such as 2, does not lock.
-            if ((nCheckValue_Hw_Sw == 1) || (nChecHw == 1)) 
+            if ((nCheckValue_Hw_Sw == 1) || (nCheckHw == 1)) 
             {
                 bLocked = true;
             }
@@ -512,7 +512,7 @@ namespace EvteVik
         {
             string sMessage = string.Empty;
             sMessage = objAlwaysView.LoadResString("DTM_CAL_WRITEPROT_MSG");
-            // This clears the CommunicationActive flag that button1_Click set, because the flow
+            // This clears the CommunicationActive flag that btnStartCal_Click set, because the flow
             // stops here.
             Helper.AlwaysView.CommunicationActive = false;
             objDlg.DTGMessageBox(sMessage, MessageBoxButtons.OK,
@@ -788,7 +788,7 @@ namespace EvteVik
             this.btnStartCal.TabIndex = 48;
             this.btnStartCal.Text = "DTM_START";
             this.btnStartCal.UseVisualStyleBackColor = true;
-            this.btnStartCal.Click += new System.EventHandler(this.button1_Click);
+            this.btnStartCal.Click += new System.EventHandler(this.btnStartCal_Click);
             // 
             // StartPVSpanCal
             // 
