@@ -34,7 +34,7 @@ namespace EvteVik
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
             // Device types 49 and 50 show this page for the auto buffer calibration (see btnStartCal_Click).
-            bool bAutoBuffer = DeviceInfo.DeviceProperty.nDeviceType != 51;
+            bool bAutoBuffer = DeviceInfo.DeviceProperty.nDeviceType != Constants.TC_DEVICE;
             grpStep.Text = objAlwaysView.LoadResString(bAutoBuffer ? "DTM_PERFORM_AUTO_BUFF_CAL" : "DTM_PV_ZERO_CAL");
             lblStep.Text = objAlwaysView.LoadResString(bAutoBuffer ? "DTM_AUTO_BUFF_START" : "DTM_PV_ZERO_CAL_START");
             btnStartCal.Text = objAlwaysView.LoadResString("DTM_START");
@@ -49,7 +49,7 @@ namespace EvteVik
         private void btnStartCal_Click(object sender, EventArgs e)
         {
             // Device types 49 and 50 show this page for the auto buffer calibration (DTM_PERFORM_AUTO_BUFF_CAL).
-            if (DeviceInfo.DeviceProperty.nDeviceType != 51)
+            if (DeviceInfo.DeviceProperty.nDeviceType != Constants.TC_DEVICE)
                 StartCalibration("DTM_PERFORM_AUTO_BUFF_CAL", AUTO_BUFF_CAL_MODE, "AutoBuffSeq1", null);
             else
                 StartCalibration("DTM_PV_ZERO_CAL", ZERO_CAL_MODE, "AutoBuffCal_RAC", "AutoBuffCal_NoSecSeq_ZC");

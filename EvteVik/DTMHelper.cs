@@ -44,11 +44,11 @@ namespace EvteVik
                         // The first page is the one Calibration opens for the device type.
                         switch (DeviceInfo.DeviceProperty.nDeviceType)
                         {
-                            case 49:
-                            case 50:
+                            case Constants.EC_DEVICE:
+                            case Constants.TE_DEVICE:
                                 AddNode(root.Nodes, "DTM_CAL_COND_CONCEN_CAL");
                                 break;
-                            case 51:
+                            case Constants.TC_DEVICE:
                                 AddNode(root.Nodes, "DTM_PV_ZERO_CAL");
                                 AddNode(root.Nodes, "DTM_PV_SPAN_CAL");
                                 break;
@@ -61,7 +61,7 @@ namespace EvteVik
                         AddNode(trim.Nodes, "DTM_CAL_TRIM_20_MA");
                         // Device type 51 zero-calibrates on the auto buffer page, so only 49 and 50 list
                         // the auto buffer calibration; Calibration enables it for a pH analyser only.
-                        if (DeviceInfo.DeviceProperty.nDeviceType == 49 || DeviceInfo.DeviceProperty.nDeviceType == 50)
+                        if (DeviceInfo.DeviceProperty.nDeviceType == Constants.EC_DEVICE || DeviceInfo.DeviceProperty.nDeviceType == Constants.TE_DEVICE)
                         {
                             AddNode(root.Nodes, "DTM_PERFORM_AUTO_BUFF_CAL");
                         }
