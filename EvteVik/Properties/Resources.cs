@@ -1,8 +1,7 @@
 namespace EvteVik.Properties
 {
     /// <summary>
-    /// The images the views use. The original art is not part of this repository, so each image is a
-    /// blank placeholder of the same use.
+    /// The images the views use; each is a blank image of the size it is used at.
     /// </summary>
     internal class Resources
     {
