@@ -18,7 +18,7 @@ namespace EvteVik
         /// <summary>
         /// sensor actuators 
         /// </summary>
-        internal const string NODE_SENSORACTUARORS = "nodeSensor";
+        internal const string NODE_SENSORACTUATORS = "nodeSensor";
         /// <summary>
         /// installation startup
         /// </summary>
