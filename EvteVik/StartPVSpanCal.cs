@@ -281,7 +281,7 @@ namespace EvteVik
             // replaced here with their translated strings.
             if (objAlwaysView != null)
             {
-                grpAutoBuffCal.Text = objAlwaysView.LoadResString(grpAutoBuffCal.Text);
+                grpSpanCal.Text = objAlwaysView.LoadResString(grpSpanCal.Text);
                 btnStartCal.Text = objAlwaysView.LoadResString(btnStartCal.Text);
                 dtgLblStartCal.Text = objAlwaysView.LoadResString(dtgLblStartCal.Text);
             }
@@ -733,7 +733,7 @@ namespace EvteVik
         #endregion
 
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.GroupBox grpAutoBuffCal;
+        private System.Windows.Forms.GroupBox grpSpanCal;
         private System.Windows.Forms.Button btnStartCal;
         private DTGLabel dtgLblStartCal;
 
@@ -748,23 +748,23 @@ namespace EvteVik
 
         private void InitializeComponent()
         {
-            this.grpAutoBuffCal = new System.Windows.Forms.GroupBox();
+            this.grpSpanCal = new System.Windows.Forms.GroupBox();
             this.dtgLblStartCal = new DTGLabel();
             this.btnStartCal = new System.Windows.Forms.Button();
-            this.grpAutoBuffCal.SuspendLayout();
+            this.grpSpanCal.SuspendLayout();
             this.SuspendLayout();
             // 
-            // grpAutoBuffCal
+            // grpSpanCal
             // 
-            this.grpAutoBuffCal.Controls.Add(this.dtgLblStartCal);
-            this.grpAutoBuffCal.Controls.Add(this.btnStartCal);
-            this.grpAutoBuffCal.Location = new System.Drawing.Point(17, 12);
-            this.grpAutoBuffCal.Margin = new System.Windows.Forms.Padding(0);
-            this.grpAutoBuffCal.Name = "grpAutoBuffCal";
-            this.grpAutoBuffCal.Size = new System.Drawing.Size(533, 54);
-            this.grpAutoBuffCal.TabIndex = 14;
-            this.grpAutoBuffCal.TabStop = false;
-            this.grpAutoBuffCal.Text = "DTM_PV_SPAN_CAL1";
+            this.grpSpanCal.Controls.Add(this.dtgLblStartCal);
+            this.grpSpanCal.Controls.Add(this.btnStartCal);
+            this.grpSpanCal.Location = new System.Drawing.Point(17, 12);
+            this.grpSpanCal.Margin = new System.Windows.Forms.Padding(0);
+            this.grpSpanCal.Name = "grpSpanCal";
+            this.grpSpanCal.Size = new System.Drawing.Size(533, 54);
+            this.grpSpanCal.TabIndex = 14;
+            this.grpSpanCal.TabStop = false;
+            this.grpSpanCal.Text = "DTM_PV_SPAN_CAL1";
             // 
             // dtgLblStartCal
             // 
@@ -795,10 +795,10 @@ namespace EvteVik
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
-            this.Controls.Add(this.grpAutoBuffCal);
+            this.Controls.Add(this.grpSpanCal);
             this.Name = "StartAutoBuffCal";
             this.Size = new System.Drawing.Size(593, 79);
-            this.grpAutoBuffCal.ResumeLayout(false);
+            this.grpSpanCal.ResumeLayout(false);
             this.ResumeLayout(false);
         }
     }
