@@ -197,7 +197,7 @@ namespace EvteVik
 			objAppManager.GetItemHandle("pvRange_hiLim", out iURVHandle);
 			objAppManager.GetItemHandle("sensorGroup", out iGroupHandle);
 
-			if (intAnalyzerType == (int)Selection.Concentration)
+			if (intAnalyzerType == (int)Selection.Conductivity)
 			{
 				// The defaults are in ppb; a range in ppm takes them divided by 1000.
 				float flUnitFactor = Convert.ToInt32(dtgItems.GetItemCurrentValue("pvRange_unit"), objCultureInfo.NumberFormat) == (int)UnitType.PVRangeUnits_ppm ? 1000 : 1;
@@ -990,21 +990,21 @@ namespace EvteVik
 		}
 
 		/// <summary>
-		/// Concentration enables the unit and range controls and temperature/pressure disables
-		/// them. Any other value leaves them as they are.
+		/// Conductivity enables the unit and range controls and concentration disables them. Any
+		/// other value leaves them as they are.
 		/// </summary>
 		public void EnableDisable_PVRange(int intAnalyzerType)
 		{
 			switch (intAnalyzerType)
 			{
-				case ((int)Selection.Concentration):
+				case ((int)Selection.Conductivity):
 					{
 						dtgLblCmbUnit_PVRangeUnit.Enabled = true;
 						dtgLabelTextUnitPV_LRV.Enabled = true;
 						dtgLabelTextUnitPV_URV.Enabled = true;
 						break;
 					}
-				case ((int)Selection.TemperaturePressure):
+				case ((int)Selection.Concentration):
 					{
 						dtgLblCmbUnit_PVRangeUnit.Enabled = false;
 						dtgLabelTextUnitPV_LRV.Enabled = false;
@@ -1022,14 +1022,14 @@ namespace EvteVik
 			int intAnalyzerType = Convert.ToInt32(dtgItems.GetItemCurrentValue("analyzerType"), this.objCultureInfo.NumberFormat);
 			switch (intAnalyzerType)
 			{
-				case (int)(SelectOption.SELECT_CONCENTRATION):
+				case (int)(SelectOption.SELECT_CONDUCTIVITY):
 					{
 						dtgLblCmbUnit_PVRangeUnit.Enabled = true;
 						dtgLabelTextUnitPV_LRV.ReadOnly = false;
 						dtgLabelTextUnitPV_URV.ReadOnly = false;
 						break;
 					}
-				case (int)(SelectOption.SELECT_TEMPERATURE_PRESSURE):
+				case (int)(SelectOption.SELECT_CONCENTRATION):
 					{
 						dtgLblCmbUnit_PVRangeUnit.Enabled = false;
 						dtgLabelTextUnitPV_LRV.ReadOnly = true;

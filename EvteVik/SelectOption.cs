@@ -6,12 +6,12 @@ namespace EvteVik
     public enum SelectOption
     {
         /// <summary>
-        /// Conductivity (see Selection.Concentration)
+        /// Conductivity (see Selection.Conductivity)
         /// </summary>
-        SELECT_CONCENTRATION = (int)Selection.Concentration,
+        SELECT_CONDUCTIVITY = (int)Selection.Conductivity,
         /// <summary>
-        /// Concentration (see Selection.TemperaturePressure)
+        /// Concentration (see Selection.Concentration)
         /// </summary>
-        SELECT_TEMPERATURE_PRESSURE = (int)Selection.TemperaturePressure
+        SELECT_CONCENTRATION = (int)Selection.Concentration
     }
 }
