@@ -199,8 +199,8 @@ namespace EvteVik
 
 			if (intAnalyzerType == (int)Selection.Conductivity)
 			{
-				// The defaults are in ppb; a range in ppm takes them divided by 1000.
-				float flUnitFactor = Convert.ToInt32(dtgItems.GetItemCurrentValue("pvRange_unit"), objCultureInfo.NumberFormat) == (int)UnitType.PVRangeUnits_ppm ? 1000 : 1;
+				// The defaults are in microS/cm; a range in mS/cm takes them divided by 1000.
+				float flUnitFactor = Convert.ToInt32(dtgItems.GetItemCurrentValue("pvRange_unit"), objCultureInfo.NumberFormat) == (int)UnitType.PVRangeUnits_mS_cm ? 1000 : 1;
 				switch (DeviceInfo.DeviceProperty.nDeviceType)
 				{
 					case (int)DeviceType.DeviceType_Series92xx:
@@ -404,8 +404,8 @@ namespace EvteVik
 		}
 		/// <summary>
 		/// Writes the maximum limits for the range values from the cell constant and unit. The
-		/// bands are: up to 0.054 gives 200 ppb or 0.2 ppm; above 0.054 up to 0.299 gives 2000 ppb
-		/// or 2 ppm; anything higher gives 20000 ppb or 20 ppm.
+		/// bands are: up to 0.054 gives 200 microS/cm or 0.2 mS/cm; above 0.054 up to 0.299 gives 2000 microS/cm
+		/// or 2 mS/cm; anything higher gives 20000 microS/cm or 20 mS/cm.
 		/// </summary>
 		private void SetLimitsforRangeValues()
 		{
@@ -425,14 +425,14 @@ namespace EvteVik
 			// the lowest band and exactly 0.299 in the middle band.
 			if (cellConstant <= cellLimit)
 			{
-				// Units other than ppb and ppm leave the limits unchanged.
+				// Units other than microS/cm and mS/cm leave the limits unchanged.
 				switch (pvRangeVal)
 				{
-					case (int)(UnitType.PVRangeUnits_ppb):
+					case (int)(UnitType.PVRangeUnits_uS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 200d);
 						dtgItems.PutItemValue(pvRangeLimitHi, 200d);
 						break;
-					case (int)(UnitType.PVRangeUnits_ppm):
+					case (int)(UnitType.PVRangeUnits_mS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 0.2);
 						dtgItems.PutItemValue(pvRangeLimitHi, 0.2);
 						break;
@@ -443,11 +443,11 @@ namespace EvteVik
 			{
 				switch (pvRangeVal)
 				{
-					case (int)(UnitType.PVRangeUnits_ppb):
+					case (int)(UnitType.PVRangeUnits_uS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 2000);
 						dtgItems.PutItemValue(pvRangeLimitHi, 2000);
 						break;
-					case (int)(UnitType.PVRangeUnits_ppm):
+					case (int)(UnitType.PVRangeUnits_mS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 2);
 						dtgItems.PutItemValue(pvRangeLimitHi, 2);
 						break;
@@ -458,11 +458,11 @@ namespace EvteVik
 			{
 				switch (pvRangeVal)
 				{
-					case (int)(UnitType.PVRangeUnits_ppb):
+					case (int)(UnitType.PVRangeUnits_uS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 20000);
 						dtgItems.PutItemValue(pvRangeLimitHi, 20000);
 						break;
-					case (int)(UnitType.PVRangeUnits_ppm):
+					case (int)(UnitType.PVRangeUnits_mS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 20);
 						dtgItems.PutItemValue(pvRangeLimitHi, 20);
 						break;
@@ -491,13 +491,13 @@ namespace EvteVik
 			{
 				switch (pvRangeVal)
 				{
-					case (int)(UnitType.PVRangeUnits_ppb):
+					case (int)(UnitType.PVRangeUnits_uS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 200d);
 						dtgItems.PutItemValue(pvRangeLimitHi, 200d);
 						dtgItems.PutItemValue("pvRange_hiLim", 200);
 						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
-					case (int)(UnitType.PVRangeUnits_ppm):
+					case (int)(UnitType.PVRangeUnits_mS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 0.2);
 						dtgItems.PutItemValue(pvRangeLimitHi, 0.2);
 						dtgItems.PutItemValue("pvRange_hiLim", .2);
@@ -510,13 +510,13 @@ namespace EvteVik
 			{
 				switch (pvRangeVal)
 				{
-					case (int)(UnitType.PVRangeUnits_ppb):
+					case (int)(UnitType.PVRangeUnits_uS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 2000);
 						dtgItems.PutItemValue(pvRangeLimitHi, 2000);
 						dtgItems.PutItemValue("pvRange_hiLim", 2000);
 						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
-					case (int)(UnitType.PVRangeUnits_ppm):
+					case (int)(UnitType.PVRangeUnits_mS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 2);
 						dtgItems.PutItemValue(pvRangeLimitHi, 2);
 						dtgItems.PutItemValue("pvRange_hiLim", 2);
@@ -529,13 +529,13 @@ namespace EvteVik
 			{
 				switch (pvRangeVal)
 				{
-					case (int)(UnitType.PVRangeUnits_ppb):
+					case (int)(UnitType.PVRangeUnits_uS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 20000);
 						dtgItems.PutItemValue(pvRangeLimitHi, 20000);
 						dtgItems.PutItemValue("pvRange_hiLim", 20000);
 						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
-					case (int)(UnitType.PVRangeUnits_ppm):
+					case (int)(UnitType.PVRangeUnits_mS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 20);
 						dtgItems.PutItemValue(pvRangeLimitHi, 20);
 						dtgItems.PutItemValue("pvRange_hiLim", 20);
@@ -570,11 +570,11 @@ namespace EvteVik
 			{
 				switch (pvRangeVal)
 				{
-					case (int)(UnitType.PVRangeUnits_ppb):
+					case (int)(UnitType.PVRangeUnits_uS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 200d);
 						dtgItems.PutItemValue(pvRangeLimitHi, 200d);
 						break;
-					case (int)(UnitType.PVRangeUnits_ppm):
+					case (int)(UnitType.PVRangeUnits_mS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 0.2);
 						dtgItems.PutItemValue(pvRangeLimitHi, 0.2);
 						break;
@@ -591,7 +591,7 @@ namespace EvteVik
 			{
 				switch (pvRangeVal)
 				{
-					case (int)(UnitType.PVRangeUnits_ppb):
+					case (int)(UnitType.PVRangeUnits_uS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 2000);
 						dtgItems.PutItemValue(pvRangeLimitHi, 2000);
 
@@ -601,7 +601,7 @@ namespace EvteVik
 						dtgItems.PutItemValue("pvRange_hiLim", spanValue);
 						dtgItems.PutItemValue("pvRange_loLim", zeroValue);
 						break;
-					case (int)(UnitType.PVRangeUnits_ppm):
+					case (int)(UnitType.PVRangeUnits_mS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 2);
 						dtgItems.PutItemValue(pvRangeLimitHi, 2);
 
@@ -618,11 +618,11 @@ namespace EvteVik
 			{
 				switch (pvRangeVal)
 				{
-					case (int)(UnitType.PVRangeUnits_ppb):
+					case (int)(UnitType.PVRangeUnits_uS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 20000);
 						dtgItems.PutItemValue(pvRangeLimitHi, 20000);
 						break;
-					case (int)(UnitType.PVRangeUnits_ppm):
+					case (int)(UnitType.PVRangeUnits_mS_cm):
 						dtgItems.PutItemValue(pvRangeLimitLo, 20);
 						dtgItems.PutItemValue(pvRangeLimitHi, 20);
 						break;
@@ -641,7 +641,7 @@ namespace EvteVik
 		}
 		/// <summary>
 		/// 92xx series: the limit does not depend on cell constant or sensor group. It is 2000000
-		/// ppb or 2000 ppm. The existing values are then converted to the new unit.
+		/// microS/cm or 2000 mS/cm. The existing values are then converted to the new unit.
 		/// </summary>
 		private void ChangeURVLimits()
 		{
@@ -652,11 +652,11 @@ namespace EvteVik
 			const string pvRangeLimitHi = "&&CurrentLimitMax&&pvRange_hiLim";
 			switch (pvRangeVal)
 			{
-				case (int)(UnitType.PVRangeUnits_ppb):
+				case (int)(UnitType.PVRangeUnits_uS_cm):
 					dtgItems.PutItemValue(pvRangeLimitHi, 2000000d);
 					dtgItems.PutItemValue(pvRangeLimitLo, 2000000d);
 					break;
-				case (int)(UnitType.PVRangeUnits_ppm):
+				case (int)(UnitType.PVRangeUnits_mS_cm):
 					dtgItems.PutItemValue(pvRangeLimitHi, 2000d);
 					dtgItems.PutItemValue(pvRangeLimitLo, 2000d);
 					break;
@@ -743,8 +743,8 @@ namespace EvteVik
 		}
 
 		/// <summary>
-		/// Resets the 51xx range from the sensor group. Group 0 gets 0 to 200000 ppb or 0 to 200
-		/// ppm; any other group gets 0 to 2000 ppb or 0 to 2 ppm. The limits are written first.
+		/// Resets the 51xx range from the sensor group. Group 0 gets 0 to 200000 microS/cm or 0 to 200
+		/// mS/cm; any other group gets 0 to 2000 microS/cm or 0 to 2 mS/cm. The limits are written first.
 		/// </summary>
 		private void URVUpdatesonSensorGrpChange()
 		{
@@ -758,11 +758,11 @@ namespace EvteVik
 
 				switch (pvRangeVal)
 				{
-					case (int)(UnitType.PVRangeUnits_ppb):
+					case (int)(UnitType.PVRangeUnits_uS_cm):
 						dtgItems.PutItemValue("pvRange_hiLim", 200000);
 						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
-					case (int)(UnitType.PVRangeUnits_ppm):
+					case (int)(UnitType.PVRangeUnits_mS_cm):
 						dtgItems.PutItemValue("pvRange_hiLim", 200);
 						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
@@ -773,11 +773,11 @@ namespace EvteVik
 			{
 				switch (pvRangeVal)
 				{
-					case (int)(UnitType.PVRangeUnits_ppb):
+					case (int)(UnitType.PVRangeUnits_uS_cm):
 						dtgItems.PutItemValue("pvRange_hiLim", 2000);
 						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
-					case (int)(UnitType.PVRangeUnits_ppm):
+					case (int)(UnitType.PVRangeUnits_mS_cm):
 						dtgItems.PutItemValue("pvRange_hiLim", 2);
 						dtgItems.PutItemValue("pvRange_loLim", 0);
 						break;
@@ -799,8 +799,8 @@ namespace EvteVik
 			dtgItems.PutItemValue("pvRange_hiLim", 2);
 		}
 		/// <summary>
-		/// Sensor-group limits: group 0 allows up to 2000000 ppb or 2000 ppm; other groups allow up
-		/// to 2000 ppb or 2 ppm. With any other unit the limits are left as they were.
+		/// Sensor-group limits: group 0 allows up to 2000000 microS/cm or 2000 mS/cm; other groups allow up
+		/// to 2000 microS/cm or 2 mS/cm. With any other unit the limits are left as they were.
 		/// </summary>
 		private void SetURVLimits()
 		{
@@ -811,11 +811,11 @@ namespace EvteVik
 
 				switch (pvRangeVal)
 				{
-					case (int)(UnitType.PVRangeUnits_ppb):
+					case (int)(UnitType.PVRangeUnits_uS_cm):
 						dtgItems.PutItemValue("&&CurrentLimitMax&&pvRange_loLim", 2000000d);
 						dtgItems.PutItemValue("&&CurrentLimitMax&&pvRange_hiLim", 2000000d);
 						break;
-					case (int)(UnitType.PVRangeUnits_ppm):
+					case (int)(UnitType.PVRangeUnits_mS_cm):
 						dtgItems.PutItemValue("&&CurrentLimitMax&&pvRange_loLim", 2000d);
 						dtgItems.PutItemValue("&&CurrentLimitMax&&pvRange_hiLim", 2000d);
 						break;
@@ -826,11 +826,11 @@ namespace EvteVik
 			{
 				switch (pvRangeVal)
 				{
-					case (int)(UnitType.PVRangeUnits_ppb):
+					case (int)(UnitType.PVRangeUnits_uS_cm):
 						dtgItems.PutItemValue("&&CurrentLimitMax&&pvRange_loLim", 2000d);
 						dtgItems.PutItemValue("&&CurrentLimitMax&&pvRange_hiLim", 2000d);
 						break;
-					case (int)(UnitType.PVRangeUnits_ppm):
+					case (int)(UnitType.PVRangeUnits_mS_cm):
 						dtgItems.PutItemValue("&&CurrentLimitMax&&pvRange_loLim", 2d);
 						dtgItems.PutItemValue("&&CurrentLimitMax&&pvRange_hiLim", 2d);
 						break;
@@ -850,18 +850,18 @@ namespace EvteVik
 			}
 		}
 		/// <summary>
-		/// Converts a range value into the unit just selected: ppm divides by 1000, ppb multiplies by
-		/// 1000, any other unit keeps the value. For example, 2000 ppb becomes 2 ppm and 2 ppm becomes
-		/// 2000 ppb. The value passed in must still be in the previous unit, or it gets scaled twice.
+		/// Converts a range value into the unit just selected: mS/cm divides by 1000, microS/cm multiplies by
+		/// 1000, any other unit keeps the value. For example, 2000 microS/cm becomes 2 mS/cm and 2 mS/cm becomes
+		/// 2000 microS/cm. The value passed in must still be in the previous unit, or it gets scaled twice.
 		/// </summary>
 		private double ReCalculateURVValues(int pvRangeUnitValue, double val)
 		{
 			double recalculatedVal = val;
-			if (pvRangeUnitValue == (int)(UnitType.PVRangeUnits_ppm))
+			if (pvRangeUnitValue == (int)(UnitType.PVRangeUnits_mS_cm))
 			{
 				recalculatedVal = val / 1000;
 			}
-			else if (pvRangeUnitValue == (int)(UnitType.PVRangeUnits_ppb))
+			else if (pvRangeUnitValue == (int)(UnitType.PVRangeUnits_uS_cm))
 			{
 				recalculatedVal = val * 1000;
 			}
