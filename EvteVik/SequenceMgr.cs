@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace EvteVik
 {
     /// <summary>
-    /// Class for Record Manager.
+    /// Class for Sequence Manager.
     /// </summary>
     internal sealed class SequenceMgr
     {
@@ -102,7 +102,7 @@ namespace EvteVik
         private DTGSequence objParameterizeReadback;
 
         /// <summary>
-        /// Constructor for Record Manager class. Set Sequence manager instance.
+        /// Constructor for Sequence Manager class. Set Sequence manager instance.
         /// </summary>
         /// <param name="seqMgr">Instance of Sequence Manager.</param>
         public SequenceMgr(DTGSequenceManager seqMgr)
